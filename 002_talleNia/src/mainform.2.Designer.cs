@@ -5,7 +5,6 @@ using System.Drawing;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Toolkit;
-using ralrirexDashboardPie;
 using ZedGraph;
 using System.Resources;
 using eBay.Service.Call;

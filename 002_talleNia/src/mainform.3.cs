@@ -9,11 +9,6 @@ namespace talleNia
 {
     public partial class mainform : Form
     {
-
-        private enum SyncType
-        {
-            PAYPAL, EBAY, EBAYTRANSACT
-        };
         /// <summary>
         /// Signature for a callback that starts one sync of the given kind.
         /// </summary>

@@ -152,9 +152,6 @@ namespace talleNia
         private KryptonButton btnProductCategories;
         private ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton btnNewPurchaseOrder32;
         private ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton btnOption;
-        private System.ComponentModel.IContainer components = null;
-
-        private delegate void StartSyncing(SyncType syncType);
 
         public mainform(ApplicationLoadingWindow appLoad)
         {

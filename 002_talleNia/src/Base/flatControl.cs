@@ -227,7 +227,7 @@ namespace talleNia.Base
         /// embedded "talleNia.Images.&lt;name&gt;.png" resource, or the Bitmap constructor throws
         /// partway through and only the earlier buttons are left added.
         /// </summary>
-        protected void setToolbarCustom(StandardButton[] buttons)
+        protected void setToolbarCustom(params StandardButton[] buttons)
         {
             foreach (StandardButton b in buttons)
             {

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using talleNia.Base;
-using talleNia.Enums;
 using System.Collections;
 using System.IO;
 using System.Drawing;

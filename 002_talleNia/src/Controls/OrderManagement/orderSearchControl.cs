@@ -9,7 +9,7 @@ using eBay.Service.Util;
 using eBay.Service.Core.Soap;
 using talleNia.Base;
 using talleNia.Windows;
-using talleNia.Data.OrderManagement;
+using static talleNia.Data.OrderManagement;
 using talleNia.Utils;
 using System.Data.OleDb;
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using talleNia.Classes;
 using talleNia.Base;
-using talleNia.Data.OrderManagement;
+using static talleNia.Data.OrderManagement;
 using System.Drawing;
 
 namespace talleNia.Controls.Widgets

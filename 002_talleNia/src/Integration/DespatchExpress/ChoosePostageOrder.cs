@@ -12,8 +12,7 @@ namespace talleNia.Integration.DespatchExpress
     using talleNia.Classes;
     using talleNia.Data;
     using talleNia.Data.BL;
-    using talleNia.Data.AdminData;
-    using talleNia.Data.Subs;
+    using static talleNia.Data.AdminData;
     using talleNia.Base;
 
 

@@ -7,10 +7,7 @@ using talleNia.Base;
 using talleNia.Utils;
 using talleNia.Windows;
 using talleNia.Data.BL;
-using talleNia.Data.XofSkills;
 using talleNia.Data;
-using talleNia.XofSkills;
-using talleNia.WebServices.DespatchExpress;
 using ComponentFactory.Krypton.Toolkit;
 
 

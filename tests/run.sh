@@ -1,0 +1,17 @@
+#!/bin/bash
+# Builds the solution and runs the xunit tests under mono; ends with "N passed, N failed".
+set -e
+cd "$(dirname "$0")/.."
+dotnet build talleNia.slnx -nologo -v q
+export MONO_IOMAP=all
+set +e
+mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    tests/bin/Debug/net48/talleNia.Tests.dll -noshadow -xml tests/bin/results.xml "$@"
+rc=$?
+set -e
+python3 - <<'PY'
+import xml.etree.ElementTree as ET
+a = ET.parse("tests/bin/results.xml").getroot().find("assembly")
+print("%s passed, %s failed, %s skipped" % (a.get("passed"), int(a.get("failed")) + int(a.get("errors", "0")), a.get("skipped")))
+PY
+exit $rc
