@@ -114,7 +114,7 @@ namespace talleNia.Base
 					// block never leaks into the next.
 					if (lineIn == "[ENDIPN]" && inIpn) {
 						inIpn = false;
-						ipnAccounts.Add(new ipnAccount (sectionTitle, password, ivKey, sectionId, sectionType, enabled));
+						ipnAccounts.Add(new ipnAccount (sectionTitle, ivKey, password, sectionId, sectionType, enabled));
 						sectionType = "";
 						sectionId = -1;
 						sectionTitle = "";
