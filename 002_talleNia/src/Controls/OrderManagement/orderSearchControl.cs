@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using eBay.Service.Call;
-using eBay.Service.Util;
 using eBay.Service.Core.Soap;
 using talleNia.Base;
 using talleNia.Windows;
