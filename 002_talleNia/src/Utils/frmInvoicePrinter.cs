@@ -145,7 +145,7 @@ namespace talleNia.Utils
         /// Add new order to the printer's container.
         /// </summary>
         /// <param name="order">The structure holding the order data to be printed.</param>
-        public void addNewOrder(talleNia.structures.OrdersAndItems order)
+        public void addNewOrder(structures.OrdersAndItems order)
         {
             // Only the master list grows here; the order reaches the working queue at the next
             // BeginPrint. Adding the same order twice prints it twice.
@@ -174,7 +174,7 @@ namespace talleNia.Utils
             // therefore prints every order both times.
             allOrders.Clear();
             
-            foreach (talleNia.structures.OrdersAndItems order in allOrders_copy){
+            foreach (structures.OrdersAndItems order in allOrders_copy){
                 allOrders.Add(order);
             }
         }
