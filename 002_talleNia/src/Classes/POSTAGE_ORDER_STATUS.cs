@@ -7,6 +7,7 @@ namespace talleNia.Classes
     public enum POSTAGE_ORDER_STATUS
     {
         OK = 0,
+        VALIDATED = OK,
         POSTAL_SERVICE_NOT_DEFINED = 1,
         COUNTRY_NOT_KNOWN = 2,
         COUNTRY_NOT_IN_GROUP = 3,
