@@ -19,8 +19,6 @@ namespace talleNia.Utils
         private bool ShowCommsWindow = false;
         private bool error = false;
         private string errorText = "";
-        private frmLongExecute commsWait;
-        private ManualResetEvent commsWaitShown = new ManualResetEvent(false);
         private codeHelper CodeHelper = new codeHelper();
 
         public webComms(talleNia.Base.ApplicationBase appBase, bool showCommsWindow)
@@ -47,13 +45,7 @@ namespace talleNia.Utils
         {
             error = false;
             errorText = "";
-            // The wait window runs on its own thread because this one blocks until the answer.
-            Thread waitThread = null;
-            if (ShowCommsWindow)
-            {
-                waitThread = new Thread(longTask);
-                waitThread.Start();
-            }
+            WaitWindow waitWindow = ShowCommsWindow ? new WaitWindow() : null;
 
             string answer = null;
             try
@@ -76,9 +68,9 @@ namespace talleNia.Utils
                 }
             }
 
-            if (waitThread != null)
+            if (waitWindow != null)
             {
-                closeWait(waitThread);
+                waitWindow.Close();
             }
 
             if (answer == null)
@@ -127,36 +119,54 @@ namespace talleNia.Utils
         }
 
         /// <summary>
-        /// Shows the modal wait window until closeWait closes it.
+        /// The wait window of one request, shown on its own thread because the request blocks the
+        /// calling one. Close may come before the window is up; the window then closes as soon as
+        /// it shows. Close returns once the window's thread has ended, so no two wait windows are
+        /// ever open at once.
         /// </summary>
-        private void longTask()
+        private class WaitWindow
         {
-            commsWait = new frmLongExecute("Connecting to services... Please wait", true);
-            commsWait.Shown += delegate { commsWaitShown.Set(); };
-            commsWait.ShowDialog();
-        }
+            private frmLongExecute window;
+            private bool done = false;
+            private Thread windowThread;
 
-        /// <summary>
-        /// Closes the wait window on its own thread; a window that never came up has its thread
-        /// aborted instead.
-        /// </summary>
-        private void closeWait(Thread waitThread)
-        {
-            try
+            public WaitWindow()
             {
-                if (commsWaitShown.WaitOne(5000))
+                windowThread = new Thread(show);
+                windowThread.IsBackground = true;
+                windowThread.SetApartmentState(ApartmentState.STA);
+                windowThread.Start();
+            }
+
+            private void show()
+            {
+                try
                 {
-                    commsWait.Invoke(new MethodInvoker(commsWait.Close));
-                    waitThread.Join(5000);
+                    frmLongExecute form = new frmLongExecute("Connecting to services... Please wait", true);
+                    form.Shown += delegate
+                    {
+                        lock (this)
+                        {
+                            if (done) form.Close();
+                            else window = form;
+                        }
+                    };
+                    form.ShowDialog();
                 }
-                else
+                catch (Exception)
                 {
-                    waitThread.Abort();
+                    // A window that cannot be made leaves the request to run without it.
                 }
             }
-            catch (Exception)
+
+            public void Close()
             {
-                waitThread.Abort();
+                lock (this)
+                {
+                    done = true;
+                    if (window != null) window.BeginInvoke(new MethodInvoker(window.Close));
+                }
+                windowThread.Join();
             }
         }
     }
