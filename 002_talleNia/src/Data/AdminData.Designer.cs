@@ -397,6 +397,7 @@ namespace talleNia.Data {
             public int Quantity { get { return (int)this["Quantity"]; } set { this["Quantity"] = value; } }
             public int OnOrder { get { return (int)this["OnOrder"]; } set { this["OnOrder"] = value; } }
             public double CurrentStockValue { get { return (double)this["CurrentStockValue"]; } set { this["CurrentStockValue"] = value; } }
+            public int MinimumLevel { get { return (int)this["MinimumLevel"]; } set { this["MinimumLevel"] = value; } }
         }
         #endregion
         
