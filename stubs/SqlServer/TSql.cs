@@ -160,6 +160,7 @@ namespace SqlServerStandIn
                 else if (t[end].IsP(")")) { if (depth == 0) break; depth--; }
                 else if (depth == 0 && t[end].Kind == 'w' && SetOps.Contains(t[end].Text)) break;
             }
+            while (end > sel + 1 && t[end - 1].Kind == 'c') end--; // before a closing comment
             bool inUnion = end < t.Count && t[end].Kind == 'w' || sel > 0 && (SetOps.Contains(t[sel - 1].Text) || t[sel - 1].Is("ALL"));
             t.Insert(end, new Tok { Kind = 'w', Text = "LIMIT " + top + (inUnion ? ")" : "") });
             if (inUnion) t.Insert(sel, new Tok { Kind = 'p', Text = "(", Pre = t[sel].Pre });
