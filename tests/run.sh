@@ -4,8 +4,11 @@ set -e
 cd "$(dirname "$0")/.."
 dotnet build talleNia.slnx -nologo -v q
 export MONO_IOMAP=all
+runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The program keeps its settings in the user's registry (under HOME with Mono): the tests get a HOME of their own.
+export HOME="$(mktemp -d)"
 set +e
-mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+mono "$runner" \
     tests/bin/Debug/net48/talleNia.Tests.dll -noshadow -xml tests/bin/results.xml "$@"
 rc=$?
 set -e

@@ -6,6 +6,8 @@ using Xunit;
 
 namespace talleNia.Tests.Library
 {
+    using Properties = ralrirex.utilities.core.Properties;
+
     public class PluginTests
     {
         private static Properties Settings(params object[] keysAndValues)
