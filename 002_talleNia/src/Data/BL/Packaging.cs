@@ -308,7 +308,7 @@ namespace talleNia.Data.BL
                 bool isCode = false;
                 
                 // Characters before the first '{' make up the service code. Once a '{' is seen,
-                // the characters that follow, other than '{', are added to the enhancements
+                // the characters that follow, up to the closing '}', are added to the enhancements
                 // string.
                 for(int x = 0; x < pPostalServiceCode.Value.ToString().Length;x++)
                 {
@@ -320,7 +320,7 @@ namespace talleNia.Data.BL
                     {
                         isCode = true;
                     }
-                    else if(pPostalServiceCode.Value.ToString()[x] != '{' && isCode)
+                    else if(pPostalServiceCode.Value.ToString()[x] != '}' && isCode)
                     {
                         enhancements += pPostalServiceCode.Value.ToString()[x];
                     }
