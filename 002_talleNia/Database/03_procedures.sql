@@ -159,6 +159,8 @@ proc: BEGIN
   DECLARE sid UUID;
   DECLARE cnt, num, qty INT;
   DECLARE unit DOUBLE;
+  -- the caller sets the feedback flags (0) only when there is no feedback
+  SET FeedbackLeft = COALESCE(FeedbackLeft, 1), FeedbackReceived = COALESCE(FeedbackReceived, 1);
 
   IF EXISTS (SELECT 1 FROM eBayTransaction t WHERE t.itemId = itemId AND t.eBayTransactionId = eBayTransactionId) THEN
     UPDATE eBayTransaction t SET t.AmountPaid = COALESCE(AmountPaid, t.AmountPaid),

@@ -142,29 +142,39 @@ namespace talleNia.Tests.Data
         public void SalesDashboardsSumProcessedOrdersPerDayAndPeriodInTheHomeCurrency()
         {
             ApplicationBase app = TestApp.Start(db);
-            TestApp.AddRow(app.ApplicationData.Conversions, "cCurrency", "XTS", "fRate", 0.5);
+            if (app.ApplicationData.Conversions.Rows.Find("XTS") == null)
+                TestApp.AddRow(app.ApplicationData.Conversions, "cCurrency", "XTS", "fRate", 0.5);
             app.ApplicationData.ConversionsSaveChanges();
             var before = Rows(app, "queryPerformance").ToDictionary(r => (string)r[0], r => Convert.ToInt32(r[1]));
-            DateTime day = new DateTime(2001, 2, 3);
-            ProcessedOrder(app, day.AddHours(10), 10, "GBP");
+            DateTime day = new DateTime(1990, 1, 1).AddDays(new Random().Next(7000)); // a day of its own in an older database
+            Guid order = ProcessedOrder(app, day.AddHours(10), 10, "GBP"), item = Guid.NewGuid(), product = Guid.NewGuid();
             ProcessedOrder(app, day.AddHours(18), 20, "XTS");
             ProcessedOrder(app, day.AddDays(1), 5, "GBP");
             ProcessedOrder(app, DateTime.Now, 7, "GBP");
+            // A dispatched item of a stock item, as processing archives it.
+            TestApp.Sql(db, "INSERT INTO StockItem (pkStockItemID, ItemTitle, ItemNumber) VALUES (@p0, 'Best seller', 'BS-1')", item);
+            TestApp.Sql(db, "INSERT INTO StockItems (pkStockID, cItemNumber, cItemName, fkStockControlStockItemId) VALUES (@p0, 'BS-1', 'Best seller', @p1)", product, item);
+            Execute(app, "InsertArchiveStockItem", product);
+            Execute(app, "InsertProcessedOrderItem", order, product, 40, 250.0, "BS-1");
 
-            var sales = Rows(app, "queryTotalSales").Where(r => ((DateTime)r[0]).Year == 2001).ToArray();
+            var sales = Rows(app, "queryTotalSales").Where(r => (DateTime)r[0] >= day && (DateTime)r[0] <= day.AddDays(1)).ToArray();
             Assert.Equal(new[] { day, day.AddDays(1) }, sales.Select(r => (DateTime)r[0]));
             Assert.Equal(new[] { 20.0, 5.0 }, sales.Select(r => Convert.ToDouble(r[1])));
 
+            Assert.Contains(Rows(app, "queryStockedItemsSales", 4), r => (string)r[0] == "Best seller" && Convert.ToInt32(r[1]) == 40
+                && Convert.ToDouble(r[2]) == 10000 && (string)r[3] == "GBP");
             var after = Rows(app, "queryPerformance").ToDictionary(r => (string)r[0], r => Convert.ToInt32(r[1]));
             Assert.Equal(before["TM"] + 1, after["TM"]);
             Assert.Equal(before["TY"] + 1, after["TY"]);
             Assert.Equal(before["LY"], after["LY"]);
         }
 
-        private static void ProcessedOrder(ApplicationBase app, DateTime received, double total, string currency)
+        private static Guid ProcessedOrder(ApplicationBase app, DateTime received, double total, string currency)
         {
-            Execute(app, "InsertProcessedOrder", Guid.NewGuid(), "Jo Bloggs", "jo@example.com", "1 High St", "LS1 1AA",
+            Guid order = Guid.NewGuid();
+            Execute(app, "InsertProcessedOrder", order, "Jo Bloggs", "jo@example.com", "1 High St", "LS1 1AA",
                 "United Kingdom", received, received, 0.0, total, currency, 0, "", received, "", "", 0);
+            return order;
         }
 
         /// <summary>Runs a command of Base/Commands (OleDb, internal to the program) on the orders database.</summary>
@@ -186,12 +196,12 @@ namespace talleNia.Tests.Data
             command.Connection.Close();
         }
 
-        private static System.Collections.Generic.List<object[]> Rows(ApplicationBase app, string name)
+        private static System.Collections.Generic.List<object[]> Rows(ApplicationBase app, string name, int columns = 2)
         {
             dynamic command = Command(app, name, new object[0]);
             var rows = new System.Collections.Generic.List<object[]>();
             dynamic reader = command.ExecuteReader();
-            while (reader.Read()) rows.Add(new object[] { reader[0], reader[1] });
+            while (reader.Read()) rows.Add(Enumerable.Range(0, columns).Select(i => (object)reader[i]).ToArray());
             reader.Close();
             command.Connection.Close();
             return rows;

@@ -200,11 +200,11 @@ namespace talleNia.PaymentDirect
 
         /// <summary>
         /// Fills the shared command in place and returns that same instance. Parameters set only
-        /// under a condition keep the value from the previous transaction when the condition is
-        /// false.
+        /// under a condition are cleared first, so they never carry the previous transaction's value.
         /// </summary>
         private SqlCommand fillCommand(SqlCommand recCommand, TransactionType trans, DateTime ebayTime)
         {
+            foreach (SqlParameter p in recCommand.Parameters) p.Value = null;
             recCommand.Parameters["@itemId"].Value = trans.Item.ItemID;
             recCommand.Parameters["@eBayTransactionId"].Value = trans.TransactionID;
             // Amounts are narrowed to float, so large or very precise values can lose digits.
@@ -247,8 +247,8 @@ namespace talleNia.PaymentDirect
             recCommand.Parameters["@CurrencyCode"].Value = trans.AmountPaid.currencyID.ToString();
             recCommand.Parameters["@TransactionPrice"].Value = (float)trans.AmountPaid.Value;
             recCommand.Parameters["@buyerEmail"].Value = trans.Buyer.Email;
-            // Only missing feedback gets a value of 0; when feedback exists the parameter keeps
-            // its earlier value.
+            // Only missing feedback gets a value of 0; when feedback exists the parameter stays
+            // unset.
             if (trans.FeedbackLeft == null)
                 recCommand.Parameters["@FeedbackLeft"].Value = 0;
 
