@@ -8,7 +8,8 @@ runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 # The program keeps its settings in the user's registry (under HOME with Mono): the tests get a HOME of their own.
 export HOME="$(mktemp -d)"
 set +e
-mono "$runner" \
+# The screens need a display (Xvfb); a dialog left open by a failing screen ends the run at the time limit.
+timeout 1500 xvfb-run -a -s "-screen 0 1280x900x24" mono "$runner" \
     tests/bin/Debug/net48/talleNia.Tests.dll -noshadow -xml tests/bin/results.xml "$@"
 rc=$?
 set -e
