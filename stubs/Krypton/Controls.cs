@@ -1,0 +1,214 @@
+// Stand-in for the Krypton toolkit: its controls, each the matching Windows Forms control with
+// the Krypton members the project sets. Values.Text/ExtraText/Image are what the control shows;
+// state and style members are plain properties.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ComponentFactory.Krypton.Toolkit
+{
+    public class KryptonManager : Component
+    {
+        public KryptonManager() { }
+        public KryptonManager(IContainer container) { container.Add(this); }
+        public PaletteModeManager GlobalPaletteMode { get; set; }
+    }
+
+    public class KryptonPalette : Component
+    {
+        public KryptonPalette() { }
+        public KryptonPalette(IContainer container) { container.Add(this); }
+        public PaletteMode BasePaletteMode { get; set; }
+        public PaletteNode GridStyles { get; } = new PaletteNode();
+    }
+
+    public class KryptonButton : Button, ISupportInitialize
+    {
+        public KryptonButton()
+        {
+            Values.Changed += delegate { base.Text = Values.Shown; Image = Values.Image; };
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+        public ContentValues Values { get; } = new ContentValues();
+        public override string Text { get { return base.Text; } set { Values.Text = value; } }
+        public ButtonStyle ButtonStyle { get; set; }
+        public PaletteNode StateCommon { get; } = new PaletteNode();
+        public PaletteNode StateNormal { get; } = new PaletteNode();
+        public PaletteNode OverrideDefault { get; } = new PaletteNode();
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class KryptonCheckBox : CheckBox, ISupportInitialize
+    {
+        public KryptonCheckBox()
+        {
+            AutoSize = true;
+            Values.Changed += delegate { base.Text = Values.Shown; Image = Values.Image; };
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+        public ContentValues Values { get; } = new ContentValues();
+        public override string Text { get { return base.Text; } set { Values.Text = value; } }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class KryptonRadioButton : RadioButton, ISupportInitialize
+    {
+        public KryptonRadioButton()
+        {
+            AutoSize = true;
+            Values.Changed += delegate { base.Text = Values.Shown; Image = Values.Image; };
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+        public ContentValues Values { get; } = new ContentValues();
+        public override string Text { get { return base.Text; } set { Values.Text = value; } }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class KryptonLabel : Label, ISupportInitialize
+    {
+        public KryptonLabel()
+        {
+            AutoSize = true;
+            Values.Changed += delegate { base.Text = Values.Shown; Image = Values.Image; };
+            ImageAlign = ContentAlignment.MiddleLeft;
+            TextAlign = ContentAlignment.MiddleLeft;
+        }
+        public ContentValues Values { get; } = new ContentValues();
+        public override string Text { get { return base.Text; } set { Values.Text = value; } }
+        public LabelStyle LabelStyle { get; set; }
+        public PaletteNode StateCommon { get; } = new PaletteNode();
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    /// <summary>A thin line between other controls.</summary>
+    public class KryptonBorderEdge : Control, ISupportInitialize
+    {
+        public KryptonBorderEdge() { BackColor = SystemColors.ControlDark; }
+        public PaletteBorderStyle BorderStyle { get; set; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class KryptonPanel : Panel, ISupportInitialize
+    {
+        public PaletteNode StateCommon { get; } = new PaletteNode();
+        public PaletteNode StateNormal { get; } = new PaletteNode();
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    /// <summary>The client area of a group or header group.</summary>
+    [ToolboxItem(false)]
+    public class KryptonGroupPanel : KryptonPanel { }
+
+    /// <summary>A bordered box whose children go in Panel.</summary>
+    public class KryptonGroup : Panel, ISupportInitialize
+    {
+        public KryptonGroup()
+        {
+            BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            Controls.Add(Panel);
+        }
+        public KryptonGroupPanel Panel { get; } = new KryptonGroupPanel { Dock = DockStyle.Fill };
+        public PaletteNode StateCommon { get; } = new PaletteNode();
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    /// <summary>A header bar: heading, description and image on the left, its button specs on the right.</summary>
+    public class KryptonHeader : ToolStrip, ISupportInitialize
+    {
+        readonly ToolStripLabel heading = new ToolStripLabel(), description = new ToolStripLabel();
+        readonly Func<IEnumerable<ButtonSpec>> specs;
+        readonly bool hideWhenEmpty;
+
+        public KryptonHeader() : this(new ContentValues(), null, false) { }
+
+        internal KryptonHeader(ContentValues values, Func<IEnumerable<ButtonSpec>> specs, bool hideWhenEmpty)
+        {
+            GripStyle = ToolStripGripStyle.Hidden;
+            Dock = DockStyle.Top;
+            heading.Font = new Font(Font, FontStyle.Bold);
+            ButtonSpecs = new HeaderButtonSpecCollection(Redraw);
+            Values = values;
+            this.specs = specs ?? (() => ButtonSpecs);
+            this.hideWhenEmpty = hideWhenEmpty;
+            Values.Changed += Redraw;
+            Redraw();
+        }
+
+        public ContentValues Values { get; }
+        public HeaderButtonSpecCollection ButtonSpecs { get; }
+        public bool AllowButtonSpecToolTips { get; set; }
+        public override string Text { get { return Values?.Heading; } set { if (Values != null) Values.Heading = value; } }
+
+        internal void Redraw()
+        {
+            SuspendLayout();
+            Items.Clear();
+            heading.Text = Values.Heading;
+            heading.Image = Values.Image;
+            description.Text = Values.Description;
+            Items.Add(heading);
+            Items.Add(description);
+            foreach (ButtonSpec spec in specs()) Items.Add(spec.Item);
+            if (hideWhenEmpty) Visible = Values.Header.Length > 0;
+            ResumeLayout();
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
+        public class HeaderButtonSpecCollection : ButtonSpecCollection<ButtonSpecAny>
+        {
+            internal HeaderButtonSpecCollection(Action changed) : base(changed) { }
+        }
+    }
+
+    /// <summary>A primary header with button specs, the Panel for children, and a secondary header
+    /// at the bottom that shows when it has a heading or description.</summary>
+    public class KryptonHeaderGroup : Panel, ISupportInitialize
+    {
+        readonly KryptonHeader primary, secondary;
+
+        public KryptonHeaderGroup()
+        {
+            BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            ButtonSpecs = new HeaderGroupButtonSpecCollection(() => primary.Redraw());
+            primary = new KryptonHeader(ValuesPrimary, () => ButtonSpecs, false);
+            secondary = new KryptonHeader(ValuesSecondary, () => new ButtonSpec[0], true) { Dock = DockStyle.Bottom };
+            Controls.Add(Panel);
+            Controls.Add(secondary);
+            Controls.Add(primary);
+        }
+
+        public ContentValues ValuesPrimary { get; } = new ContentValues();
+        public ContentValues ValuesSecondary { get; } = new ContentValues();
+        public HeaderGroupButtonSpecCollection ButtonSpecs { get; }
+        public KryptonGroupPanel Panel { get; } = new KryptonGroupPanel { Dock = DockStyle.Fill };
+        public override string Text { get { return ValuesPrimary.Heading; } set { ValuesPrimary.Heading = value; } }
+        public PaletteNode StateCommon { get; } = new PaletteNode();
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
+        public class HeaderGroupButtonSpecCollection : ButtonSpecCollection<ButtonSpecHeaderGroup>
+        {
+            internal HeaderGroupButtonSpecCollection(Action changed) : base(changed) { }
+        }
+    }
+
+    public class KryptonDataGridView : DataGridView
+    {
+        public PaletteNode StateCommon { get; } = new PaletteNode();
+    }
+
+    public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn { }
+
+    public class KryptonDataGridViewButtonColumn : DataGridViewButtonColumn { }
+}
