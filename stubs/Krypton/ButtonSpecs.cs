@@ -16,7 +16,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public void AddRange(T[] items) { foreach (T item in items) Add(item); }
 
         protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Added?.Invoke(item); }
-        protected override void SetItem(int index, T item) { RemoveItem(index); InsertItem(index, item); }
         protected override void RemoveItem(int index)
         {
             T item = this[index];
@@ -45,7 +44,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public ButtonSpec()
         {
             Item.Alignment = ToolStripItemAlignment.Right;
-            Item.Click += delegate { OnClick(EventArgs.Empty); };
+            Item.Click += delegate { if (enabled != ButtonEnabled.False) OnClick(EventArgs.Empty); };
             Show();
         }
 

@@ -11,14 +11,12 @@ namespace ComponentFactory.Krypton.Toolkit
 {
     public class KryptonManager : Component
     {
-        public KryptonManager() { }
         public KryptonManager(IContainer container) { container.Add(this); }
         public PaletteModeManager GlobalPaletteMode { get; set; }
     }
 
     public class KryptonPalette : Component
     {
-        public KryptonPalette() { }
         public KryptonPalette(IContainer container) { container.Add(this); }
         public PaletteMode BasePaletteMode { get; set; }
         public PaletteNode GridStyles { get; } = new PaletteNode();
@@ -47,7 +45,6 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             AutoSize = true;
             Values.Changed += delegate { base.Text = Values.Shown; Image = Values.Image; };
-            TextImageRelation = TextImageRelation.ImageBeforeText;
         }
         public ContentValues Values { get; } = new ContentValues();
         public override string Text { get { return base.Text; } set { Values.Text = value; } }
@@ -61,7 +58,6 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             AutoSize = true;
             Values.Changed += delegate { base.Text = Values.Shown; Image = Values.Image; };
-            TextImageRelation = TextImageRelation.ImageBeforeText;
         }
         public ContentValues Values { get; } = new ContentValues();
         public override string Text { get { return base.Text; } set { Values.Text = value; } }
@@ -134,8 +130,9 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             GripStyle = ToolStripGripStyle.Hidden;
             Dock = DockStyle.Top;
+            MinimumSize = new Size(0, 25);
             heading.Font = new Font(Font, FontStyle.Bold);
-            ButtonSpecs = new HeaderButtonSpecCollection(Redraw);
+            ButtonSpecs = new ButtonSpecCollection<ButtonSpecAny>(Redraw);
             Values = values;
             this.specs = specs ?? (() => ButtonSpecs);
             this.hideWhenEmpty = hideWhenEmpty;
@@ -144,7 +141,7 @@ namespace ComponentFactory.Krypton.Toolkit
         }
 
         public ContentValues Values { get; }
-        public HeaderButtonSpecCollection ButtonSpecs { get; }
+        public ButtonSpecCollection<ButtonSpecAny> ButtonSpecs { get; }
         public bool AllowButtonSpecToolTips { get; set; }
         public override string Text { get { return Values?.Heading; } set { if (Values != null) Values.Heading = value; } }
 
@@ -164,11 +161,6 @@ namespace ComponentFactory.Krypton.Toolkit
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-
-        public class HeaderButtonSpecCollection : ButtonSpecCollection<ButtonSpecAny>
-        {
-            internal HeaderButtonSpecCollection(Action changed) : base(changed) { }
-        }
     }
 
     /// <summary>A primary header with button specs, the Panel for children, and a secondary header

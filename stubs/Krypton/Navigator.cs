@@ -39,8 +39,6 @@ namespace ComponentFactory.Krypton.Navigator
         void ISupportInitialize.EndInit() { }
     }
 
-    public class KryptonPageCollection : TypedCollection<KryptonPage> { }
-
     public class ButtonSpecNavigator : ButtonSpec
     {
         PaletteNavButtonSpecStyle typeRestricted;
@@ -56,9 +54,8 @@ namespace ComponentFactory.Krypton.Navigator
 
     public class CloseActionEventArgs : EventArgs
     {
-        public CloseActionEventArgs(KryptonPage item, int index, CloseButtonAction action) { Item = item; Index = index; Action = action; }
+        public CloseActionEventArgs(KryptonPage item, CloseButtonAction action) { Item = item; Action = action; }
         public KryptonPage Item { get; }
-        public int Index { get; }
         public CloseButtonAction Action { get; set; }
     }
 
@@ -106,7 +103,7 @@ namespace ComponentFactory.Krypton.Navigator
     public class KryptonNavigator : Panel, ISupportInitialize
     {
         const int MiniWidth = 40;
-        readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, LayoutStyle = ToolStripLayoutStyle.Flow };
+        readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top };
         readonly Panel body = new Panel { Dock = DockStyle.Fill };
         readonly FlowLayoutPanel stack = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true };
         NavigatorMode mode;
@@ -139,7 +136,7 @@ namespace ComponentFactory.Krypton.Navigator
             Redraw();
         }
 
-        public KryptonPageCollection Pages { get; } = new KryptonPageCollection();
+        public TypedCollection<KryptonPage> Pages { get; } = new TypedCollection<KryptonPage>();
         public NavigatorButton Button { get; }
         public NavigatorHeader Header { get; } = new NavigatorHeader();
         public NavigatorLook Bar { get; } = new NavigatorLook();
@@ -196,10 +193,12 @@ namespace ComponentFactory.Krypton.Navigator
         {
             if (selected == null) return;
             KryptonPage page = selected;
-            CloseActionEventArgs e = new CloseActionEventArgs(page, Pages.IndexOf(page), Button.CloseButtonAction);
+            int index = Pages.IndexOf(page);
+            CloseActionEventArgs e = new CloseActionEventArgs(page, Button.CloseButtonAction);
             CloseAction?.Invoke(this, e);
             if (!Pages.Contains(page)) return;
             Pages.Remove(page);
+            SelectedIndex = Math.Min(index, Pages.Count - 1);
             if (e.Action == CloseButtonAction.RemovePageAndDispose) page.Dispose();
         }
 
@@ -210,6 +209,8 @@ namespace ComponentFactory.Krypton.Navigator
             bool mini = mode == NavigatorMode.OutlookMini;
             strip.SuspendLayout();
             strip.Items.Clear();
+            strip.LayoutStyle = outlook || mode == NavigatorMode.HeaderGroup
+                ? ToolStripLayoutStyle.HorizontalStackWithOverflow : ToolStripLayoutStyle.Flow;
             if (outlook || mode == NavigatorMode.HeaderGroup)
             {
                 if (!mini)

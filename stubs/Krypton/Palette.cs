@@ -49,7 +49,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteNode DataCell => N();
         public PaletteNode HeaderColumn => N();
         public PaletteNode HeaderRow => N();
-        public PaletteNode HeaderPrimary => N();
         public PaletteNode HeaderSecondary => N();
         public PaletteNode StateCommon => N();
         public PaletteNode GridCommon => N();

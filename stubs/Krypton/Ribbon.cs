@@ -198,6 +198,7 @@ namespace ComponentFactory.Krypton.Ribbon
         public KryptonRibbon()
         {
             Dock = DockStyle.Top;
+            MinimumSize = new Size(0, 150);
             Controls.Add(tabs);
             Controls.Add(qat);
             RibbonTabs.Added = tab => tabs.TabPages.Add(tab.Page);
