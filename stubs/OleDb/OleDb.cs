@@ -74,7 +74,7 @@ namespace System.Data.OleDb
         SqlCommand last; // holds the parameters (and takes back output values) until the next run
 
         /// <summary>The SqlCommand for one run: ? marks (outside quotes) become @p0, @p1, ... in order.</summary>
-        SqlCommand ToSql()
+        internal SqlCommand ToSql()
         {
             last?.Parameters.Clear();
             string text = CommandText;
@@ -104,6 +104,18 @@ namespace System.Data.OleDb
                 c.Parameters.Add(p.Sql);
             }
             return last = c;
+        }
+    }
+
+    public sealed class OleDbDataAdapter
+    {
+        readonly OleDbCommand select;
+
+        public OleDbDataAdapter(OleDbCommand selectCommand) => select = selectCommand;
+
+        public int Fill(DataTable dataTable)
+        {
+            using (var adapter = new SqlDataAdapter(select.ToSql())) return adapter.Fill(dataTable);
         }
     }
 
