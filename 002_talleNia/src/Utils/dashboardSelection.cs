@@ -128,6 +128,8 @@ namespace talleNia.Utils
                     PointPairList points = new PointPairList();
                     foreach (DataRow row in table.Rows)
                     {
+                        if (dates && row[item.labelColumn] == DBNull.Value)
+                            continue; // no place on a date axis
                         double x = dates ? new XDate((DateTime)row[item.labelColumn]) : points.Count + 1;
                         points.Add(x, number(row[item.valueColumns[c]]));
                     }

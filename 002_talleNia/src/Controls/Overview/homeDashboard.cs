@@ -62,7 +62,10 @@ namespace talleNia.controls.overview
             _performance.DataSource = shown;
 
             _bestSellers.DataSource = query(Commands.queryStockedItemsSales(), orders);
-            _lowStock.DataSource = query(Commands.queryLowStock(), AppBase.ApplicationSettings.ConnectionStringOLEDB);
+            DataTable lowStock = query(Commands.queryLowStock(), AppBase.ApplicationSettings.ConnectionStringOLEDB);
+            lowStock.Columns.Remove("fkStockItemId");
+            lowStock.Columns.Remove("fkStockLocationId");
+            _lowStock.DataSource = lowStock;
 
             dashboardSelection.menuItem sales = new dashboardSelection.menuItem();
             sales.title = "Sales per day";
