@@ -1,0 +1,123 @@
+namespace talleNia.Controls.Operations {
+    partial class returnPurchaseItemControl {
+        #region Component Designer generated code
+
+        private void InitializeComponent() {
+            this.lblSupplier = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.comboSupplier = new System.Windows.Forms.ComboBox();
+            this.lblItem = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.comboItem = new System.Windows.Forms.ComboBox();
+            this.lblLocation = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.comboLocation = new System.Windows.Forms.ComboBox();
+            this.lblQuantity = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.numQuantity = new System.Windows.Forms.NumericUpDown();
+            this.lblStock = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.innerPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numQuantity)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // innerPanel
+            // 
+            this.innerPanel.Controls.Add(this.lblSupplier);
+            this.innerPanel.Controls.Add(this.comboSupplier);
+            this.innerPanel.Controls.Add(this.lblItem);
+            this.innerPanel.Controls.Add(this.comboItem);
+            this.innerPanel.Controls.Add(this.lblLocation);
+            this.innerPanel.Controls.Add(this.comboLocation);
+            this.innerPanel.Controls.Add(this.lblQuantity);
+            this.innerPanel.Controls.Add(this.numQuantity);
+            this.innerPanel.Controls.Add(this.lblStock);
+            // 
+            // lblSupplier
+            // 
+            this.lblSupplier.Location = new System.Drawing.Point(12, 15);
+            this.lblSupplier.Name = "lblSupplier";
+            this.lblSupplier.Values.Text = "Supplier";
+            // 
+            // comboSupplier
+            // 
+            this.comboSupplier.DisplayMember = "SupplierName";
+            this.comboSupplier.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboSupplier.Location = new System.Drawing.Point(130, 12);
+            this.comboSupplier.Name = "comboSupplier";
+            this.comboSupplier.Size = new System.Drawing.Size(300, 21);
+            this.comboSupplier.TabIndex = 0;
+            this.comboSupplier.ValueMember = "pkSupplierId";
+            // 
+            // lblItem
+            // 
+            this.lblItem.Location = new System.Drawing.Point(12, 45);
+            this.lblItem.Name = "lblItem";
+            this.lblItem.Values.Text = "Stock item";
+            // 
+            // comboItem
+            // 
+            this.comboItem.DisplayMember = "ItemTitle";
+            this.comboItem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboItem.Location = new System.Drawing.Point(130, 42);
+            this.comboItem.Name = "comboItem";
+            this.comboItem.Size = new System.Drawing.Size(300, 21);
+            this.comboItem.TabIndex = 1;
+            this.comboItem.ValueMember = "pkStockItemID";
+            this.comboItem.SelectedIndexChanged += new System.EventHandler(this.showStock);
+            // 
+            // lblLocation
+            // 
+            this.lblLocation.Location = new System.Drawing.Point(12, 75);
+            this.lblLocation.Name = "lblLocation";
+            this.lblLocation.Values.Text = "Location";
+            // 
+            // comboLocation
+            // 
+            this.comboLocation.DisplayMember = "Location";
+            this.comboLocation.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboLocation.Location = new System.Drawing.Point(130, 72);
+            this.comboLocation.Name = "comboLocation";
+            this.comboLocation.Size = new System.Drawing.Size(300, 21);
+            this.comboLocation.TabIndex = 2;
+            this.comboLocation.ValueMember = "pkStockLocationId";
+            this.comboLocation.SelectedIndexChanged += new System.EventHandler(this.showStock);
+            // 
+            // lblQuantity
+            // 
+            this.lblQuantity.Location = new System.Drawing.Point(12, 105);
+            this.lblQuantity.Name = "lblQuantity";
+            this.lblQuantity.Values.Text = "Quantity returned";
+            // 
+            // numQuantity
+            // 
+            this.numQuantity.Location = new System.Drawing.Point(130, 102);
+            this.numQuantity.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
+            this.numQuantity.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numQuantity.Name = "numQuantity";
+            this.numQuantity.Size = new System.Drawing.Size(100, 20);
+            this.numQuantity.TabIndex = 3;
+            // 
+            // lblStock
+            // 
+            this.lblStock.Location = new System.Drawing.Point(12, 135);
+            this.lblStock.Name = "lblStock";
+            // 
+            // returnPurchaseItemControl
+            // 
+            this.Name = "returnPurchaseItemControl";
+            this.innerPanel.ResumeLayout(false);
+            this.innerPanel.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numQuantity)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblSupplier;
+        private System.Windows.Forms.ComboBox comboSupplier;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblItem;
+        private System.Windows.Forms.ComboBox comboItem;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblLocation;
+        private System.Windows.Forms.ComboBox comboLocation;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblQuantity;
+        private System.Windows.Forms.NumericUpDown numQuantity;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblStock;
+    }
+}
