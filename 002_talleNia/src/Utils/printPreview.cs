@@ -74,11 +74,11 @@ namespace talleNia.Utils
             // 
             // printPreview
             // 
-            this.ClientSize = new Size(700, 800);
+            this.ClientSize = new Size(640, 720);
             this.Controls.Add(this.previewControl);
             this.Controls.Add(this.toolStrip);
             this.Name = "printPreview";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Print preview";
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();
