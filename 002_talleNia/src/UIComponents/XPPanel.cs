@@ -46,6 +46,8 @@ namespace talleNia.UIComponents
             this.expandedHeight = expandedHeight;
             this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
             this.Height = expandedHeight;
+            // Docked contents go below the caption bar, 2 pixels in from the sides.
+            this.Padding = new Padding(2, captionHeight + 2, 2, 0);
         }
 
         public string Caption

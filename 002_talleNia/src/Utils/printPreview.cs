@@ -20,6 +20,10 @@ namespace talleNia.Utils
         {
             InitializeComponent();
             this.document = document;
+            // Mono's preview control renders through the document's controller when that is
+            // already a preview one (left by another preview of the same document), so its own
+            // pages would stay empty; a plain controller makes it render afresh.
+            this.document.PrintController = new StandardPrintController();
             this.previewControl.Document = document;
         }
 
@@ -31,6 +35,8 @@ namespace talleNia.Utils
                 dialog.UseEXDialog = true;
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
+                    // After a preview the document still prints into the preview (Mono).
+                    this.document.PrintController = new StandardPrintController();
                     this.document.Print();
                 }
             }
