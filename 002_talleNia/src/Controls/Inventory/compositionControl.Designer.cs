@@ -32,9 +32,6 @@ namespace talleNia.Controls.Inventory {
             this.colComponentTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colComponentNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colQuantity = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.searchPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
-            this.lblSearch = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.txtSearch = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.innerPanel)).BeginInit();
             this.innerPanel.SuspendLayout();
             this.split.Panel1.SuspendLayout();
@@ -42,13 +39,11 @@ namespace talleNia.Controls.Inventory {
             this.split.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this._dataGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridComponents)).BeginInit();
-            this.searchPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // innerPanel
             // 
             this.innerPanel.Controls.Add(this.split);
-            this.innerPanel.Controls.Add(this.searchPanel);
             // 
             // split
             // 
@@ -128,28 +123,6 @@ namespace talleNia.Controls.Inventory {
             this.colQuantity.Name = "colQuantity";
             this.colQuantity.Width = 70;
             // 
-            // searchPanel
-            // 
-            this.searchPanel.Controls.Add(this.lblSearch);
-            this.searchPanel.Controls.Add(this.txtSearch);
-            this.searchPanel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.searchPanel.Name = "searchPanel";
-            this.searchPanel.Size = new System.Drawing.Size(580, 30);
-            this.searchPanel.TabIndex = 0;
-            // 
-            // lblSearch
-            // 
-            this.lblSearch.Location = new System.Drawing.Point(6, 7);
-            this.lblSearch.Name = "lblSearch";
-            this.lblSearch.Values.Text = "Search for";
-            // 
-            // txtSearch
-            // 
-            this.txtSearch.Location = new System.Drawing.Point(80, 5);
-            this.txtSearch.Name = "txtSearch";
-            this.txtSearch.Size = new System.Drawing.Size(250, 20);
-            this.txtSearch.TabIndex = 0;
-            // 
             // compositionControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -162,8 +135,6 @@ namespace talleNia.Controls.Inventory {
             this.split.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this._dataGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridComponents)).EndInit();
-            this.searchPanel.ResumeLayout(false);
-            this.searchPanel.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -178,8 +149,5 @@ namespace talleNia.Controls.Inventory {
         private System.Windows.Forms.DataGridViewTextBoxColumn colComponentTitle;
         private System.Windows.Forms.DataGridViewTextBoxColumn colComponentNumber;
         private System.Windows.Forms.DataGridViewTextBoxColumn colQuantity;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel searchPanel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblSearch;
-        private System.Windows.Forms.TextBox txtSearch;
     }
 }

@@ -93,9 +93,7 @@ namespace talleNia.Controls.Inventory {
             }
         }
         private void Search() {
-            if (!inventoryGrid.Find(_dataGrid, txtSearch.Text)) {
-                MessageBox.Show("'" + txtSearch.Text + "' was not found", "Not found", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
+            inventoryGrid.Search(_dataGrid, AppBase.ApplicationData.StockItems, "Search stock items");
         }
         private void _dataGrid_SelectionChanged(object sender, EventArgs e) {
             refreshComponents();

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using talleNia.Windows;
 
 namespace talleNia.Controls.Inventory {
     /// <summary>
@@ -28,20 +29,22 @@ namespace talleNia.Controls.Inventory {
         }
 
         /// <summary>
-        /// Moves to the next row after the current one (wrapping round) with a visible cell that
-        /// shows the text, ignoring case; false when no row does.
+        /// Asks for a column and a value and moves to the row holding that value. The table's
+        /// default view, which the grid shows, is sorted on the column, because DataView.Find
+        /// looks in the sort column.
         /// </summary>
-        public static bool Find(DataGridView grid, string text) {
-            int start = grid.CurrentRow == null ? -1 : grid.CurrentRow.Index;
-            for (int i = 1; i <= grid.Rows.Count; i++) {
-                foreach (DataGridViewCell cell in grid.Rows[(start + i) % grid.Rows.Count].Cells) {
-                    if (cell.Visible && Convert.ToString(cell.FormattedValue).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0) {
-                        grid.CurrentCell = cell;
-                        return true;
-                    }
+        public static void Search(DataGridView grid, DataTable table, string title) {
+            seacrhDataSetWindow searchWindow = new seacrhDataSetWindow(table, title);
+            if (searchWindow.ShowDialog() == DialogResult.OK) {
+                table.DefaultView.Sort = searchWindow.columnName;
+                int row = table.DefaultView.Find(searchWindow.columnSearch);
+                if (row < 0) {
+                    MessageBox.Show("'" + searchWindow.columnSearch + "' was not found in data column '" + searchWindow.columnName + "'",
+                        "Not found", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                } else {
+                    grid.CurrentCell = grid.Rows[row].Cells[0];
                 }
             }
-            return false;
         }
     }
 }

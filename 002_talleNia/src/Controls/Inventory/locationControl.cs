@@ -69,9 +69,7 @@ namespace talleNia.Controls.Inventory {
             }
         }
         private void Search() {
-            if (!inventoryGrid.Find(_dataGrid, txtSearch.Text)) {
-                MessageBox.Show("'" + txtSearch.Text + "' was not found", "Not found", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
+            inventoryGrid.Search(_dataGrid, AppBase.ApplicationData.Locations, "Search locations");
         }
         #endregion
     }

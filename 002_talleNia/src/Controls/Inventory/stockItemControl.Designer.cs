@@ -44,9 +44,6 @@ namespace talleNia.Controls.Inventory {
             this.comboSupplier = new System.Windows.Forms.ComboBox();
             this.btnAddSupplier = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.btnRemoveSupplier = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-            this.searchPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
-            this.lblSearch = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.txtSearch = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.innerPanel)).BeginInit();
             this.innerPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this._dataGrid)).BeginInit();
@@ -58,13 +55,11 @@ namespace talleNia.Controls.Inventory {
             this.linkSplit.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridLocations)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridSuppliers)).BeginInit();
-            this.searchPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // innerPanel
             // 
             this.innerPanel.Controls.Add(this.split);
-            this.innerPanel.Controls.Add(this.searchPanel);
             // 
             // split
             // 
@@ -264,28 +259,6 @@ namespace talleNia.Controls.Inventory {
             this.btnRemoveSupplier.Values.Text = "Remove";
             this.btnRemoveSupplier.Click += new System.EventHandler(this.btnRemoveSupplier_Click);
             // 
-            // searchPanel
-            // 
-            this.searchPanel.Controls.Add(this.lblSearch);
-            this.searchPanel.Controls.Add(this.txtSearch);
-            this.searchPanel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.searchPanel.Name = "searchPanel";
-            this.searchPanel.Size = new System.Drawing.Size(580, 30);
-            this.searchPanel.TabIndex = 0;
-            // 
-            // lblSearch
-            // 
-            this.lblSearch.Location = new System.Drawing.Point(6, 7);
-            this.lblSearch.Name = "lblSearch";
-            this.lblSearch.Values.Text = "Search for";
-            // 
-            // txtSearch
-            // 
-            this.txtSearch.Location = new System.Drawing.Point(80, 5);
-            this.txtSearch.Name = "txtSearch";
-            this.txtSearch.Size = new System.Drawing.Size(250, 20);
-            this.txtSearch.TabIndex = 0;
-            // 
             // stockItemControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -302,8 +275,6 @@ namespace talleNia.Controls.Inventory {
             this.linkSplit.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridLocations)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridSuppliers)).EndInit();
-            this.searchPanel.ResumeLayout(false);
-            this.searchPanel.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -330,8 +301,5 @@ namespace talleNia.Controls.Inventory {
         private System.Windows.Forms.ComboBox comboSupplier;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnAddSupplier;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnRemoveSupplier;
-        private ComponentFactory.Krypton.Toolkit.KryptonPanel searchPanel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblSearch;
-        private System.Windows.Forms.TextBox txtSearch;
     }
 }
