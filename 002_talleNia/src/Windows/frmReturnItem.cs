@@ -7,10 +7,10 @@ using talleNia.Utils;
 namespace talleNia.Windows
 {
     /// <summary>
-    /// Return of items of a dispatched order. The quantities returned go back into stock (at the
-    /// default processing location, else the first location) for the items linked to stock items,
-    /// and the return becomes an outstanding order of its own with status 2 (Returned) holding the
-    /// returned items, for the customer's details to be at hand when it is sent again or settled.
+    /// Return of items of a dispatched order. The quantities returned go back into stock for the
+    /// items linked to stock items, and the return becomes an outstanding order of its own with
+    /// status 2 (Returned) holding the returned items, for the customer's details to be at hand
+    /// when it is sent again or settled.
     /// </summary>
     public partial class frmReturnItem : Form
     {
@@ -84,7 +84,17 @@ namespace talleNia.Windows
                 charge += price * qty;
 
                 if (!(stockItem is Guid) || admin.StockItems.FindBypkStockItemID((Guid)stockItem) == null) continue;
+                // As processing takes stock out: at the default processing location, else where the
+                // item has most stock, else at the first location.
                 Guid location = admin.defaultLocationForItem((Guid)stockItem, AppBase);
+                if (location == Guid.Empty)
+                {
+                    foreach (AdminData.StockLevelRow level in levels.Select("fkStockItemId = '" + stockItem + "'", "Quantity DESC"))
+                    {
+                        location = level.fkStockLocationId;
+                        break;
+                    }
+                }
                 if (location == Guid.Empty) location = admin.defaultLocation;
                 if (location != Guid.Empty)
                 {
