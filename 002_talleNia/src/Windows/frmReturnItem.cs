@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using talleNia.Base;
 using talleNia.Data;
@@ -77,8 +78,11 @@ namespace talleNia.Windows
                 if (qty == 0) continue;
                 OrderManagement.OrderItem_ProcessedRow item = (OrderManagement.OrderItem_ProcessedRow)row.Tag;
                 double price = item.IsNull("fPricePerUnit") ? 0 : item.fPricePerUnit;
-                object stockItem = item.StockItems_ArchiveRow == null ? DBNull.Value : item.StockItems_ArchiveRow["fkStockControlStockItemId"];
-                OrderManagement.StockItemsRow product = data.stockItemByName(row.Cells[1].Value.ToString(), item["ItemNumber"].ToString(), "", price);
+                DataRow archived = item.StockItems_ArchiveRow;
+                object stockItem = archived == null ? DBNull.Value : archived["fkStockControlStockItemId"];
+                // The product sold, found again by its name and number.
+                OrderManagement.StockItemsRow product = data.stockItemByName(archived == null ? "" : archived["cItemName"].ToString(),
+                    archived == null ? item["ItemNumber"].ToString() : archived["cItemNumber"].ToString(), "", price);
                 if (product.RowState == System.Data.DataRowState.Added) product["fkStockControlStockItemId"] = stockItem;
                 data.OrderItem.AddOrderItemRow(returned, product, price, qty, item["ItemNumber"].ToString());
                 charge += price * qty;
