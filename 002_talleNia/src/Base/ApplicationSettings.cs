@@ -120,6 +120,7 @@ namespace talleNia.Base
 		public string SerialNumber
 		{
 			get { return getStringSetting("SerialNumber"); }
+			set { setStringSetting("SerialNumber", value); }
 		}
 
 		public string switchSerialNumber

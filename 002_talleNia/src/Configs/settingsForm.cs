@@ -1,0 +1,178 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+using talleNia.Base;
+
+namespace talleNia.Configs
+{
+    /// <summary>
+    /// The settings dialogs' common frame: one row per setting (its label and an editor named after
+    /// the setting) above OK and Cancel. OK stores the rows through save() and closes the dialog;
+    /// when save() refuses the values the dialog stays open.
+    /// </summary>
+    public class settingsForm : Form
+    {
+        protected ApplicationBase AppBase;
+        protected TableLayoutPanel rows;
+        private FlowLayoutPanel buttons;
+        public KryptonButton btnOK;
+        public KryptonButton btnCancel;
+        private System.ComponentModel.IContainer components = null;
+
+        public settingsForm()
+        {
+            InitializeComponent();
+        }
+
+        protected settingsForm(ApplicationBase appBase, string title) : this()
+        {
+            AppBase = appBase;
+            Text = title;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.rows = new System.Windows.Forms.TableLayoutPanel();
+            this.buttons = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnOK = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.btnCancel = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.buttons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // rows
+            // 
+            this.rows.AutoScroll = true;
+            this.rows.ColumnCount = 2;
+            this.rows.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.rows.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.rows.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rows.Name = "rows";
+            this.rows.Padding = new System.Windows.Forms.Padding(6);
+            this.rows.TabIndex = 0;
+            // 
+            // buttons
+            // 
+            this.buttons.Controls.Add(this.btnCancel);
+            this.buttons.Controls.Add(this.btnOK);
+            this.buttons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.buttons.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;
+            this.buttons.Name = "buttons";
+            this.buttons.Size = new System.Drawing.Size(480, 40);
+            this.buttons.TabIndex = 1;
+            // 
+            // btnOK
+            // 
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(90, 30);
+            this.btnOK.TabIndex = 0;
+            this.btnOK.Values.Text = "OK";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(90, 30);
+            this.btnCancel.TabIndex = 1;
+            this.btnCancel.Values.Text = "Cancel";
+            // 
+            // settingsForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(480, 300);
+            this.Controls.Add(this.rows);
+            this.Controls.Add(this.buttons);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "settingsForm";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.buttons.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>A dialog of rows only is as tall as its rows; one with a grid keeps the size it set.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (rows.Controls.Count > 0)
+            {
+                ClientSize = new Size(Math.Max(ClientSize.Width, rows.PreferredSize.Width), Math.Min(rows.PreferredSize.Height + buttons.Height, 700));
+            }
+            base.OnLoad(e);
+        }
+
+        protected void addRow(string label, Control editor)
+        {
+            KryptonLabel caption = new KryptonLabel();
+            caption.Values.Text = label;
+            caption.Anchor = AnchorStyles.Left;
+            editor.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+            rows.Controls.Add(caption, 0, rows.RowCount);
+            rows.Controls.Add(editor, 1, rows.RowCount);
+            rows.RowCount++;
+        }
+
+        /// <summary>The editor keeps the value it was given in its Tag, so a dialog can tell what changed.</summary>
+        protected TextBox addText(string name, string label, string value)
+        {
+            TextBox editor = new TextBox();
+            editor.Name = name;
+            editor.Text = value;
+            editor.Tag = value;
+            addRow(label, editor);
+            return editor;
+        }
+
+        protected CheckBox addCheck(string name, string label, bool value)
+        {
+            CheckBox editor = new CheckBox();
+            editor.Name = name;
+            editor.Checked = value;
+            addRow(label, editor);
+            return editor;
+        }
+
+        /// <summary>A value that is not among the items selects nothing.</summary>
+        protected ComboBox addChoice(string name, string label, object[] items, string value)
+        {
+            ComboBox editor = new ComboBox();
+            editor.Name = name;
+            editor.DropDownStyle = ComboBoxStyle.DropDownList;
+            editor.Items.AddRange(items);
+            foreach (object item in items)
+            {
+                if (item.ToString() == value) editor.SelectedItem = item;
+            }
+            editor.Tag = value;
+            addRow(label, editor);
+            return editor;
+        }
+
+        /// <summary>Stores the dialog's values; false keeps the dialog open.</summary>
+        protected virtual bool save()
+        {
+            return true;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (save())
+            {
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+        }
+    }
+}
