@@ -23,7 +23,6 @@ using System.Xml.Serialization;
 using System.Net.Mail;
 using talleNia.Integration.eBayIntegration;
 using talleNia.Integration.eBayUtility;
-using talleNia.Controls.Logistics;
 using talleNia.PaymentDirect;
 using talleNia.Base;
 using talleNia.Args;

@@ -60,6 +60,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public event EventHandler Click;
         protected virtual void OnClick(EventArgs e) { Click?.Invoke(this, e); }
+        public void PerformClick() { if (enabled != ButtonEnabled.False) OnClick(EventArgs.Empty); }
 
         /// <summary>What the button shows when it has neither text nor image.</summary>
         internal virtual string Glyph => type == PaletteButtonSpecStyle.ArrowLeft ? "<" : "";
