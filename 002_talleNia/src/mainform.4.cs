@@ -191,7 +191,7 @@ namespace talleNia
             new frmRegister(applicationBase).ShowDialog();
         }
 
-        /// <summary>Opens the support page (Application Settings) in the browser.</summary>
+        /// <summary>Opens the support page (set in Application Settings) in the browser.</summary>
         private void btnHelp_Click(object sender, EventArgs e)
         {
             string supportPage = applicationBase.ApplicationSettings.getStringSetting("SupportPage");
@@ -200,7 +200,14 @@ namespace talleNia
                 MessageBox.Show("No support page is set. Enter its address in Application Settings.", "Online support", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            System.Diagnostics.Process.Start(supportPage);
+            try
+            {
+                System.Diagnostics.Process.Start(supportPage);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                MessageBox.Show("No browser could be started. The support page is " + supportPage, "Online support", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         private void btnOption_Click(object sender, EventArgs e)

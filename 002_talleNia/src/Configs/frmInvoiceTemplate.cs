@@ -28,6 +28,7 @@ namespace talleNia.Configs
                 template.loadConfig(templateFile);
             }
             gridTemplate = new PropertyGrid();
+            gridTemplate.Name = "gridTemplate";
             gridTemplate.Dock = DockStyle.Fill;
             gridTemplate.SelectedObject = template;
             rows.Dock = DockStyle.Bottom;

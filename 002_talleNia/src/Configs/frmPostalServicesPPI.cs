@@ -75,7 +75,7 @@ namespace talleNia.Configs
 
         private AdminData.PostalServicesRow selectedService()
         {
-            DataRowView current = BindingContext[gridServices.DataSource].Current as DataRowView;
+            DataRowView current = gridServices.CurrentRow == null ? null : gridServices.CurrentRow.DataBoundItem as DataRowView;
             return current == null || current.IsNew ? null : (AdminData.PostalServicesRow)current.Row;
         }
 
@@ -124,8 +124,7 @@ namespace talleNia.Configs
 
         protected override bool save()
         {
-            gridServices.EndEdit();
-            BindingContext[gridServices.DataSource].EndCurrentEdit();
+            commitGrid(gridServices, "PostalServiceName");
             AppBase.ApplicationData.PostalServiceSaveChanges();
             return true;
         }

@@ -106,7 +106,7 @@ namespace talleNia.Configs
         /// <summary>A dialog of rows only is as tall as its rows; one with a grid keeps the size it set.</summary>
         protected override void OnLoad(EventArgs e)
         {
-            if (rows.Controls.Count > 0)
+            if (rows.Dock == DockStyle.Fill && rows.Controls.Count > 0)
             {
                 ClientSize = new Size(Math.Max(ClientSize.Width, rows.PreferredSize.Width), Math.Min(rows.PreferredSize.Height + buttons.Height, 700));
             }
@@ -158,6 +158,26 @@ namespace talleNia.Configs
             editor.Tag = value;
             addRow(label, editor);
             return editor;
+        }
+
+        /// <summary>
+        /// Ends the grid's edit: the row being typed joins its table. New rows left without a value
+        /// in the column a row must have (the grid's empty new row) are dropped.
+        /// </summary>
+        protected void commitGrid(DataGridView grid, string column)
+        {
+            grid.EndEdit();
+            System.Data.DataView view = (System.Data.DataView)((CurrencyManager)BindingContext[grid.DataSource]).List;
+            foreach (System.Data.DataRowView row in view)
+            {
+                if (!row.IsNew) continue;
+                if (row[column] is DBNull) row.CancelEdit(); else row.EndEdit();
+                break;
+            }
+            foreach (System.Data.DataRow row in view.Table.Select("[" + column + "] IS NULL", "", System.Data.DataViewRowState.Added))
+            {
+                row.Delete();
+            }
         }
 
         /// <summary>Stores the dialog's values; false keeps the dialog open.</summary>

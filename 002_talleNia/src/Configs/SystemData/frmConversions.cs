@@ -32,8 +32,7 @@ namespace talleNia.Configs.SystemData
 
         protected override bool save()
         {
-            gridConversions.EndEdit();
-            BindingContext[gridConversions.DataSource].EndCurrentEdit();
+            commitGrid(gridConversions, "cCurrency");
             AppBase.ApplicationData.ConversionsSaveChanges();
             return true;
         }
