@@ -171,9 +171,8 @@ namespace talleNia.Tests.Shell
             ApplicationBase app = TestApp.Start(db);
             string service = "Post " + NewName(), stamp = Path.Combine(Path.GetTempPath(), service + ".png");
             using (var image = new Bitmap(40, 20)) image.Save(stamp);
+            TestApp.AddRow(app.ApplicationData.PostalServices, "pkPostalServiceId", Guid.NewGuid(), "PostalServiceName", service);
             var dialog = Open(new frmPostalServicesPPI(app));
-            TestApp.AddRow(app.ApplicationData.PostalServices, "PostalServiceName", service);
-            Application.DoEvents();
             DataGridViewRow row = dialog.gridServices.Rows.Cast<DataGridViewRow>().Single(r => service.Equals(r.Cells["PostalServiceName"].Value));
             dialog.gridServices.CurrentCell = row.Cells["PostalServiceName"];
             dialog.txtStamp.Text = stamp;
