@@ -10,7 +10,7 @@ export HOME="$(mktemp -d)"
 set +e
 # The screens need a display (Xvfb); a dialog left open by a failing screen ends the run at the time limit.
 timeout 1500 xvfb-run -a -s "-screen 0 1280x900x24" mono "$runner" \
-    tests/bin/Debug/net48/talleNia.Tests.dll -noshadow -xml tests/bin/results.xml "$@"
+    tests/bin/Debug/net48/talleNia.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml "$@"
 rc=$?
 set -e
 python3 - <<'PY'
