@@ -77,7 +77,7 @@ namespace talleNia.Tests.Dashboard
             Guid low = StockItem(), location = Guid.NewGuid();
             TestApp.Sql(db, "INSERT INTO StockLevel (fkStockItemId, fkStockLocationId, Quantity, MinimumLevel) VALUES (@p0, @p1, 1, 5)", low, location);
             TestApp.Sql(db, "INSERT INTO StockLocation (pkStockLocationId, Location) VALUES (@p0, 'Back room')", location);
-            TestApp.Sql(db, "INSERT INTO [Order] (cFullName, dDispatchBy, nStatus) VALUES ('Late', @p0, 0)", DateTime.Now.AddDays(-1));
+            TestApp.Sql(db, "INSERT INTO [Order] (cFullName, dReceievedDate, dDispatchBy, fTotalCharge, cCurrency, nStatus) VALUES ('Late', @p0, @p0, 5, 'GBP', 0)", DateTime.Now.AddDays(-1));
             TestApp.Sql(db, "INSERT INTO Order_Processed (pkOrderID, dReceievedDate, fTotalCharge, cCurrency) VALUES (@p0, @p1, 10, 'GBP')", Guid.NewGuid(), DateTime.Now);
 
             homeDashboard home = (homeDashboard)new homeDashboard(TestApp.Start(db)).Clone();

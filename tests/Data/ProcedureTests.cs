@@ -211,7 +211,7 @@ namespace talleNia.Tests.Data
         /// Postal services, packaging and UK rates set up once: Letter 1.10 up to 100 g, Tracked 48 2.90 up to 2000 g;
         /// the default packaging group's Small box (0-1000 g, 50 g) and Big box (1000-30000 g, 300 g).
         /// </summary>
-        private class Postage
+        internal class Postage
         {
             private static Postage made;
             private DatabaseFixture db;

@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Navigator;
+using ComponentFactory.Krypton.Ribbon;
+using ComponentFactory.Krypton.Toolkit;
+using Microsoft.Win32;
+using talleNia.Base;
+using talleNia.Tests.Configs;
+using talleNia.Tests.Database;
+using talleNia.Windows;
+using Xunit;
+
+namespace talleNia.Tests.Shell
+{
+    /// <summary>The program's start, as its Main runs it.</summary>
+    [Collection("Database")]
+    public class StartTests
+    {
+        private readonly DatabaseFixture db;
+        public StartTests(DatabaseFixture db) { this.db = db; }
+
+        [Fact]
+        public void StartLogsTheOnlyUserInShowsTheHomeDashboardAndOpensEachScreenOnce()
+        {
+            TestApp.Start(db);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ApplicationSettings.RegistryKey))
+                key.SetValue("showConfig", bool.FalseString);
+            TestApp.Sql(db, "DELETE FROM Users WHERE UserID > 1");
+            string seen = null;
+            Exception failure = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                mainform main = Application.OpenForms.OfType<mainform>().FirstOrDefault();
+                if (main == null || !main.Visible) return;
+                timer.Dispose();
+                try
+                {
+                    var bag = Dialogs.Field<KryptonNavigator>(main, "controlBag");
+                    seen = string.Join("|", Application.OpenForms.OfType<ApplicationLoadingWindow>().Count(), Dialogs.Field<KryptonRibbon>(main, "RibbonDashboard").Visible,
+                        Dialogs.Field<KryptonNavigator>(main, "navigatorOutlook").Visible, Dialogs.Field<ApplicationBase>(main, "applicationBase").User.UserName, bag.SelectedPage.Text);
+                    var stock = Dialogs.Field<KryptonButton>(main, "btnNavStockItem");
+                    stock.PerformClick();
+                    seen += "|" + bag.Pages.Count + ":" + bag.SelectedPage.Text;
+                    bag.SelectedIndex = 0; // the Dashboard tab
+                    stock.PerformClick();
+                    seen += "|" + bag.Pages.Count + ":" + bag.SelectedPage.Text;
+                }
+                catch (Exception e) { failure = e; }
+                main.Close();
+            };
+            timer.Start();
+
+            typeof(mainform).Assembly.GetType("talleNia.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, null);
+
+            Assert.Null(failure);
+            Assert.Equal("0|True|True|Administrator|Dashboard|2:Stock Items|2:Stock Items", seen);
+        }
+    }
+}
