@@ -149,6 +149,12 @@ namespace talleNia.Base
 			get { return getStringSetting("IpnQueryBackup", IpnQuery); }
 		}
 
+		/// <summary>The address the updates are under: its "Version/" holds fileUpdateList.lst, description.lst and the files listed.</summary>
+		public string UpdateServer
+		{
+			get { return getStringSetting("UpdateServer", "http://127.0.0.1:8086/updates/StockControl/"); }
+		}
+
 		/// <summary>True until the settings dialog has been shown once.</summary>
 		public bool showConfig
 		{

@@ -7,8 +7,8 @@ namespace talleNia.Configs
 {
     /// <summary>
     /// The settings of this installation (ApplicationSettings): databases, folders, the payment
-    /// notification service's addresses, stock and dispatch numbers, the default font and the
-    /// support page. The dialog shows the values in force; only the ones the user changed are
+    /// notification service's addresses, the update server, stock and dispatch numbers, the default
+    /// font and the support page. The dialog shows the values in force; only the ones the user changed are
     /// stored, so a value still on its default keeps following it. Databases and folders take
     /// effect at the next start.
     /// </summary>
@@ -28,6 +28,7 @@ namespace talleNia.Configs
             addText("IpnMasterBackup", "Payment service accounts (backup)", settings.IpnMasterBackup);
             addText("IpnQuery", "Payment notifications", settings.IpnQuery);
             addText("IpnQueryBackup", "Payment notifications (backup)", settings.IpnQueryBackup);
+            addText("UpdateServer", "Update server", settings.UpdateServer);
             addText("maximumLevelMultiplier", "Maximum stock level multiplier", settings.maximumLevelMultiplier.ToString());
             addText("DispatchWithinDays", "Dispatch within days", settings.DispatchWithinDays.ToString());
             string[] fonts = Array.ConvertAll(FontFamily.Families, family => family.Name);

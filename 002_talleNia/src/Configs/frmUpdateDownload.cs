@@ -72,10 +72,10 @@ namespace talleNia.Configs
                 //Get packageList list for update directory and parse it for latest available version so this function can be used as a check for latest version
                 panel.ValuesSecondary.Heading = "Downloading file list";
                 panel.Refresh();
-                Client.DownloadFile(new Uri("http://www.harbourline-software.example/updates/StockControl/" + AppBase.ApplicationSettings.Version + "/fileUpdateList.lst"), updateDirectory + "\\fileUpdateList.lst");
+                Client.DownloadFile(new Uri(AppBase.ApplicationSettings.UpdateServer + AppBase.ApplicationSettings.Version + "/fileUpdateList.lst"), updateDirectory + "\\fileUpdateList.lst");
                 panel.ValuesSecondary.Heading = "Downloading update information";
                 panel.Refresh();
-                Client.DownloadFile(new Uri("http://www.harbourline-software.example/updates/StockControl/" + AppBase.ApplicationSettings.Version + "/description.lst"), updateDirectory + "\\description.lst");
+                Client.DownloadFile(new Uri(AppBase.ApplicationSettings.UpdateServer + AppBase.ApplicationSettings.Version + "/description.lst"), updateDirectory + "\\description.lst");
             }
             catch (Exception err)
             {
@@ -121,7 +121,7 @@ namespace talleNia.Configs
                     //Add to list items 2 fields filename|filesize
                     if (fields.Length == 2)
                     {
-                        if (!System.IO.File.Exists(updateDirectory + "\\" + fields[1]))
+                        if (!System.IO.File.Exists(updateDirectory + "\\" + fields[0]))
                         {
                             fileList.Add(fields[0]);
                             int fileSize = 0;
@@ -165,7 +165,7 @@ namespace talleNia.Configs
                     System.Net.WebClient Client = new System.Net.WebClient();
                     Client.DownloadProgressChanged += new System.Net.DownloadProgressChangedEventHandler(OnDownloadProgressChanged);
                     Client.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(DownloadNextItem);
-                    Client.DownloadFileAsync(new Uri("http://www.harbourline-software.example/updates/StockControl/" + AppBase.ApplicationSettings.Version + "/" + fileName), updateDirectory + "\\" + fileName);
+                    Client.DownloadFileAsync(new Uri(AppBase.ApplicationSettings.UpdateServer + AppBase.ApplicationSettings.Version + "/" + fileName), updateDirectory + "\\" + fileName);
                 }
                 catch (Exception err)
                 {
