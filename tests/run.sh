@@ -9,13 +9,22 @@ runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 export HOME="$(mktemp -d)"
 set +e
 # The screens need a display (Xvfb); a dialog left open by a failing screen ends the run at the time limit.
-timeout 1500 xvfb-run -a -s "-screen 0 1280x900x24" mono "$runner" \
-    tests/bin/Debug/net48/talleNia.Tests.dll -noshadow -parallel none -xml tests/bin/results.xml "$@"
-rc=$?
-set -e
+rm -f tests/bin/results.xml
+setsid timeout 1500 xvfb-run -a -s "-screen 0 1280x900x24" mono "$runner" \
+    tests/bin/Debug/net48/talleNia.Tests.dll -noshadow -noappdomain -parallel none -xml tests/bin/results.xml "$@" &
+run=$!
+# Mono may hang on exit over a thread the program left running: once the results are written, the run
+# gets 30 seconds to end by itself, then it is ended.
+while kill -0 $run 2>/dev/null && [ ! -s tests/bin/results.xml ]; do sleep 1; done
+for i in $(seq 30); do kill -0 $run 2>/dev/null || break; sleep 1; done
+kill -- -$run 2>/dev/null
+wait $run
+[ -s tests/bin/results.xml ] || exit 1
+sleep 1
 python3 - <<'PY'
-import xml.etree.ElementTree as ET
+import sys, xml.etree.ElementTree as ET
 a = ET.parse("tests/bin/results.xml").getroot().find("assembly")
-print("%s passed, %s failed, %s skipped" % (a.get("passed"), int(a.get("failed")) + int(a.get("errors", "0")), a.get("skipped")))
+failed = int(a.get("failed")) + int(a.get("errors", "0"))
+print("%s passed, %s failed, %s skipped" % (a.get("passed"), failed, a.get("skipped")))
+sys.exit(1 if failed or int(a.get("total")) == 0 else 0)
 PY
-exit $rc

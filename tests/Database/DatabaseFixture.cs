@@ -50,10 +50,10 @@ namespace talleNia.Tests.Database
 
         private static void Script(string argument)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.GetDirectoryName(typeof(DatabaseFixture).Assembly.Location);
             while (dir != null && !File.Exists(Path.Combine(dir, "stubs/SqlServer/start.sh")))
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            if (dir == null) throw new InvalidOperationException("stubs/SqlServer/start.sh not found above " + AppDomain.CurrentDomain.BaseDirectory);
+            if (dir == null) throw new InvalidOperationException("stubs/SqlServer/start.sh not found above " + Path.GetDirectoryName(typeof(DatabaseFixture).Assembly.Location));
             var info = new ProcessStartInfo("bash", "stubs/SqlServer/start.sh " + argument)
             {
                 WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true

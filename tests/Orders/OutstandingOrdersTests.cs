@@ -99,7 +99,7 @@ namespace talleNia.Tests.Orders
             string[] names = { "lockfile", "datafile", "resultfile" }, files = names.Select(name => Path.Combine(Path.GetTempPath(), name + number)).ToArray();
             for (int i = 0; i < 3; i++) app.ApplicationSettings.setStringSetting("DespatchExpress_" + names[i], files[i]);
             app.ApplicationSettings.setStringSetting("DespatchExpress_timeout", "30");
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.GetDirectoryName(typeof(DatabaseFixture).Assembly.Location);
             while (!File.Exists(Path.Combine(dir, "stubs/DespatchExpress/despatch_express.py"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             Process despatch = Process.Start(new ProcessStartInfo("python3", "stubs/DespatchExpress/despatch_express.py "
                 + string.Join(" ", files) + " --once") { WorkingDirectory = dir, UseShellExecute = false });

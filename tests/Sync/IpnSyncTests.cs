@@ -31,7 +31,7 @@ namespace talleNia.Tests.Sync
             int port;
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start(); port = ((IPEndPoint)free.LocalEndpoint).Port; free.Stop();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.GetDirectoryName(typeof(DatabaseFixture).Assembly.Location);
             while (!File.Exists(Path.Combine(dir, "stubs/IpnService/ipn_service.py"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             service = Process.Start(new ProcessStartInfo("python3", "stubs/IpnService/ipn_service.py --test --port " + port + " --data " + data)
                 { WorkingDirectory = dir, UseShellExecute = false });
