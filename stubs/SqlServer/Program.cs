@@ -2,7 +2,7 @@
 // LOGIN7, SQL batches, RPC for sp_executesql and stored procedures, attention) that hands every
 // statement to MariaDB through MySqlConnector and answers with TDS tokens.
 //   dotnet SqlServer.dll [port, default 1433] [MySqlConnector connection string of the MariaDB server]
-// The login's user, password and database are MariaDB's. TALLENIA_TDS_TRACE=1 logs each statement.
+// The login's user, password and database are MariaDB's.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -62,7 +62,6 @@ namespace SqlServerStandIn
             TokError = 0xAA, TokEnv = 0xE3, TokLoginAck = 0xAD, TokReturnStatus = 0x79, TokReturnValue = 0xAC;
         const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttn = 0x20;
         static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 }; // SQL_Latin1_General_CP1_CI_AS
-        static readonly bool Trace = Environment.GetEnvironmentVariable("TALLENIA_TDS_TRACE") == "1";
         static Encoding Ansi => Encoding.GetEncoding(1252);
 
         readonly TcpClient client;
@@ -319,7 +318,6 @@ namespace SqlServerStandIn
 
         bool Execute(string sql, List<(string name, object value)> parameters, byte doneTok, ushort curCmd, bool call, bool silent)
         {
-            if (Trace) Console.WriteLine(sql);
             try
             {
                 using (var c = new MySqlCommand(sql, db))
@@ -341,7 +339,6 @@ namespace SqlServerStandIn
             }
             catch (Exception e) when (!(e is IOException))
             {
-                if (Trace) Console.WriteLine("  -> " + e.Message);
                 SendError(e is MySqlException me ? me.Number : 50000, 16, e.Message);
                 Done(doneTok, curCmd, -1);
                 return false;

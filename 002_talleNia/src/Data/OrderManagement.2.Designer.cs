@@ -1,5 +1,6 @@
 namespace talleNia.Data {
     using System;
+    using static talleNia.Data.TypedRows;
     using System.Data;
     using System.Collections;
     
@@ -67,10 +68,6 @@ namespace talleNia.Data {
             this.Relations.Add(new DataRelation(name, parent.Columns[parentColumn], child.Columns[childColumn], false));
         }
         
-        /// <summary>Adds a column and returns it.</summary>
-        private static DataColumn Col(DataTable table, string name, Type type) {
-            return table.Columns.Add(name, type);
-        }
         
         /// <summary>Adds the order columns Order and Order_Processed share, up to cCurrency.</summary>
         private static DataColumn OrderColumns(DataTable table) {
@@ -107,29 +104,7 @@ namespace talleNia.Data {
             Col(table, "nQty", typeof(int));
             Col(table, "ItemNumber", typeof(string));
         }
-        
-        /// <summary>Reads a column as T; a DBNull value throws StrongTypingException, as generated rows do.</summary>
-        private static T Get<T>(DataRow row, string column) {
-            object value = row[column];
-            if (value is DBNull) {
-                throw new StrongTypingException("The value for column \'" + column + "\' in table \'" + row.Table.TableName + "\' is DBNull.", null);
-            }
-            return (T)value;
-        }
-        
-        /// <summary>Adds a row with the values in column order; a null value leaves the column's default.</summary>
-        private static TRow AddRow<TRow>(DataTable table, params object[] values) where TRow : DataRow {
-            TRow row = (TRow)table.NewRow();
-            row.ItemArray = values;
-            table.Rows.Add(row);
-            return row;
-        }
-        
-        /// <summary>The key a child row copies from its parent row (the parent's first column).</summary>
-        private static object Key(DataRow parent) {
-            return parent == null ? null : parent[0];
-        }
-        
+                
         #region Order, OrderItem, StockItems, OrderTransaction
         public partial class OrderDataTable : DataTable, IEnumerable {
             public OrderDataTable() : base("Order") {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using static talleNia.Data.TypedRows;
 using System.Data.SqlClient;
 using talleNia.Utils;
 using talleNia.Data.OrderManagementTableAdapters;

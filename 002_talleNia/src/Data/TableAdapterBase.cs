@@ -130,4 +130,37 @@ namespace talleNia.Data {
             return SqlDbType.NVarChar;
         }
     }
+
+    /// <summary>
+    ///The helpers the typed data sets' tables and rows share.
+    ///</summary>
+    internal static class TypedRows {
+        
+        /// <summary>Adds a column and returns it.</summary>
+        internal static DataColumn Col(DataTable table, string name, Type type) {
+            return table.Columns.Add(name, type);
+        }
+
+        /// <summary>Reads a column as T; a DBNull value throws StrongTypingException, as generated rows do.</summary>
+        internal static T Get<T>(DataRow row, string column) {
+            object value = row[column];
+            if (value is DBNull) {
+                throw new StrongTypingException("The value for column \'" + column + "\' in table \'" + row.Table.TableName + "\' is DBNull.", null);
+            }
+            return (T)value;
+        }
+        
+        /// <summary>Adds a row with the values in column order; a null value leaves the column's default.</summary>
+        internal static TRow AddRow<TRow>(DataTable table, params object[] values) where TRow : DataRow {
+            TRow row = (TRow)table.NewRow();
+            row.ItemArray = values;
+            table.Rows.Add(row);
+            return row;
+        }
+        
+        /// <summary>The key a child row copies from its parent row (the parent's first column).</summary>
+        internal static object Key(DataRow parent) {
+            return parent == null ? null : parent[0];
+        }
+    }
 }
