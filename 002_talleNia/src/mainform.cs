@@ -155,16 +155,18 @@ namespace talleNia
         public mainform(ApplicationLoadingWindow appLoad)
         {
             InitializeComponent();
-            attachControlsToButtons();
-            dyn_chageTitle = new DelegatePasteMessage(ReportProgressUI);
-            syncKickOff = new StartSyncing(SyncSystem);
             // The settings dialog opens once on this start, and then the flag is cleared so the
-            // next start skips it.
+            // next start skips it. The data layer is built again from the settings entered there,
+            // before the screens are made.
             if (applicationBase.ApplicationSettings.showConfig)
             {
                 btnApplicationSettings_Click(null, null);
                 applicationBase.ApplicationSettings.showConfig = false;
+                applicationBase = new Base.ApplicationBase();
             }
+            attachControlsToButtons();
+            dyn_chageTitle = new DelegatePasteMessage(ReportProgressUI);
+            syncKickOff = new StartSyncing(SyncSystem);
             // This must come after attachControlsToButtons, because ExecuteControl clones the
             // prototype stored in the button's Tag. The home dashboard is opened as the first tab.
             ExecuteControl(btnPrimaryDashboard, null);

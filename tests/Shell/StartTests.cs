@@ -57,5 +57,48 @@ namespace talleNia.Tests.Shell
             Assert.Null(failure);
             Assert.Equal("0|True|True|Administrator|Dashboard|2:Stock Items|2:Stock Items", seen);
         }
+
+        [Fact]
+        public void FirstStartUsesTheDatabaseEnteredInTheSettingsDialog()
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ApplicationSettings.RegistryKey))
+            {
+                // Stored settings that reach no database; the first start's dialog points them at the fixture's.
+                key.SetValue("ConnectionStringSQL", "Data Source=127.0.0.1,1;Initial Catalog=talleNia;User ID=sa;Password=talleNia;Encrypt=false");
+                key.SetValue("OrderManagementConnectionStringSQL", "Data Source=127.0.0.1,1;Initial Catalog=talleNia;User ID=sa;Password=talleNia;Encrypt=false");
+                key.DeleteValue("showConfig", false);
+            }
+            TestApp.Sql(db, "DELETE FROM Users WHERE UserID > 1");
+            Dialogs.Answer<talleNia.Configs.frmApplicationSettings>(dialog =>
+            {
+                dialog.Controls.Find("ConnectionStringSQL", true).Single().Text = db.ConnectionString;
+                dialog.Controls.Find("OrderManagementConnectionStringSQL", true).Single().Text = db.ConnectionString;
+                dialog.btnOK.PerformClick();
+            });
+            string seen = null;
+            Exception failure = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                mainform main = Application.OpenForms.OfType<mainform>().FirstOrDefault();
+                if (main == null || !main.Visible) return;
+                timer.Dispose();
+                try
+                {
+                    Dialogs.Field<KryptonButton>(main, "btnLocation").PerformClick();
+                    ApplicationBase app = Dialogs.Field<ApplicationBase>(main, "applicationBase");
+                    seen = Dialogs.Field<KryptonNavigator>(main, "controlBag").SelectedPage.Text + "|" + app.ApplicationData.Locations.Rows.Count + "|" + app.ApplicationSettings.showConfig;
+                }
+                catch (Exception e) { failure = e; }
+                main.Close();
+            };
+            timer.Start();
+
+            typeof(mainform).Assembly.GetType("talleNia.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, null);
+
+            Dialogs.Check();
+            Assert.Null(failure);
+            Assert.Equal("Locations|" + TestApp.Sql(db, "SELECT COUNT(*) FROM StockLocation") + "|False", seen);
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace talleNia.Configs
     /// notification service's addresses, the update server, stock and dispatch numbers, the default
     /// font and the support page. The dialog shows the values in force; only the ones the user changed are
     /// stored, so a value still on its default keeps following it. Databases and folders take
-    /// effect at the next start.
+    /// effect at the next start (on the first start, as soon as the dialog closes).
     /// </summary>
     public class frmApplicationSettings : settingsForm
     {
