@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using talleNia.Base;
 using talleNia.Controls.Operations;
+using talleNia.Tests.Configs;
 using talleNia.Tests.Database;
 using Xunit;
 
@@ -171,6 +172,27 @@ namespace talleNia.Tests.Operations
             Assert.Equal("10/0/50", Level(box, shop));
             Assert.Equal("40/20/20", Level(ribbon, shop));
             Assert.Equal(8.0, TestApp.Sql(db, "SELECT TotalCost FROM Purchase WHERE pkPurchaseID = @p0", purchase));
+        }
+
+        [Fact]
+        public void DeletingAnUndeliveredPurchaseTakesItsLinesAndItsItemsOffOrder()
+        {
+            Guid purchase = Guid.NewGuid();
+            TestApp.AddRow(app.ApplicationData.PurchaseUndelivered, "pkPurchaseID", purchase, "fkSupplierId", supplier, "fkLocationId", shop, "Delivered", false);
+            TestApp.AddRow(app.ApplicationData.PurchaseItems, "fkPurchasId", purchase, "fkStockItemId", box, "Quantity", 6, "Cost", 12.5);
+            app.ApplicationData.PurchaseSaveChanges();
+
+            using (Screen screen = new Screen(new purchaseControl(app)))
+            {
+                DataGridView grid = screen.Get<DataGridView>("_dataGrid");
+                foreach (DataGridViewRow row in grid.Rows)
+                    if (purchase.Equals(row.Cells["pkPurchaseID"].Value)) grid.CurrentCell = row.Cells[1];
+                Screen.Answer(question => Dialogs.ClickButton(question, "Yes"));
+                screen.Click("Delete");
+            }
+            Assert.Equal("10/0/50", Level(box, shop));
+            Assert.Null(TestApp.Sql(db, "SELECT Quantity FROM PurchaseItem WHERE fkPurchasId = @p0", purchase));
+            Assert.Empty(app.ApplicationData.PurchaseItems.Select("fkPurchasId = '" + purchase + "'"));
         }
     }
 }

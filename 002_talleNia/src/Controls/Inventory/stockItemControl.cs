@@ -98,7 +98,7 @@ namespace talleNia.Controls.Inventory {
             if (row != null) {
                 string id = "'" + row["pkStockItemID"] + "'";
                 // Delivering a purchase adds its items to stock, so an item still on order stays.
-                if (AppBase.ApplicationData.PurchaseItems.Select("fkStockItemId = " + id).Length > 0) {
+                if (AppBase.ApplicationData.PurchaseItems.Select("fkStockItemId = " + id + " AND Parent(PurchaseUnDelivered_PurchaseItem).Delivered = false").Length > 0) {
                     MessageBox.Show("The stock item is on undelivered purchases and cannot be deleted", "Delete record", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }

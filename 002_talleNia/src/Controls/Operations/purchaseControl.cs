@@ -78,11 +78,12 @@ namespace talleNia.Controls.Operations {
                         if (s != null) {
                             s.OnOrder -= r.Quantity;
                         }
+                        r.Delete();
                     }
                     row.Delete();
                     // Purchases are saved before stock levels; both are saved only after the user
-                    // confirms.
-                    AppBase.ApplicationData.PurchaseSaveChanges();
+                    // confirms. The on-order count is lowered above, not again by the trigger.
+                    AppBase.ApplicationData.PurchaseSaveChanges(false);
                     AppBase.ApplicationData.StockLevelSaveChanges();
                 }
 
