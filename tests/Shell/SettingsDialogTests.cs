@@ -45,6 +45,19 @@ namespace talleNia.Tests.Shell
                 foreach (string name in names) key.DeleteValue(name, false);
         }
 
+        /// <summary>Types a row into the grid's new row, a cell at a time, as a user does.</summary>
+        private static void TypeRow(DataGridView grid, params string[] columnsAndValues)
+        {
+            int row = grid.NewRowIndex;
+            for (int i = 0; i < columnsAndValues.Length; i += 2)
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[columnsAndValues[i]];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = columnsAndValues[i + 1];
+                grid.EndEdit();
+            }
+        }
+
         private static string NewName() { return Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(); }
 
         [Fact]
@@ -126,14 +139,16 @@ namespace talleNia.Tests.Shell
         }
 
         [Fact]
-        public void CurrencyConversionRatesAreSaved()
+        public void CurrencyConversionRatesTypedIntoTheGridAreSaved()
         {
             ApplicationBase app = TestApp.Start(db);
-            string currency = NewName();
+            string dollar = NewName(), euro = NewName();
             var dialog = Open(new frmConversions(app));
-            TestApp.AddRow((DataTable)dialog.gridConversions.DataSource, "cCurrency", currency, "fRate", 0.79);
+            TypeRow(dialog.gridConversions, "cCurrency", dollar, "fRate", "0.8");
+            TypeRow(dialog.gridConversions, "cCurrency", euro, "fRate", "0.86");
             Ok(dialog);
-            Assert.Equal(0.79, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", currency));
+            Assert.Equal(0.8, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", dollar));
+            Assert.Equal(0.86, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", euro));
         }
 
         [Fact]
@@ -163,6 +178,21 @@ namespace talleNia.Tests.Shell
                 Assert.Equal("TEMP-1", app.ApplicationSettings.switchSerialNumber);
             }
             finally { Forget("SerialNumber", "switchSerialNumber"); }
+        }
+
+        [Fact]
+        public void PostalServicesTypedIntoTheGridAreSavedWithTheirDetails()
+        {
+            ApplicationBase app = TestApp.Start(db);
+            string tracked = "Post " + NewName(), letter = "Post " + NewName();
+            var dialog = Open(new frmPostalServicesPPI(app));
+            TypeRow(dialog.gridServices, "PostalServiceName", tracked, "PostalServiceCode", "TPN", "ServiceCountry", "United Kingdom");
+            dialog.gridServices.CurrentRow.Cells["TrackingNumberRequired"].Value = true;
+            TypeRow(dialog.gridServices, "PostalServiceName", letter, "PostalServiceCode", "SD2", "ServiceCountry", "United Kingdom");
+            Ok(dialog);
+            string saved = "SELECT CONCAT(PostalServiceCode, ' ', ServiceCountry, ' ', TrackingNumberRequired) FROM PostalServices WHERE PostalServiceName = @p0";
+            Assert.Equal("TPN United Kingdom 1", TestApp.Sql(db, saved, tracked));
+            Assert.Equal("SD2 United Kingdom 0", TestApp.Sql(db, saved, letter));
         }
 
         [Fact]

@@ -11,8 +11,9 @@ namespace talleNia.Configs
 {
     /// <summary>
     /// The postal services and the postage-paid impression (PPI) stamp printed on their labels:
-    /// services are added and renamed in the grid; the selected service's stamp is read from an
-    /// image file. OK saves both (ApplicationData.PostalServiceSaveChanges); Cancel drops the edits.
+    /// services are added and edited in the grid (name, code, vendor, country and whether a tracking
+    /// number is required); the selected service's stamp is read from an image file. OK saves both
+    /// (ApplicationData.PostalServiceSaveChanges); Cancel drops the edits.
     /// </summary>
     public partial class frmPostalServicesPPI : settingsForm
     {
@@ -22,7 +23,7 @@ namespace talleNia.Configs
 
         public frmPostalServicesPPI(ApplicationBase appBase) : base(appBase, "Postal Services PPI")
         {
-            ClientSize = new Size(560, 360);
+            ClientSize = new Size(800, 360);
             gridServices = new KryptonDataGridView();
             gridServices.Name = "gridServices";
             gridServices.Dock = DockStyle.Fill;
@@ -44,7 +45,7 @@ namespace talleNia.Configs
             Controls.Add(gridServices);
             gridServices.BringToFront();
             appBase.ApplicationData.PostalServices.TableNewRow += new DataTableNewRowEventHandler(newService);
-            gridServices.DataSource = appBase.ApplicationData.PostalServices;
+            showRows(gridServices, appBase.ApplicationData.PostalServices);
             gridServices.SelectionChanged += new EventHandler(showStamp);
         }
 
@@ -65,6 +66,9 @@ namespace talleNia.Configs
             gridServices.Columns["pkPostalServiceId"].Visible = false;
             gridServices.Columns["PostalServiceName"].HeaderText = "Postal service";
             gridServices.Columns["PostalServiceName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            gridServices.Columns["PostalServiceCode"].HeaderText = "Code";
+            gridServices.Columns["ServiceCountry"].HeaderText = "Country";
+            gridServices.Columns["TrackingNumberRequired"].HeaderText = "Tracking number";
             base.OnLoad(e);
         }
 
@@ -75,8 +79,7 @@ namespace talleNia.Configs
 
         private AdminData.PostalServicesRow selectedService()
         {
-            DataRowView current = gridServices.CurrentRow == null ? null : gridServices.CurrentRow.DataBoundItem as DataRowView;
-            return current == null || current.IsNew ? null : (AdminData.PostalServicesRow)current.Row;
+            return gridServices.CurrentRow == null ? null : gridServices.CurrentRow.Tag as AdminData.PostalServicesRow;
         }
 
         private void showStamp(object sender, EventArgs e)
@@ -124,7 +127,7 @@ namespace talleNia.Configs
 
         protected override bool save()
         {
-            commitGrid(gridServices, "PostalServiceName");
+            commitGrid(gridServices, AppBase.ApplicationData.PostalServices, "PostalServiceName");
             AppBase.ApplicationData.PostalServiceSaveChanges();
             return true;
         }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
@@ -161,22 +163,50 @@ namespace talleNia.Configs
         }
 
         /// <summary>
-        /// Ends the grid's edit: the row being typed joins its table. New rows left without a value
-        /// in the column a row must have (the grid's empty new row) are dropped.
+        /// Shows the table's rows in the grid, a column for each of its columns, each grid row keeping
+        /// its table row in its Tag. The grid keeps rows of its own: Mono's grid bound to a table adds a
+        /// row typed into its new row twice, or throws, and loses what is typed.
         /// </summary>
-        protected void commitGrid(DataGridView grid, string column)
+        protected void showRows(DataGridView grid, DataTable table)
+        {
+            foreach (DataColumn column in table.Columns)
+            {
+                DataGridViewColumn shown = column.DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                shown.Name = shown.HeaderText = column.ColumnName;
+                shown.ValueType = column.DataType;
+                grid.Columns.Add(shown);
+            }
+            foreach (DataRow row in table.Select())
+            {
+                grid.Rows[grid.Rows.Add(row.ItemArray)].Tag = row;
+            }
+        }
+
+        /// <summary>
+        /// Ends the grid's edit and stores its rows in the table: changed values in their rows, rows
+        /// typed into the new row as new rows (those left without a value in the column a row must have
+        /// are dropped) and the rows deleted from the grid deleted.
+        /// </summary>
+        protected void commitGrid(DataGridView grid, DataTable table, string column)
         {
             grid.EndEdit();
-            System.Data.DataView view = (System.Data.DataView)((CurrencyManager)BindingContext[grid.DataSource]).List;
-            foreach (System.Data.DataRowView row in view)
+            List<DataRow> kept = new List<DataRow>();
+            foreach (DataGridViewRow shown in grid.Rows)
             {
-                if (!row.IsNew) continue;
-                if (row[column] is DBNull) row.CancelEdit(); else row.EndEdit();
-                break;
+                DataRow row = shown.Tag as DataRow;
+                if (row == null && (shown.IsNewRow || Convert.ToString(shown.Cells[column].Value) == "")) continue;
+                if (row == null) row = table.NewRow();
+                foreach (DataGridViewCell cell in shown.Cells)
+                {
+                    if (cell.Value != null && !cell.Value.Equals(row[cell.ColumnIndex])) row[cell.ColumnIndex] = cell.Value;
+                }
+                if (row.RowState == DataRowState.Detached) table.Rows.Add(row);
+                shown.Tag = row;
+                kept.Add(row);
             }
-            foreach (System.Data.DataRow row in view.Table.Select("[" + column + "] IS NULL", "", System.Data.DataViewRowState.Added))
+            foreach (DataRow row in table.Select())
             {
-                row.Delete();
+                if (!kept.Contains(row)) row.Delete();
             }
         }
 

@@ -381,6 +381,10 @@ namespace talleNia.Data {
             public PostalServicesDataTable() : base("PostalServices") {
                 this.PrimaryKey = new DataColumn[] { Col(this, "pkPostalServiceId", typeof(Guid)) };
                 Col(this, "PostalServiceName", typeof(string));
+                Col(this, "PostalServiceCode", typeof(string)).DefaultValue = "";
+                Col(this, "Vendor", typeof(string)).DefaultValue = "";
+                Col(this, "ServiceCountry", typeof(string)).DefaultValue = "";
+                Col(this, "TrackingNumberRequired", typeof(bool)).DefaultValue = false;
             }
             public PostalServicesRow FindBypkPostalServiceId(Guid pkPostalServiceId) { return (PostalServicesRow)this.Rows.Find(pkPostalServiceId); }
             public IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }

@@ -20,7 +20,7 @@ namespace talleNia.Configs.SystemData
             gridConversions.Dock = System.Windows.Forms.DockStyle.Fill;
             Controls.Add(gridConversions);
             gridConversions.BringToFront();
-            gridConversions.DataSource = appBase.ApplicationData.Conversions;
+            showRows(gridConversions, appBase.ApplicationData.Conversions);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -32,7 +32,7 @@ namespace talleNia.Configs.SystemData
 
         protected override bool save()
         {
-            commitGrid(gridConversions, "cCurrency");
+            commitGrid(gridConversions, AppBase.ApplicationData.Conversions, "cCurrency");
             AppBase.ApplicationData.ConversionsSaveChanges();
             return true;
         }
