@@ -66,11 +66,12 @@ namespace talleNia.Tests.Orders
         }
 
         [Fact]
-        public void InvoiceOfTheOrderIsPreviewedOnAPage()
+        public void InvoiceOfTheOrderIsPreviewedOnAPageWithItsOrderIdBarcode()
         {
             Guid order = Order(1);
             ApplicationBase app = TestApp.Start(db);
-            new invoicePrinter(app) { PostAddressPosition = new Rectangle(50, 150, 300, 120), ItemListPosition = new Rectangle(50, 320, 700, 500) }
+            new invoicePrinter(app) { PostAddressPosition = new Rectangle(50, 150, 300, 120), ItemListPosition = new Rectangle(50, 320, 700, 500),
+                PrintOrderID = true, BarcodePrinterPosition = new Rectangle(50, 850, 400, 80) }
                 .saveConfigInXML(app.ApplicationSettings.configDirectory + @"\invoiceTemplate.txml");
             int pages = 0;
             using (Screen screen = Open(app, order))

@@ -1,9 +1,11 @@
 using System;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using talleNia.Base;
+using talleNia.Configs;
 using talleNia.Tests.Database;
 using talleNia.Utils;
 using Xunit;
@@ -41,6 +43,25 @@ namespace talleNia.Tests.Orders
             document.Print();
 
             Assert.Equal(2, preview.GetPreviewPageInfo().Length);
+        }
+
+        [Fact]
+        public void LabelSheetPaperSavedByTheTemplateEditorIsFoundAgainForPrinting()
+        {
+            ApplicationBase app = TestApp.Start(db);
+            PaperSize sheet;
+            using (frmLabelTemplate form = new frmLabelTemplate(app))
+            {
+                form.Show();
+                PrintDocument document = Field<PrintDocument>(form, "printDocument1");
+                // A paper of the printer's list, as the page setup dialog gives it: Mono's papers are nearly all Custom.
+                sheet = document.PrinterSettings.PaperSizes.Cast<PaperSize>().First(p => p.Kind == PaperKind.Custom && p.Width > 0);
+                document.DefaultPageSettings.PaperSize = sheet;
+                Field<ToolStripButton>(form, "btnSave").PerformClick();
+            }
+
+            PaperSize found = Field<PrintDocument>(new frmPrintLabels(app, new structures.LabelData[1]), "printDocument1").DefaultPageSettings.PaperSize;
+            Assert.Equal(sheet.PaperName + " " + sheet.Width + "x" + sheet.Height, found.PaperName + " " + found.Width + "x" + found.Height);
         }
 
         private static T Field<T>(object owner, string name)

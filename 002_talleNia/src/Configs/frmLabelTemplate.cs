@@ -505,7 +505,7 @@ namespace talleNia.Configs
             {
                 this.printDocument1.PrintController = new PrintDocument().PrintController;
                 this.printDocument1.PrinterSettings = printDialog1.PrinterSettings;
-                this.printDocument1.Print();
+                printPreview.print(this.printDocument1);
             }
         }
 

@@ -69,7 +69,7 @@ namespace talleNia.Utils
             printDialog1.Document = printDocument1;
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
-                printDocument1.Print();
+                printPreview.print(printDocument1);
             }
         }
     }

@@ -31,13 +31,13 @@ namespace talleNia.Utils
 		/// </summary>
 		private double VAT = 17.5;
 
-		private Font businessAddressFont = new Font(FontFamily.Families[0], 10);
-		private Font postAddressFont = new Font(FontFamily.Families[0], 10);
-		private Font itemListFont = new Font(FontFamily.Families[0], 10);
-		private Font summaryFont = new Font(FontFamily.Families[0], 10);
-		private Font additionalTextFont = new Font(FontFamily.Families[0], 10);
+		private Font businessAddressFont = new Font(FontFamily.GenericSansSerif, 10);
+		private Font postAddressFont = new Font(FontFamily.GenericSansSerif, 10);
+		private Font itemListFont = new Font(FontFamily.GenericSansSerif, 10);
+		private Font summaryFont = new Font(FontFamily.GenericSansSerif, 10);
+		private Font additionalTextFont = new Font(FontFamily.GenericSansSerif, 10);
 
-        private Font companyNameFont = new Font(FontFamily.Families[0], 12);
+        private Font companyNameFont = new Font(FontFamily.GenericSansSerif, 12);
 
 		private string cCurrency = "";
 

@@ -519,10 +519,14 @@ namespace talleNia.Utils
                 pageSettings.Margins.Left = int.Parse(xmlDoc.SelectSingleNode("labelTemplate/PageSettings/MarginsLeft").ChildNodes[0].Value);
                 pageSettings.Margins.Right = int.Parse(xmlDoc.SelectSingleNode("labelTemplate/PageSettings/MarginsRight").ChildNodes[0].Value);
 
-                // The paper size is matched by PaperKind name against the printer's sizes. If
-                // nothing matches, the printer's current size is kept.
+                // The paper size is matched by PaperKind name against the printer's sizes, a
+                // Custom one by its width and height too. If nothing matches, the printer's
+                // current size is kept.
                 for (int i = 0; i < pageSettings.PrinterSettings.PaperSizes.Count; i++) {
-                    if(pageSettings.PrinterSettings.PaperSizes[i].Kind.ToString() == xmlDoc.SelectSingleNode("labelTemplate/PageSettings/PaperSizeType").ChildNodes[0].Value){
+                    PaperSize paper = pageSettings.PrinterSettings.PaperSizes[i];
+                    if(paper.Kind.ToString() == xmlDoc.SelectSingleNode("labelTemplate/PageSettings/PaperSizeType").ChildNodes[0].Value
+                        && (paper.Kind != PaperKind.Custom || paper.Width.ToString() == xmlDoc.SelectSingleNode("labelTemplate/PageSettings/PaperSizeWidth").InnerText
+                            && paper.Height.ToString() == xmlDoc.SelectSingleNode("labelTemplate/PageSettings/PaperSizeHeight").InnerText)){
                         pageSettings.PaperSize = pageSettings.PrinterSettings.PaperSizes[i];
                         break;
                     }

@@ -35,9 +35,7 @@ namespace talleNia.Utils
                 dialog.UseEXDialog = true;
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    // After a preview the document still prints into the preview (Mono).
-                    this.document.PrintController = new StandardPrintController();
-                    this.document.Print();
+                    print(this.document);
                 }
             }
         }
@@ -45,6 +43,43 @@ namespace talleNia.Utils
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        /// <summary>
+        /// Prints the document's pages as the preview renders them. Mono's printer Graphics puts
+        /// text 100/72 too far down and right, so each page is drawn into an image in the preview's
+        /// units (three times finer) and the image onto the printed page. A controller left by a
+        /// preview would keep the pages off the printer; this one replaces it.
+        /// </summary>
+        public static void print(PrintDocument document)
+        {
+            document.PrintController = new pageImageController();
+            document.Print();
+        }
+
+        private class pageImageController : StandardPrintController
+        {
+            private const int scale = 3;
+            private Graphics printer;
+            private Bitmap page;
+
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                this.printer = base.OnStartPage(document, e);
+                this.page = new Bitmap(e.PageBounds.Width * scale, e.PageBounds.Height * scale);
+                Graphics g = Graphics.FromImage(this.page);
+                g.Clear(Color.White);
+                g.ScaleTransform(scale, scale);
+                return g;
+            }
+
+            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                e.Graphics.Dispose();
+                this.printer.DrawImage(this.page, 0, 0, this.page.Width / scale, this.page.Height / scale);
+                this.page.Dispose();
+                base.OnEndPage(document, e);
+            }
         }
 
         private void InitializeComponent()
