@@ -101,11 +101,13 @@ namespace talleNia.Utils
 			{
 				try
 				{
-					// The font file is copied into the Windows Fonts folder, registered for this
+					// The font file is copied into the user's fonts folder (Windows' Fonts folder;
+					// ~/.fonts under Mono, seen from the program's next start), registered for this
 					// session, and announced to every top-level window with WM_FONTCHANGE. Any
 					// failure is ignored. In that case createBarCode loads the file into a private
 					// collection instead.
-					File.Copy(AppBase.ApplicationSettings.currentDirectory + "\\3OF9.TTF", System.Environment.GetEnvironmentVariable("windir") + "\\Fonts\\3OF9.TTF", true);
+					Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Fonts));
+					File.Copy(AppBase.ApplicationSettings.currentDirectory + "\\3OF9.TTF", System.Environment.GetFolderPath(System.Environment.SpecialFolder.Fonts) + "\\3OF9.TTF", true);
 					int result = AddFontResource(AppBase.ApplicationSettings.currentDirectory + "\\3OF9.TTF");
 					SendMessage(HWND_BROADCAST, WindowsMessages.WM_FONTCHANGE, IntPtr.Zero, IntPtr.Zero);
 				}

@@ -150,11 +150,13 @@ namespace talleNia.Utils
         /// </summary>
         private void MakeSureFontExists() {
             // A missing font is detected the same way, by the substituted name. The file is then
-            // copied into the Windows Fonts folder, overwriting any existing copy.
+            // copied into the user's fonts folder (Windows' Fonts folder; ~/.fonts under Mono, seen
+            // from the program's next start), overwriting any existing copy.
             Font temp = new Font("3 of 9 Barcode", 15);   // There is  a function within DotNET to do this better but it doesn't seem to work with this font
             if (temp.Name != "3 of 9 Barcode") {          // The function uses another message call to refresh the font drivers
                 try {
-                    File.Copy(AppBase.ApplicationSettings.currentDirectory + "\\3OF9.TTF", Environment.GetEnvironmentVariable("windir") + "\\Fonts\\3OF9.TTF", true);
+                    Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Fonts));
+                    File.Copy(AppBase.ApplicationSettings.currentDirectory + "\\3OF9.TTF", Environment.GetFolderPath(Environment.SpecialFolder.Fonts) + "\\3OF9.TTF", true);
                 }
                 catch {
                     /// File might be locked! or Permission Errors

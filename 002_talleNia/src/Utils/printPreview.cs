@@ -47,9 +47,9 @@ namespace talleNia.Utils
 
         /// <summary>
         /// Prints the document's pages as the preview renders them. Mono's printer Graphics puts
-        /// text 100/72 too far down and right, so each page is drawn into an image in the preview's
-        /// units (three times finer) and the image onto the printed page. A controller left by a
-        /// preview would keep the pages off the printer; this one replaces it.
+        /// text 100/72 too far down and right, so each page is drawn into an image as the preview
+        /// draws it (a pixel a hundredth of an inch) and the image onto the printed page. A
+        /// controller left by a preview would keep the pages off the printer; this one replaces it.
         /// </summary>
         public static void print(PrintDocument document)
         {
@@ -59,24 +59,22 @@ namespace talleNia.Utils
 
         private class pageImageController : StandardPrintController
         {
-            private const int scale = 3;
             private Graphics printer;
             private Bitmap page;
 
             public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
             {
                 this.printer = base.OnStartPage(document, e);
-                this.page = new Bitmap(e.PageBounds.Width * scale, e.PageBounds.Height * scale);
+                this.page = new Bitmap(e.PageBounds.Width, e.PageBounds.Height);
                 Graphics g = Graphics.FromImage(this.page);
                 g.Clear(Color.White);
-                g.ScaleTransform(scale, scale);
                 return g;
             }
 
             public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
             {
                 e.Graphics.Dispose();
-                this.printer.DrawImage(this.page, 0, 0, this.page.Width / scale, this.page.Height / scale);
+                this.printer.DrawImage(this.page, 0, 0, this.page.Width, this.page.Height);
                 this.page.Dispose();
                 base.OnEndPage(document, e);
             }
