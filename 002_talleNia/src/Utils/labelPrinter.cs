@@ -150,11 +150,13 @@ namespace talleNia.Utils
         /// </summary>
         private void MakeSureFontExists() {
             // A missing font is detected the same way, by the substituted name. The file is then
-            // copied into the Windows Fonts folder, overwriting any existing copy.
+            // copied into the user's fonts folder (Windows' Fonts folder; ~/.fonts under Mono, seen
+            // from the program's next start), overwriting any existing copy.
             Font temp = new Font("3 of 9 Barcode", 15);   // There is  a function within DotNET to do this better but it doesn't seem to work with this font
             if (temp.Name != "3 of 9 Barcode") {          // The function uses another message call to refresh the font drivers
                 try {
-                    File.Copy(AppBase.ApplicationSettings.currentDirectory + "\\3OF9.TTF", Environment.GetEnvironmentVariable("windir") + "\\Fonts\\3OF9.TTF", true);
+                    Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Fonts));
+                    File.Copy(AppBase.ApplicationSettings.currentDirectory + "\\3OF9.TTF", Environment.GetFolderPath(Environment.SpecialFolder.Fonts) + "\\3OF9.TTF", true);
                 }
                 catch {
                     /// File might be locked! or Permission Errors
@@ -519,10 +521,14 @@ namespace talleNia.Utils
                 pageSettings.Margins.Left = int.Parse(xmlDoc.SelectSingleNode("labelTemplate/PageSettings/MarginsLeft").ChildNodes[0].Value);
                 pageSettings.Margins.Right = int.Parse(xmlDoc.SelectSingleNode("labelTemplate/PageSettings/MarginsRight").ChildNodes[0].Value);
 
-                // The paper size is matched by PaperKind name against the printer's sizes. If
-                // nothing matches, the printer's current size is kept.
+                // The paper size is matched by PaperKind name against the printer's sizes, a
+                // Custom one by its width and height too. If nothing matches, the printer's
+                // current size is kept.
                 for (int i = 0; i < pageSettings.PrinterSettings.PaperSizes.Count; i++) {
-                    if(pageSettings.PrinterSettings.PaperSizes[i].Kind.ToString() == xmlDoc.SelectSingleNode("labelTemplate/PageSettings/PaperSizeType").ChildNodes[0].Value){
+                    PaperSize paper = pageSettings.PrinterSettings.PaperSizes[i];
+                    if(paper.Kind.ToString() == xmlDoc.SelectSingleNode("labelTemplate/PageSettings/PaperSizeType").ChildNodes[0].Value
+                        && (paper.Kind != PaperKind.Custom || paper.Width.ToString() == xmlDoc.SelectSingleNode("labelTemplate/PageSettings/PaperSizeWidth").InnerText
+                            && paper.Height.ToString() == xmlDoc.SelectSingleNode("labelTemplate/PageSettings/PaperSizeHeight").InnerText)){
                         pageSettings.PaperSize = pageSettings.PrinterSettings.PaperSizes[i];
                         break;
                     }
