@@ -26,6 +26,8 @@ namespace talleNia
         /// </summary>
         private void mainform_Load(object sender, EventArgs e)
         {
+            // The Options quick-access button has no image here, so it shows this text instead.
+            btnOption.Text = "Options";
             DataTable users = readUsers();
             if (users.Rows.Count == 0)
             {

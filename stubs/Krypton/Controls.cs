@@ -122,11 +122,10 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         readonly ToolStripLabel heading = new ToolStripLabel(), description = new ToolStripLabel();
         readonly Func<IEnumerable<ButtonSpec>> specs;
-        readonly bool hideWhenEmpty;
 
-        public KryptonHeader() : this(new ContentValues(), null, false) { }
+        public KryptonHeader() : this(new ContentValues(), null) { }
 
-        internal KryptonHeader(ContentValues values, Func<IEnumerable<ButtonSpec>> specs, bool hideWhenEmpty)
+        internal KryptonHeader(ContentValues values, Func<IEnumerable<ButtonSpec>> specs)
         {
             GripStyle = ToolStripGripStyle.Hidden;
             Dock = DockStyle.Top;
@@ -135,7 +134,6 @@ namespace ComponentFactory.Krypton.Toolkit
             ButtonSpecs = new ButtonSpecCollection<ButtonSpecAny>(Redraw);
             Values = values;
             this.specs = specs ?? (() => ButtonSpecs);
-            this.hideWhenEmpty = hideWhenEmpty;
             Values.Changed += Redraw;
             Redraw();
         }
@@ -155,7 +153,6 @@ namespace ComponentFactory.Krypton.Toolkit
             Items.Add(heading);
             Items.Add(description);
             foreach (ButtonSpec spec in specs()) Items.Add(spec.Item);
-            if (hideWhenEmpty) Visible = Values.Header.Length > 0;
             ResumeLayout();
         }
 
@@ -167,14 +164,15 @@ namespace ComponentFactory.Krypton.Toolkit
     /// at the bottom that shows when it has a heading or description.</summary>
     public class KryptonHeaderGroup : Panel, ISupportInitialize
     {
-        readonly KryptonHeader primary, secondary;
+        readonly KryptonHeader primary;
+        readonly SecondaryHeader secondary;
 
         public KryptonHeaderGroup()
         {
             BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             ButtonSpecs = new HeaderGroupButtonSpecCollection(() => primary.Redraw());
-            primary = new KryptonHeader(ValuesPrimary, () => ButtonSpecs, false);
-            secondary = new KryptonHeader(ValuesSecondary, () => new ButtonSpec[0], true) { Dock = DockStyle.Bottom };
+            primary = new KryptonHeader(ValuesPrimary, () => ButtonSpecs);
+            secondary = new SecondaryHeader(ValuesSecondary);
             Controls.Add(Panel);
             Controls.Add(secondary);
             Controls.Add(primary);
@@ -193,11 +191,97 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             internal HeaderGroupButtonSpecCollection(Action changed) : base(changed) { }
         }
+
+        /// <summary>The secondary header: image and text, the text wrapped to the group's width
+        /// (as many lines as it takes), so a long message stays whole inside the group.</summary>
+        class SecondaryHeader : Label
+        {
+            readonly ContentValues values;
+
+            internal SecondaryHeader(ContentValues values)
+            {
+                this.values = values;
+                Dock = DockStyle.Bottom;
+                Font = new Font(Font, FontStyle.Bold);
+                ImageAlign = ContentAlignment.MiddleLeft;
+                TextAlign = ContentAlignment.MiddleLeft;
+                values.Changed += Redraw;
+                Redraw();
+            }
+
+            void Redraw()
+            {
+                Text = values.Header;
+                Image = values.Image;
+                Padding = new Padding(Image == null ? 3 : Image.Width + 6, 3, 3, 3);
+                Visible = Text.Length > 0;
+                Fit();
+            }
+
+            void Fit()
+            {
+                Size text = TextRenderer.MeasureText(Text, Font, new Size(Math.Max(Width - Padding.Horizontal, 1), 0), TextFormatFlags.WordBreak);
+                Height = Math.Max(25, text.Height + Padding.Vertical);
+            }
+
+            protected override void OnResize(EventArgs e)
+            {
+                base.OnResize(e);
+                Fit();
+            }
+        }
     }
 
+    /// <summary>A grid that raises RowsAdded for the rows it takes from its data source, as
+    /// Windows Forms does: for all of them once per binding or reset, for one on an item added.
+    /// Mono adds bound rows without the event (it raises it only for rows added by hand).</summary>
     public class KryptonDataGridView : DataGridView
     {
+        CurrencyManager bound;
+
         public PaletteNode StateCommon { get; } = new PaletteNode();
+
+        /// <summary>Mono has made the bound rows and listens to the list by now, so the list's
+        /// changes reach this grid's handler after its own.</summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            Listen(DataSource == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager);
+            BoundRowsAdded(0, bound?.Count ?? 0);
+            base.OnDataBindingComplete(e);
+        }
+
+        void Listen(CurrencyManager manager)
+        {
+            if (bound != null) bound.ListChanged -= BoundListChanged;
+            bound = manager;
+            if (bound != null) bound.ListChanged += BoundListChanged;
+        }
+
+        void BoundListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemAdded) BoundRowsAdded(e.NewIndex, 1);
+            else if (e.ListChangedType != ListChangedType.ItemDeleted && e.ListChangedType != ListChangedType.ItemChanged)
+                BoundRowsAdded(0, bound.Count);
+        }
+
+        void BoundRowsAdded(int index, int count)
+        {
+            count = Math.Min(count, Rows.Count - index);
+            if (count > 0) OnRowsAdded(new DataGridViewRowsAddedEventArgs(index, count));
+        }
+
+        /// <summary>A closed grid lets go of its data, as Windows Forms does: Mono's grid keeps
+        /// listening to the list, and its handler then stops the list's changes reaching the grids
+        /// still shown (a deleted row stayed in them).</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Listen(null);
+                DataSource = null;
+            }
+            base.Dispose(disposing);
+        }
     }
 
     public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn { }

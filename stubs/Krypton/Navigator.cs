@@ -2,6 +2,7 @@
 // tab per page in a strip at the top; HeaderGroup and Outlook modes show the selected page's title
 // there instead, and Outlook modes stack a button per page at the bottom (OutlookMini folds the
 // navigator to a narrow column of those buttons). Button specs and the close button sit in the strip.
+// A page that is disposed is removed.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -122,6 +123,7 @@ namespace ComponentFactory.Krypton.Navigator
                 page.Dock = DockStyle.Fill;
                 page.Visible = false;
                 page.TextChanged += PageTextChanged;
+                page.Disposed += PageDisposed;
                 body.Controls.Add(page);
                 if (selected == null) selected = page;
                 Redraw();
@@ -129,6 +131,7 @@ namespace ComponentFactory.Krypton.Navigator
             Pages.Removed = page =>
             {
                 page.TextChanged -= PageTextChanged;
+                page.Disposed -= PageDisposed;
                 body.Controls.Remove(page);
                 if (page == selected) selected = Pages.Count > 0 ? Pages[0] : null;
                 Redraw();
@@ -188,6 +191,9 @@ namespace ComponentFactory.Krypton.Navigator
         public override Size GetPreferredSize(Size proposedSize) { return Size; }
 
         void PageTextChanged(object sender, EventArgs e) { Redraw(); }
+
+        /// <summary>A page whose screen closes itself (disposing the page) leaves the navigator.</summary>
+        void PageDisposed(object sender, EventArgs e) { Pages.Remove((KryptonPage)sender); }
 
         void ClosePage()
         {

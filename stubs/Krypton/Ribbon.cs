@@ -1,7 +1,8 @@
 // Stand-in for the Krypton ribbon: a panel with a quick-access tool strip and a tab control. Each
 // ribbon tab is a tab page holding its groups; a group is a group box; a triple lays its items out
 // side by side with large images, lines stack theirs with small images. Group buttons are push
-// (or check) buttons that raise Click with the ribbon button itself as sender.
+// (or check) buttons that raise Click with the ribbon button itself as sender; a quick-access
+// button shows its image, or its text when it has no image.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -170,11 +171,16 @@ namespace ComponentFactory.Krypton.Ribbon
 
     public class KryptonRibbonQATButton : Component
     {
-        internal readonly ToolStripButton Item = new ToolStripButton { DisplayStyle = ToolStripItemDisplayStyle.Image };
+        internal readonly ToolStripButton Item = new ToolStripButton { DisplayStyle = ToolStripItemDisplayStyle.Text };
 
         public KryptonRibbonQATButton() { Item.Click += delegate { Click?.Invoke(this, EventArgs.Empty); }; }
 
-        public Image Image { get { return Item.Image; } set { Item.Image = value; } }
+        /// <summary>The button shows its image, or its text while it has none.</summary>
+        public Image Image
+        {
+            get { return Item.Image; }
+            set { Item.Image = value; Item.DisplayStyle = value != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text; }
+        }
         public string Text { get { return Item.Text; } set { Item.Text = value; } }
         public string ToolTipBody { get { return Item.ToolTipText; } set { Item.ToolTipText = value; } }
         public Keys ShortcutKeys { get; set; }

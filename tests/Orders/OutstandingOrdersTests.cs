@@ -46,6 +46,18 @@ namespace talleNia.Tests.Orders
         }
 
         [Fact]
+        public void OrderRowShowsItsItemsAndTotalWithCurrency()
+        {
+            Guid order = Order(1);
+            using (Screen screen = Open(TestApp.Start(db), order))
+            {
+                DataGridViewRow row = screen.Get<DataGridView>("_dataGrid").SelectedRows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("P-1 - Parcel item\r\n", row.Cells["colItems"].Value);
+                Assert.Equal(10.0.ToString("N2") + " GBP", row.Cells["colCost"].Value);
+            }
+        }
+
+        [Fact]
         public void UnpaidOrderMarkedPaidIsStoredPaidOnThePaymentDate()
         {
             Guid order = Order(0);
