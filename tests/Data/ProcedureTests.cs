@@ -1,12 +1,15 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using talleNia.Base;
 using talleNia.Classes;
+using talleNia.Configs;
 using talleNia.Data;
 using talleNia.Data.BL;
 using talleNia.Integration.DespatchExpress;
 using talleNia.Tests.Database;
 using Xunit;
+using static talleNia.Tests.Configs.Dialogs;
 
 namespace talleNia.Tests.Data
 {
@@ -65,6 +68,35 @@ namespace talleNia.Tests.Data
             Packaging.CaluclatedWeight weight = Packaging.WeightOfOrder(app, order);
             Assert.False(weight.error);
             Assert.Equal(450, weight.orderweight);
+        }
+
+        [Fact]
+        public void PackagingTypeEnteredInThePackagingGroupsDialogIsChosenForTheOrderItHolds()
+        {
+            Postage p = Postage.Get(db);
+            // A group listed before the default one, as a user's other group may be.
+            TestApp.Sql(db, "INSERT INTO PackageGroups (PackageCategoryID, PackageCategory) VALUES (@p0, 'Air cushions')", Guid.NewGuid());
+            // A band of its own above the other boxes (the database outlives a run).
+            double from = 100000.0 * new Random().Next(1, 100000);
+            using (frmPackagingGroups form = new frmPackagingGroups(TestApp.Start(db)))
+            {
+                form.Show();
+                Field<TextBox>(form, "txtName").Text = "Crate " + from;
+                Field<TextBox>(form, "txtWeightFrom").Text = from.ToString();
+                Field<TextBox>(form, "txtWeightTo").Text = (from + 1000).ToString();
+                Field<TextBox>(form, "txtPackageWeight").Text = "2000";
+                Click(form, "btnAddType");
+                Click(form, "btnSave");
+                form.Close();
+            }
+            Guid order = p.Order(1, from + 500, "United Kingdom");
+
+            Packaging.CaluclatedWeight weight = Packaging.WeightOfOrder(TestApp.Start(db), order);
+
+            Assert.False(weight.error);
+            Assert.Equal("Crate " + from, weight.packageType);
+            Assert.Equal(p.Group, weight.PackageGroupID);
+            Assert.Equal(from + 2500, weight.orderweight);
         }
 
         [Fact]

@@ -60,7 +60,7 @@ namespace talleNia.Tests.Inventory
         }
 
         [Fact]
-        public void StockItemIsSavedWithItsCategoryLocationAndSupplier()
+        public void StockItemIsSavedWithItsWeightCategoryLocationAndSupplier()
         {
             Guid location = Guid.NewGuid(), supplier = Guid.NewGuid();
             TestApp.Sql(db, "INSERT INTO StockLocation VALUES (@p0, 'Bin 7')", location);
@@ -69,7 +69,10 @@ namespace talleNia.Tests.Inventory
             using (Screen screen = new Screen(new stockItemControl(TestApp.Start(db))))
             {
                 screen.Click("New");
-                Type(screen.Get<DataGridView>("_dataGrid"), title);
+                DataGridView grid = screen.Get<DataGridView>("_dataGrid");
+                Type(grid, title);
+                grid.CurrentCell = grid.CurrentRow.Cells["colWeight"];
+                Type(grid, "350");
                 screen.Get<ComboBox>("comboLocation").SelectedValue = location;
                 screen.Get<Button>("btnAddLocation").PerformClick();
                 screen.Get<ComboBox>("comboSupplier").SelectedValue = supplier;
@@ -77,7 +80,7 @@ namespace talleNia.Tests.Inventory
                 Assert.Equal("Bin 7", screen.Get<DataGridView>("gridLocations").Rows[0].Cells[0].Value);
                 screen.Click("Save");
             }
-            object item = TestApp.Sql(db, "SELECT pkStockItemID FROM StockItem WHERE ItemTitle = @p0 AND fkCategoryId IS NOT NULL", title);
+            object item = TestApp.Sql(db, "SELECT pkStockItemID FROM StockItem WHERE ItemTitle = @p0 AND fkCategoryId IS NOT NULL AND Weight = 350", title);
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM ItemLocation WHERE fkStockItemId = @p0 AND fkLocationId = @p1", item, location));
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM ItemSupplier WHERE fkStockItemId = @p0 AND fkSupplierId = @p1", item, supplier));
         }

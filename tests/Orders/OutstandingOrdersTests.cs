@@ -112,6 +112,7 @@ namespace talleNia.Tests.Orders
                         DispatchGroupWidget group = dialog.Controls.Find("tabSequential", true)[0].Controls.OfType<DispatchGroupWidget>().Single();
                         Click(group, "btnDispatchExpress");
                         while (Field<BackgroundWorker>(group, "worker").IsBusy) Application.DoEvents();
+                        Assert.Equal(ComponentFactory.Krypton.Toolkit.ButtonEnabled.False, Field<ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup>(group, "btnDispatchExpress").Enabled);
                         dialog.Close();
                     });
                     screen.Click("Print Stamps");

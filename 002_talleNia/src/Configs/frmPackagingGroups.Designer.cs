@@ -55,7 +55,9 @@ namespace talleNia.Configs
 
         private void frmPackagingGroups_Load(object sender, System.EventArgs e)
         {
-
+            // Orders get their packaging from the default group's types, so the dialog opens on
+            // that group (getDefaultPostageGroup creates it when there is none).
+            lstPackagingGroups.SelectedValue = talleNia.Data.BL.Packaging.getDefaultPostageGroup(AppBase)["PackageCategoryID"];
         }
 
         private void txtPackageWeight_TextChanged(object sender, System.EventArgs e)

@@ -144,6 +144,7 @@ namespace talleNia.Data {
                 Col(this, "ItemTitle", typeof(string));
                 Col(this, "ItemNumber", typeof(string));
                 Col(this, "fkCategoryId", typeof(Guid));
+                Col(this, "Weight", typeof(double));
             }
             public StockItemRow FindBypkStockItemID(Guid pkStockItemID) { return (StockItemRow)this.Rows.Find(pkStockItemID); }
             public IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }

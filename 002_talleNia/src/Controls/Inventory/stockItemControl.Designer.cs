@@ -27,6 +27,7 @@ namespace talleNia.Controls.Inventory {
             this._dataGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
             this.colItemTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colItemNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colWeight = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.split = new System.Windows.Forms.SplitContainer();
             this.linkSplit = new System.Windows.Forms.SplitContainer();
             this.categoryBar = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
@@ -80,7 +81,8 @@ namespace talleNia.Controls.Inventory {
             this._dataGrid.AutoGenerateColumns = false;
             this._dataGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colItemTitle,
-            this.colItemNumber});
+            this.colItemNumber,
+            this.colWeight});
             this._dataGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this._dataGrid.MultiSelect = false;
             this._dataGrid.Name = "_dataGrid";
@@ -101,6 +103,13 @@ namespace talleNia.Controls.Inventory {
             this.colItemNumber.HeaderText = "Item number";
             this.colItemNumber.Name = "colItemNumber";
             this.colItemNumber.Width = 120;
+            // 
+            // colWeight
+            // 
+            this.colWeight.DataPropertyName = "Weight";
+            this.colWeight.HeaderText = "Weight (g)";
+            this.colWeight.Name = "colWeight";
+            this.colWeight.Width = 80;
             // 
             // categoryBar
             // 
@@ -284,6 +293,7 @@ namespace talleNia.Controls.Inventory {
         private ComponentFactory.Krypton.Toolkit.KryptonDataGridView _dataGrid;
         private System.Windows.Forms.DataGridViewTextBoxColumn colItemTitle;
         private System.Windows.Forms.DataGridViewTextBoxColumn colItemNumber;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colWeight;
         private ComponentFactory.Krypton.Toolkit.KryptonPanel categoryBar;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel lblCategory;
         private System.Windows.Forms.ComboBox comboCategory;

@@ -82,6 +82,7 @@ namespace talleNia.Controls.Inventory {
             row["pkStockItemID"] = Guid.NewGuid();
             row["ItemTitle"] = "";
             row["ItemNumber"] = "";
+            row["Weight"] = 0;
             row["fkCategoryId"] = AppBase.ApplicationData.defaultProductCategory()["CategoryId"];
             AppBase.ApplicationData.StockItems.Rows.Add(row);
             inventoryGrid.Edit(_dataGrid, row, "colItemTitle");

@@ -106,7 +106,7 @@ namespace talleNia.Controls.Widgets
             this.worker.RunWorkerAsync();
 
             // no more stamps(?)
-            this.btnPrintLabels.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.False;
+            this.btnDispatchExpress.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.False;
             
         }
 
@@ -236,7 +236,7 @@ namespace talleNia.Controls.Widgets
             this.MainPanel.ValuesPrimary.Heading = this.wasHeading;
             this.MainPanel.ValuesPrimary.Image = null;
             // The button stays disabled after the run, so it can only be used once per widget.
-            this.btnPrintLabels.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.False;
+            this.btnDispatchExpress.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.False;
         }
 
         private void btnProcess_Click(object sender, EventArgs e)

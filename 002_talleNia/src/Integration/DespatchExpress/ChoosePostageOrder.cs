@@ -59,9 +59,9 @@ namespace talleNia.Integration.DespatchExpress
             // assigning data sources and selected values during load keep the saved PostagePrice
             // in txtCost instead of overwriting it.
             binding = true;
-            comboPackagingGroup.DataSource = AppBase.ApplicationData.PackageGroups;
             comboPackagingGroup.DisplayMember = "PackageCategory";
             comboPackagingGroup.ValueMember = "PackageCategoryID";
+            comboPackagingGroup.DataSource = AppBase.ApplicationData.PackageGroups;
 
             comboPostalService.DataSource = AppBase.ApplicationData.PostalServices;
             comboPostalService.ValueMember = "pkPostalServiceId";
