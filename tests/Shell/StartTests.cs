@@ -20,13 +20,9 @@ namespace talleNia.Tests.Shell
         private readonly DatabaseFixture db;
         public StartTests(DatabaseFixture db) { this.db = db; }
 
-        [Fact]
-        public void StartLogsTheOnlyUserInShowsTheHomeDashboardAndOpensEachScreenOnce()
+        /// <summary>Runs the program's Main; once the main window shows, look reads it and the window closes.</summary>
+        private static string Run(Func<mainform, string> look)
         {
-            TestApp.Start(db);
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ApplicationSettings.RegistryKey))
-                key.SetValue("showConfig", bool.FalseString);
-            TestApp.Sql(db, "DELETE FROM Users WHERE UserID > 1");
             string seen = null;
             Exception failure = null;
             var timer = new Timer { Interval = 300 };
@@ -35,18 +31,7 @@ namespace talleNia.Tests.Shell
                 mainform main = Application.OpenForms.OfType<mainform>().FirstOrDefault();
                 if (main == null || !main.Visible) return;
                 timer.Dispose();
-                try
-                {
-                    var bag = Dialogs.Field<KryptonNavigator>(main, "controlBag");
-                    seen = string.Join("|", Application.OpenForms.OfType<ApplicationLoadingWindow>().Count(), Dialogs.Field<KryptonRibbon>(main, "RibbonDashboard").Visible,
-                        Dialogs.Field<KryptonNavigator>(main, "navigatorOutlook").Visible, Dialogs.Field<ApplicationBase>(main, "applicationBase").User.UserName, bag.SelectedPage.Text);
-                    var stock = Dialogs.Field<KryptonButton>(main, "btnNavStockItem");
-                    stock.PerformClick();
-                    seen += "|" + bag.Pages.Count + ":" + bag.SelectedPage.Text;
-                    bag.SelectedIndex = 0; // the Dashboard tab
-                    stock.PerformClick();
-                    seen += "|" + bag.Pages.Count + ":" + bag.SelectedPage.Text;
-                }
+                try { seen = look(main); }
                 catch (Exception e) { failure = e; }
                 main.Close();
             };
@@ -54,7 +39,31 @@ namespace talleNia.Tests.Shell
 
             typeof(mainform).Assembly.GetType("talleNia.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, null);
 
+            Dialogs.Check();
             Assert.Null(failure);
+            return seen;
+        }
+
+        [Fact]
+        public void StartLogsTheOnlyUserInShowsTheHomeDashboardAndOpensEachScreenOnce()
+        {
+            TestApp.Start(db);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ApplicationSettings.RegistryKey))
+                key.SetValue("showConfig", bool.FalseString);
+            TestApp.Sql(db, "DELETE FROM Users WHERE UserID > 1");
+            string seen = Run(main =>
+            {
+                var bag = Dialogs.Field<KryptonNavigator>(main, "controlBag");
+                string shown = string.Join("|", Application.OpenForms.OfType<ApplicationLoadingWindow>().Count(), Dialogs.Field<KryptonRibbon>(main, "RibbonDashboard").Visible,
+                    Dialogs.Field<KryptonNavigator>(main, "navigatorOutlook").Visible, Dialogs.Field<ApplicationBase>(main, "applicationBase").User.UserName, bag.SelectedPage.Text);
+                var stock = Dialogs.Field<KryptonButton>(main, "btnNavStockItem");
+                stock.PerformClick();
+                shown += "|" + bag.Pages.Count + ":" + bag.SelectedPage.Text;
+                bag.SelectedIndex = 0; // the Dashboard tab
+                stock.PerformClick();
+                return shown + "|" + bag.Pages.Count + ":" + bag.SelectedPage.Text;
+            });
+
             Assert.Equal("0|True|True|Administrator|Dashboard|2:Stock Items|2:Stock Items", seen);
         }
 
@@ -75,29 +84,13 @@ namespace talleNia.Tests.Shell
                 dialog.Controls.Find("OrderManagementConnectionStringSQL", true).Single().Text = db.ConnectionString;
                 dialog.btnOK.PerformClick();
             });
-            string seen = null;
-            Exception failure = null;
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += delegate
+            string seen = Run(main =>
             {
-                mainform main = Application.OpenForms.OfType<mainform>().FirstOrDefault();
-                if (main == null || !main.Visible) return;
-                timer.Dispose();
-                try
-                {
-                    Dialogs.Field<KryptonButton>(main, "btnLocation").PerformClick();
-                    ApplicationBase app = Dialogs.Field<ApplicationBase>(main, "applicationBase");
-                    seen = Dialogs.Field<KryptonNavigator>(main, "controlBag").SelectedPage.Text + "|" + app.ApplicationData.Locations.Rows.Count + "|" + app.ApplicationSettings.showConfig;
-                }
-                catch (Exception e) { failure = e; }
-                main.Close();
-            };
-            timer.Start();
+                Dialogs.Field<KryptonButton>(main, "btnLocation").PerformClick();
+                ApplicationBase app = Dialogs.Field<ApplicationBase>(main, "applicationBase");
+                return Dialogs.Field<KryptonNavigator>(main, "controlBag").SelectedPage.Text + "|" + app.ApplicationData.Locations.Rows.Count + "|" + app.ApplicationSettings.showConfig;
+            });
 
-            typeof(mainform).Assembly.GetType("talleNia.Program").GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, null);
-
-            Dialogs.Check();
-            Assert.Null(failure);
             Assert.Equal("Locations|" + TestApp.Sql(db, "SELECT COUNT(*) FROM StockLocation") + "|False", seen);
         }
     }
