@@ -270,6 +270,13 @@ namespace ComponentFactory.Krypton.Toolkit
             if (count > 0) OnRowsAdded(new DataGridViewRowsAddedEventArgs(index, count));
         }
 
+        /// <summary>A bound grid is not sorted by an unbound column, as in Windows Forms: Mono sorts
+        /// that column's cells alone, leaving them on other rows than their own.</summary>
+        public override void Sort(DataGridViewColumn dataGridViewColumn, ListSortDirection direction)
+        {
+            if (DataSource == null || dataGridViewColumn.IsDataBound) base.Sort(dataGridViewColumn, direction);
+        }
+
         /// <summary>A closed grid lets go of its data, as Windows Forms does: Mono's grid keeps
         /// listening to the list, and its handler then stops the list's changes reaching the grids
         /// still shown (a deleted row stayed in them).</summary>

@@ -135,8 +135,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public Image Image { get { return image; } set { Set(ref image, value); } }
         public ImageStateValues ImageStates { get; } = new ImageStateValues();
 
-        /// <summary>Text and extra text as one line.</summary>
-        internal string Shown => Join(text, extraText);
+        /// <summary>Text and extra text as one line; the text alone as it was set.</summary>
+        internal string Shown => extraText == "" ? text : Join(text, extraText);
         /// <summary>Heading and description as one line.</summary>
         internal string Header => Join(heading, description);
         internal static string Join(string a, string b) => (a + " " + b).Trim();

@@ -57,7 +57,7 @@ namespace talleNia.Tests.Dashboard
         }
 
         [Fact]
-        public void ConsumptionPerItemAddsTheFallsAndRisesBetweenLoggedStockLevels()
+        public void ConsumptionPerItemAddsTheFallsAndRisesBetweenLoggedStockLevelsFromNone()
         {
             Guid item = StockItem(), location = Guid.NewGuid();
             ApplicationBase app = TestApp.Start(db);
@@ -68,7 +68,8 @@ namespace talleNia.Tests.Dashboard
             DataGridViewRow row = Report(screen, "Consumption per item").Single(r => (string)r.Cells["ItemTitle"].Value == Title(item));
 
             Assert.Equal(13, Convert.ToInt32(row.Cells["Consumed"].Value));
-            Assert.Equal(2, Convert.ToInt32(row.Cells["Added"].Value));
+            // The first level is added to none.
+            Assert.Equal(22, Convert.ToInt32(row.Cells["Added"].Value));
         }
 
         [Fact]

@@ -58,6 +58,28 @@ namespace talleNia.Tests.Orders
         }
 
         [Fact]
+        public void SortingByTheItemsColumnLeavesEachRowItsOwnItemsAndTotal()
+        {
+            Order(1);
+            Guid other = ProcedureTests.Postage.Get(db).Order(3, 300, "United Kingdom");
+            TestApp.Sql(db, "UPDATE [Order] SET fTotalCharge = 30, cCurrency = 'EUR' WHERE pkOrderID = @p0", other);
+            using (Screen screen = new Screen(new outstandingOrdersControl(TestApp.Start(db))))
+            {
+                DataGridView grid = screen.Get<DataGridView>("_dataGrid");
+                Func<string[]> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pkOrderID"].Value + " " + r.Cells["colItems"].Value + " " + r.Cells["colCost"].Value).OrderBy(r => r).ToArray();
+                string[] shown = rows();
+                Assert.Contains(other + " P-1 - Parcel item x 3\r\n " + 30.0.ToString("N2") + " EUR", shown);
+                // A click on the header, ascending then descending.
+                var click = new DataGridViewCellMouseEventArgs(grid.Columns["colItems"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                for (int i = 0; i < 2; i++)
+                {
+                    typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                    Assert.Equal(shown, rows());
+                }
+            }
+        }
+
+        [Fact]
         public void UnpaidOrderMarkedPaidIsStoredPaidOnThePaymentDate()
         {
             Guid order = Order(0);

@@ -14,6 +14,7 @@ using talleNia.Integration.eBayUtility;
 using talleNia.Tests.Database;
 using talleNia.Utils;
 using Xunit;
+using static talleNia.Tests.Configs.Dialogs;
 
 namespace talleNia.Tests.Shell
 {
@@ -139,13 +140,22 @@ namespace talleNia.Tests.Shell
         }
 
         [Fact]
-        public void CurrencyConversionRatesTypedIntoTheGridAreSaved()
+        public void CurrencyConversionRatesTypedIntoTheGridAreSavedOnceARateThatIsNoNumberIsCorrected()
         {
             ApplicationBase app = TestApp.Start(db);
             string dollar = NewName(), euro = NewName();
             var dialog = Open(new frmConversions(app));
-            TypeRow(dialog.gridConversions, "cCurrency", dollar, "fRate", "0.8");
+            TypeRow(dialog.gridConversions, "cCurrency", dollar, "fRate", "abc");
             TypeRow(dialog.gridConversions, "cCurrency", euro, "fRate", "0.86");
+            Answer<Form>(message => ClickButton(message, "OK"), "MessageBox");
+            dialog.btnOK.PerformClick();
+            Check();
+            Assert.True(dialog.Visible);
+            Assert.Null(TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", euro));
+            // The refused rate's cell is the current one.
+            dialog.gridConversions.BeginEdit(true);
+            dialog.gridConversions.EditingControl.Text = "0.8";
+            dialog.gridConversions.EndEdit();
             Ok(dialog);
             Assert.Equal(0.8, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", dollar));
             Assert.Equal(0.86, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", euro));
@@ -196,13 +206,13 @@ namespace talleNia.Tests.Shell
         }
 
         [Fact]
-        public void PostalServiceIsSavedWithItsStamp()
+        public void PostalServiceTypedInIsSavedWithTheStampChosenForIt()
         {
             ApplicationBase app = TestApp.Start(db);
             string service = "Post " + NewName(), stamp = Path.Combine(Path.GetTempPath(), service + ".png");
             using (var image = new Bitmap(40, 20)) image.Save(stamp);
-            TestApp.AddRow(app.ApplicationData.PostalServices, "pkPostalServiceId", Guid.NewGuid(), "PostalServiceName", service);
             var dialog = Open(new frmPostalServicesPPI(app));
+            TypeRow(dialog.gridServices, "PostalServiceName", service);
             DataGridViewRow row = dialog.gridServices.Rows.Cast<DataGridViewRow>().Single(r => service.Equals(r.Cells["PostalServiceName"].Value));
             dialog.gridServices.CurrentCell = row.Cells["PostalServiceName"];
             dialog.txtStamp.Text = stamp;

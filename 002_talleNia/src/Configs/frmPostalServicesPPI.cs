@@ -104,6 +104,12 @@ namespace talleNia.Configs
         private void txtStamp_TextChanged(object sender, EventArgs e)
         {
             AdminData.PostalServicesRow service = selectedService();
+            if (service == null && gridServices.CurrentRow != null && !gridServices.CurrentRow.IsNewRow && File.Exists(txtStamp.Text))
+            {
+                // A service typed in since the dialog opened gets its row now; OK adds it to the table (commitGrid).
+                service = (AdminData.PostalServicesRow)AppBase.ApplicationData.PostalServices.NewRow();
+                gridServices.CurrentRow.Tag = service;
+            }
             if (service == null || !File.Exists(txtStamp.Text)) return;
             byte[] stamp = File.ReadAllBytes(txtStamp.Text);
             try
@@ -127,7 +133,7 @@ namespace talleNia.Configs
 
         protected override bool save()
         {
-            commitGrid(gridServices, AppBase.ApplicationData.PostalServices, "PostalServiceName");
+            if (!commitGrid(gridServices, AppBase.ApplicationData.PostalServices, "PostalServiceName")) return false;
             AppBase.ApplicationData.PostalServiceSaveChanges();
             return true;
         }

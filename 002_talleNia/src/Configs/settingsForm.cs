@@ -185,9 +185,10 @@ namespace talleNia.Configs
         /// <summary>
         /// Ends the grid's edit and stores its rows in the table: changed values in their rows, rows
         /// typed into the new row as new rows (those left without a value in the column a row must have
-        /// are dropped) and the rows deleted from the grid deleted.
+        /// are dropped) and the rows deleted from the grid deleted. A value that its column can't hold
+        /// is refused with a message and its cell made current; false then keeps the dialog open.
         /// </summary>
-        protected void commitGrid(DataGridView grid, DataTable table, string column)
+        protected bool commitGrid(DataGridView grid, DataTable table, string column)
         {
             grid.EndEdit();
             List<DataRow> kept = new List<DataRow>();
@@ -198,7 +199,16 @@ namespace talleNia.Configs
                 if (row == null) row = table.NewRow();
                 foreach (DataGridViewCell cell in shown.Cells)
                 {
-                    if (cell.Value != null && !cell.Value.Equals(row[cell.ColumnIndex])) row[cell.ColumnIndex] = cell.Value;
+                    try
+                    {
+                        if (cell.Value != null && !cell.Value.Equals(row[cell.ColumnIndex])) row[cell.ColumnIndex] = cell.Value;
+                    }
+                    catch (ArgumentException)
+                    {
+                        MessageBox.Show(cell.Value + " is not a valid " + cell.OwningColumn.HeaderText + ".", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        grid.CurrentCell = cell;
+                        return false;
+                    }
                 }
                 if (row.RowState == DataRowState.Detached) table.Rows.Add(row);
                 shown.Tag = row;
@@ -208,6 +218,7 @@ namespace talleNia.Configs
             {
                 if (!kept.Contains(row)) row.Delete();
             }
+            return true;
         }
 
         /// <summary>Stores the dialog's values; false keeps the dialog open.</summary>

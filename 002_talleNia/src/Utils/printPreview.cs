@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace talleNia.Utils
 {
     /// <summary>
-    /// Shows a document's pages; Print sends it to the printer chosen in the print dialog.
+    /// Shows a document's pages, Previous and Next moving through them; Print sends it to the printer
+    /// chosen in the print dialog.
     /// </summary>
     public class printPreview : Form
     {
@@ -15,6 +16,8 @@ namespace talleNia.Utils
         private ToolStrip toolStrip;
         private ToolStripButton btnPrint;
         private ToolStripButton btnClose;
+        private ToolStripButton btnPrevious;
+        private ToolStripButton btnNext;
 
         public printPreview(PrintDocument document)
         {
@@ -43,6 +46,17 @@ namespace talleNia.Utils
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        private void btnPrevious_Click(object sender, EventArgs e)
+        {
+            this.previewControl.StartPage = Math.Max(0, this.previewControl.StartPage - 1);
+        }
+
+        /// <summary>The control's start page stops at the document's last pages.</summary>
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            this.previewControl.StartPage++;
         }
 
         /// <summary>
@@ -86,12 +100,14 @@ namespace talleNia.Utils
             this.toolStrip = new ToolStrip();
             this.btnPrint = new ToolStripButton();
             this.btnClose = new ToolStripButton();
+            this.btnPrevious = new ToolStripButton();
+            this.btnNext = new ToolStripButton();
             this.toolStrip.SuspendLayout();
             this.SuspendLayout();
             // 
             // toolStrip
             // 
-            this.toolStrip.Items.AddRange(new ToolStripItem[] { this.btnPrint, this.btnClose });
+            this.toolStrip.Items.AddRange(new ToolStripItem[] { this.btnPrint, this.btnClose, this.btnPrevious, this.btnNext });
             this.toolStrip.Name = "toolStrip";
             // 
             // btnPrint
@@ -105,6 +121,18 @@ namespace talleNia.Utils
             this.btnClose.Name = "btnClose";
             this.btnClose.Text = "Close";
             this.btnClose.Click += new EventHandler(this.btnClose_Click);
+            // 
+            // btnPrevious
+            // 
+            this.btnPrevious.Name = "btnPrevious";
+            this.btnPrevious.Text = "Previous page";
+            this.btnPrevious.Click += new EventHandler(this.btnPrevious_Click);
+            // 
+            // btnNext
+            // 
+            this.btnNext.Name = "btnNext";
+            this.btnNext.Text = "Next page";
+            this.btnNext.Click += new EventHandler(this.btnNext_Click);
             // 
             // previewControl
             // 

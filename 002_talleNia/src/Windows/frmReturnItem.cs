@@ -67,10 +67,13 @@ namespace talleNia.Windows
             AdminData.StockLevelDataTable levels = admin.StockLevel;
             admin.StockLevelRefill();
             OrderManagement data = admin.OrderData;
-            OrderManagement.OrderRow returned = data.Order.AddOrderRow(Guid.NewGuid(), order["cFullName"].ToString(), order["cEmailAddress"].ToString(),
+            // The order joins its table once its items and charge are set: an open Current Orders screen
+            // shows them as the row arrives.
+            OrderManagement.OrderRow returned = (OrderManagement.OrderRow)data.Order.NewRow();
+            returned.ItemArray = new object[] { Guid.NewGuid(), order["cFullName"].ToString(), order["cEmailAddress"].ToString(),
                 order["cShippingAddress"].ToString(), order["cPostCode"].ToString(), order["cCountry"].ToString(), DateTime.Now,
                 DateTime.Now.AddDays(AppBase.ApplicationSettings.DispatchWithinDays), 0, 0, order["cCurrency"].ToString(),
-                order["nAdditionalInfoType"].ToString(), "", codeHelper.generateOrderID(AppBase), 2);
+                order["nAdditionalInfoType"].ToString(), "", codeHelper.generateOrderID(AppBase), 2 };
             double charge = 0;
             foreach (DataGridViewRow row in gridItems.Rows)
             {
@@ -109,6 +112,7 @@ namespace talleNia.Windows
                 }
             }
             returned.fTotalCharge = charge;
+            data.Order.Rows.Add(returned);
             foreach (OrderManagement.OrderTransaction_ProcessedRow transaction in order.GetOrderTransaction_ProcessedRows())
             {
                 data.OrderTransaction.AddOrderTransactionRow(returned, transaction["TransactionData"].ToString(), transaction["TransactionType"].ToString());

@@ -32,7 +32,7 @@ namespace talleNia.Configs.SystemData
 
         protected override bool save()
         {
-            commitGrid(gridConversions, AppBase.ApplicationData.Conversions, "cCurrency");
+            if (!commitGrid(gridConversions, AppBase.ApplicationData.Conversions, "cCurrency")) return false;
             AppBase.ApplicationData.ConversionsSaveChanges();
             return true;
         }

@@ -63,6 +63,8 @@ namespace talleNia.Controls.Inventory {
                     foreach (DataRow link in row.GetChildRows("StockLocation_ItemLocation")) {
                         link.Delete();
                     }
+                    // A cell left open for typing would be left on the deleted row.
+                    _dataGrid.CancelEdit();
                     row.Delete();
                     AppBase.ApplicationData.LocationSaveChanges();
                 }

@@ -119,6 +119,8 @@ namespace talleNia.Controls.Inventory {
                     foreach (DataRow link in row.GetChildRows("StockItem_ItemSupplier")) {
                         link.Delete();
                     }
+                    // A cell left open for typing would be left on the deleted row.
+                    _dataGrid.CancelEdit();
                     row.Delete();
                     AppBase.ApplicationData.StockItemsSaveChanges();
                     refreshLinks();

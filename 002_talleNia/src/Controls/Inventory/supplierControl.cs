@@ -64,6 +64,8 @@ namespace talleNia.Controls.Inventory {
                     foreach (DataRow link in row.GetChildRows("Supplier_ItemSupplier")) {
                         link.Delete();
                     }
+                    // A cell left open for typing would be left on the deleted row.
+                    _dataGrid.CancelEdit();
                     row.Delete();
                     AppBase.ApplicationData.SupplierSaveChanges();
                 }
