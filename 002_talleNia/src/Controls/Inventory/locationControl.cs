@@ -63,7 +63,7 @@ namespace talleNia.Controls.Inventory {
                     foreach (DataRow link in row.GetChildRows("StockLocation_ItemLocation")) {
                         link.Delete();
                     }
-                    // A cell left open for typing would be left on the deleted row.
+                    // The cell open for typing is closed first: left open on the deleted row, it fails the next click.
                     _dataGrid.CancelEdit();
                     row.Delete();
                     AppBase.ApplicationData.LocationSaveChanges();

@@ -64,7 +64,7 @@ namespace talleNia.Controls.Inventory {
                     foreach (DataRow link in row.GetChildRows("Supplier_ItemSupplier")) {
                         link.Delete();
                     }
-                    // A cell left open for typing would be left on the deleted row.
+                    // The cell open for typing is closed first: left open on the deleted row, it fails the next click.
                     _dataGrid.CancelEdit();
                     row.Delete();
                     AppBase.ApplicationData.SupplierSaveChanges();
