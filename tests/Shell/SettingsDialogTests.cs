@@ -140,25 +140,30 @@ namespace talleNia.Tests.Shell
         }
 
         [Fact]
-        public void CurrencyConversionRatesTypedIntoTheGridAreSavedOnceARateThatIsNoNumberIsCorrected()
+        public void CurrencyConversionRatesTypedIntoTheGridAreSavedOnceARateThatIsNoNumberAndARepeatedCurrencyAreCorrected()
         {
             ApplicationBase app = TestApp.Start(db);
-            string dollar = NewName(), euro = NewName();
+            string dollar = NewName(), euro = NewName(), pound = NewName();
             var dialog = Open(new frmConversions(app));
             TypeRow(dialog.gridConversions, "cCurrency", dollar, "fRate", "abc");
             TypeRow(dialog.gridConversions, "cCurrency", euro, "fRate", "0.86");
-            Answer<Form>(message => ClickButton(message, "OK"), "MessageBox");
-            dialog.btnOK.PerformClick();
-            Check();
-            Assert.True(dialog.Visible);
-            Assert.Null(TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", euro));
-            // The refused rate's cell is the current one.
-            dialog.gridConversions.BeginEdit(true);
-            dialog.gridConversions.EditingControl.Text = "0.8";
-            dialog.gridConversions.EndEdit();
+            TypeRow(dialog.gridConversions, "cCurrency", euro, "fRate", "1.15");
+            // Each refused value's cell is made the current one, where it is corrected.
+            foreach (string correction in new[] { "0.8", pound })
+            {
+                Answer<Form>(message => ClickButton(message, "OK"), "MessageBox");
+                dialog.btnOK.PerformClick();
+                Check();
+                Assert.True(dialog.Visible);
+                Assert.Null(TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", euro));
+                dialog.gridConversions.BeginEdit(true);
+                dialog.gridConversions.EditingControl.Text = correction;
+                dialog.gridConversions.EndEdit();
+            }
             Ok(dialog);
             Assert.Equal(0.8, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", dollar));
             Assert.Equal(0.86, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", euro));
+            Assert.Equal(1.15, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", pound));
         }
 
         [Fact]
@@ -206,18 +211,26 @@ namespace talleNia.Tests.Shell
         }
 
         [Fact]
-        public void PostalServiceTypedInIsSavedWithTheStampChosenForIt()
+        public void PostalServiceTypedInIsSavedWithTheStampChosenForItAndANamelessRowIsDropped()
         {
             ApplicationBase app = TestApp.Start(db);
             string service = "Post " + NewName(), stamp = Path.Combine(Path.GetTempPath(), service + ".png");
             using (var image = new Bitmap(40, 20)) image.Save(stamp);
             var dialog = Open(new frmPostalServicesPPI(app));
-            TypeRow(dialog.gridServices, "PostalServiceName", service);
-            DataGridViewRow row = dialog.gridServices.Rows.Cast<DataGridViewRow>().Single(r => service.Equals(r.Cells["PostalServiceName"].Value));
-            dialog.gridServices.CurrentCell = row.Cells["PostalServiceName"];
-            dialog.txtStamp.Text = stamp;
+            // A row without a name is dropped on OK, the stamp given to it too.
+            string nameless = NewName();
+            object stamps = TestApp.Sql(db, "SELECT COUNT(*) FROM PostagePPI");
+            foreach (string[] typed in new[] { new[] { "PostalServiceCode", nameless }, new[] { "PostalServiceName", service } })
+            {
+                TypeRow(dialog.gridServices, typed);
+                DataGridViewRow row = dialog.gridServices.Rows.Cast<DataGridViewRow>().Single(r => typed[1].Equals(r.Cells[typed[0]].Value));
+                dialog.gridServices.CurrentCell = row.Cells[typed[0]];
+                dialog.txtStamp.Text = stamp;
+            }
             Ok(dialog);
             Assert.Equal(File.ReadAllBytes(stamp), TestApp.Sql(db, "SELECT p.PPIStamp FROM PostagePPI p JOIN PostalServices s ON s.pkPostalServiceId = p.fkPostalServiceId WHERE s.PostalServiceName = @p0", service));
+            Assert.Null(TestApp.Sql(db, "SELECT PostalServiceCode FROM PostalServices WHERE PostalServiceCode = @p0", nameless));
+            Assert.Equal(Convert.ToInt64(stamps) + 1, Convert.ToInt64(TestApp.Sql(db, "SELECT COUNT(*) FROM PostagePPI")));
             File.Delete(stamp);
         }
 

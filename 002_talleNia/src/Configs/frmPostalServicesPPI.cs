@@ -134,6 +134,11 @@ namespace talleNia.Configs
         protected override bool save()
         {
             if (!commitGrid(gridServices, AppBase.ApplicationData.PostalServices, "PostalServiceName")) return false;
+            // A stamp given to a row that OK dropped (it has no name) is dropped with it.
+            foreach (DataRow stamp in AppBase.ApplicationData.PostagePPI.Select("", "", DataViewRowState.Added))
+            {
+                if (stamp.GetParentRow("PostalServices_PostagePPI") == null) stamp.Delete();
+            }
             AppBase.ApplicationData.PostalServiceSaveChanges();
             return true;
         }

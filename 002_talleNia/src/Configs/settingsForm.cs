@@ -185,8 +185,9 @@ namespace talleNia.Configs
         /// <summary>
         /// Ends the grid's edit and stores its rows in the table: changed values in their rows, rows
         /// typed into the new row as new rows (those left without a value in the column a row must have
-        /// are dropped) and the rows deleted from the grid deleted. A value that its column can't hold
-        /// is refused with a message and its cell made current; false then keeps the dialog open.
+        /// are dropped) and the rows deleted from the grid deleted. A value that its column can't hold,
+        /// or a key already listed, is refused with a message and its cell made current; false then
+        /// keeps the dialog open.
         /// </summary>
         protected bool commitGrid(DataGridView grid, DataTable table, string column)
         {
@@ -195,22 +196,25 @@ namespace talleNia.Configs
             foreach (DataGridViewRow shown in grid.Rows)
             {
                 DataRow row = shown.Tag as DataRow;
-                if (row == null && (shown.IsNewRow || Convert.ToString(shown.Cells[column].Value) == "")) continue;
+                if ((row == null || row.RowState == DataRowState.Detached) && (shown.IsNewRow || Convert.ToString(shown.Cells[column].Value) == "")) continue;
                 if (row == null) row = table.NewRow();
-                foreach (DataGridViewCell cell in shown.Cells)
+                DataGridViewCell cell = null;
+                try
                 {
-                    try
+                    foreach (DataGridViewCell value in shown.Cells)
                     {
+                        cell = value;
                         if (cell.Value != null && !cell.Value.Equals(row[cell.ColumnIndex])) row[cell.ColumnIndex] = cell.Value;
                     }
-                    catch (ArgumentException)
-                    {
-                        MessageBox.Show(cell.Value + " is not a valid " + cell.OwningColumn.HeaderText + ".", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        grid.CurrentCell = cell;
-                        return false;
-                    }
+                    cell = shown.Cells[table.PrimaryKey[0].ColumnName];
+                    if (row.RowState == DataRowState.Detached) table.Rows.Add(row);
                 }
-                if (row.RowState == DataRowState.Detached) table.Rows.Add(row);
+                catch (Exception e) when (e is ArgumentException || e is ConstraintException)
+                {
+                    MessageBox.Show(cell.Value + (e is ConstraintException ? " is already listed." : " is not a valid " + cell.OwningColumn.HeaderText + "."), Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    grid.CurrentCell = cell;
+                    return false;
+                }
                 shown.Tag = row;
                 kept.Add(row);
             }
