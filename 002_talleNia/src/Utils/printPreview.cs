@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace talleNia.Utils
@@ -61,9 +62,9 @@ namespace talleNia.Utils
 
         /// <summary>
         /// Prints the document's pages as the preview renders them. Mono's printer Graphics puts
-        /// text 100/72 too far down and right, so each page is drawn into an image as the preview
-        /// draws it (a pixel a hundredth of an inch) and the image onto the printed page. A
-        /// controller left by a preview would keep the pages off the printer; this one replaces it.
+        /// text 100/72 too far down and right, so each page is drawn into an image in the preview's
+        /// units (a hundredth of an inch) and the image onto the printed page. A controller left by
+        /// a preview would keep the pages off the printer; this one replaces it.
         /// </summary>
         public static void print(PrintDocument document)
         {
@@ -71,24 +72,48 @@ namespace talleNia.Utils
             document.Print();
         }
 
+        /// <summary>
+        /// The image has three pixels a unit, fine enough for the narrow bars of small barcodes.
+        /// Pango lays text out in whole device pixels, and the documents draw text into rectangles
+        /// measured on the Graphics of a 1x1 bitmap, a pixel a unit; a world transform would widen
+        /// some text past its rectangle, wrapping it and losing the wrapped line. So the finer
+        /// pixels are the device scale of the image's cairo surface: Pango keeps laying text out
+        /// in units, as the preview and the measuring Graphics do, and cairo draws it three times
+        /// finer. libgdiplus hands out its graphics object as the HDC, the cairo context after its
+        /// backend field.
+        /// </summary>
         private class pageImageController : StandardPrintController
         {
+            private const int scale = 3;
             private Graphics printer;
             private Bitmap page;
+            private IntPtr surface;
+
+            [DllImport("libcairo.so.2")]
+            private static extern IntPtr cairo_get_target(IntPtr cairo);
+
+            [DllImport("libcairo.so.2")]
+            private static extern void cairo_surface_set_device_scale(IntPtr surface, double x, double y);
 
             public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
             {
                 this.printer = base.OnStartPage(document, e);
-                this.page = new Bitmap(e.PageBounds.Width, e.PageBounds.Height);
+                this.page = new Bitmap(e.PageBounds.Width * scale, e.PageBounds.Height * scale);
                 Graphics g = Graphics.FromImage(this.page);
+                IntPtr graphics = g.GetHdc();
+                this.surface = cairo_get_target(Marshal.ReadIntPtr(graphics, IntPtr.Size));
+                cairo_surface_set_device_scale(this.surface, scale, scale);
+                g.ReleaseHdc(graphics);
                 g.Clear(Color.White);
                 return g;
             }
 
             public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
             {
+                // The surface stays the image's own: at its device scale it would print a third as large.
+                cairo_surface_set_device_scale(this.surface, 1, 1);
                 e.Graphics.Dispose();
-                this.printer.DrawImage(this.page, 0, 0, this.page.Width, this.page.Height);
+                this.printer.DrawImage(this.page, 0, 0, this.page.Width / scale, this.page.Height / scale);
                 this.page.Dispose();
                 base.OnEndPage(document, e);
             }
