@@ -73,18 +73,18 @@ namespace talleNia.Utils
         }
 
         /// <summary>
-        /// The image has three pixels a unit, fine enough for the narrow bars of small barcodes.
+        /// The image has four pixels a unit, fine enough for the narrow bars of small barcodes.
         /// Pango lays text out in whole device pixels, and the documents draw text into rectangles
         /// measured on the Graphics of a 1x1 bitmap, a pixel a unit; a world transform would widen
         /// some text past its rectangle, wrapping it and losing the wrapped line. So the finer
         /// pixels are the device scale of the image's cairo surface: Pango keeps laying text out
-        /// in units, as the preview and the measuring Graphics do, and cairo draws it three times
+        /// in units, as the preview and the measuring Graphics do, and cairo draws it four times
         /// finer. libgdiplus hands out its graphics object as the HDC, the cairo context after its
         /// backend field.
         /// </summary>
         private class pageImageController : StandardPrintController
         {
-            private const int scale = 3;
+            private const int scale = 4;
             private Graphics printer;
             private Bitmap page;
             private IntPtr surface;
