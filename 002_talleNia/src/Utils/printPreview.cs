@@ -110,7 +110,7 @@ namespace talleNia.Utils
 
             public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
             {
-                // The surface stays the image's own: at its device scale it would print a third as large.
+                // The surface stays the image's own: at its device scale the image would print that many times smaller.
                 cairo_surface_set_device_scale(this.surface, 1, 1);
                 e.Graphics.Dispose();
                 this.printer.DrawImage(this.page, 0, 0, this.page.Width / scale, this.page.Height / scale);
