@@ -10,6 +10,7 @@ using talleNia.Data.BL.Transactions;
 using talleNia.Tests.Database;
 using talleNia.Windows;
 using Xunit;
+using Screen = talleNia.Tests.Operations.Screen;
 
 namespace talleNia.Tests.Orders
 {
@@ -49,7 +50,13 @@ namespace talleNia.Tests.Orders
             };
             timer.Start();
             Field<Button>(screen, "btnAddItem").PerformClick();
-            Toolbar(screen, "Save").PerformClick();
+            // The order shows at once, with its items, on a Current Orders screen left open.
+            using (Screen open = new Screen(new outstandingOrdersControl(app)))
+            {
+                Toolbar(screen, "Save").PerformClick();
+                DataGridViewRow row = open.Get<DataGridView>("_dataGrid").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cFullNameDataGridViewTextBoxColumn"].Value.Equals("Bob Smith " + name));
+                Assert.Equal(name + " - " + name + " x 2\r\n", row.Cells["colItems"].Value);
+            }
 
             Assert.Equal("GBP|2.5|14.5|1|Manual", Sql("SELECT CONCAT(cCurrency,'|',fPostageCost,'|',fTotalCharge,'|',nStatus,'|',nAdditionalInfoType) FROM `Order` WHERE cFullName = @p0", "Bob Smith " + name));
             Assert.Equal("2|6|" + item, Sql("SELECT CONCAT(i.nQty,'|',i.fPricePerUnit,'|',s.fkStockControlStockItemId) FROM OrderItem i JOIN `Order` o ON o.pkOrderID = i.fkOrderID"

@@ -164,6 +164,12 @@ namespace talleNia.Tests.Shell
             Assert.Equal(0.8, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", dollar));
             Assert.Equal(0.86, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", euro));
             Assert.Equal(1.15, TestApp.Sql(db, "SELECT fRate FROM Conversions WHERE cCurrency = @p0", pound));
+            // A currency deleted and typed again in one visit is saved with its new rate.
+            dialog = Open(new frmConversions(app));
+            dialog.gridConversions.Rows.Remove(dialog.gridConversions.Rows.Cast<DataGridViewRow>().Single(r => euro.Equals(r.Cells["cCurrency"].Value)));
+            TypeRow(dialog.gridConversions, "cCurrency", euro, "fRate", "1.2");
+            Ok(dialog);
+            Assert.Equal(1.2, TestApp.Sql(db, "SELECT SUM(fRate) FROM Conversions WHERE cCurrency = @p0", euro));
         }
 
         [Fact]

@@ -192,7 +192,16 @@ namespace talleNia.Configs
         protected bool commitGrid(DataGridView grid, DataTable table, string column)
         {
             grid.EndEdit();
+            // The rows deleted from the grid leave the table first, so that their keys can be typed again.
             List<DataRow> kept = new List<DataRow>();
+            foreach (DataGridViewRow shown in grid.Rows)
+            {
+                kept.Add(shown.Tag as DataRow);
+            }
+            foreach (DataRow row in table.Select())
+            {
+                if (!kept.Contains(row)) row.Delete();
+            }
             foreach (DataGridViewRow shown in grid.Rows)
             {
                 DataRow row = shown.Tag as DataRow;
@@ -216,11 +225,6 @@ namespace talleNia.Configs
                     return false;
                 }
                 shown.Tag = row;
-                kept.Add(row);
-            }
-            foreach (DataRow row in table.Select())
-            {
-                if (!kept.Contains(row)) row.Delete();
             }
             return true;
         }

@@ -149,9 +149,11 @@ namespace talleNia.Controls.OrderManagement
             }
             Data.OrderManagement data = AppBase.ApplicationData.OrderData;
             int orderNumber = codeHelper.generateOrderID(AppBase);
-            Data.OrderManagement.OrderRow order = data.Order.AddOrderRow(Guid.NewGuid(), txtName.Text.Trim(), txtEmail.Text.Trim(), txtAddress.Text.Trim(),
+            // The order joins its table once its items are set: an open Current Orders screen shows them as the row arrives.
+            Data.OrderManagement.OrderRow order = (Data.OrderManagement.OrderRow)data.Order.NewRow();
+            order.ItemArray = new object[] { Guid.NewGuid(), txtName.Text.Trim(), txtEmail.Text.Trim(), txtAddress.Text.Trim(),
                 txtPostCode.Text.Trim(), comboCountry.Text, DateTime.Now, DateTime.Now.AddDays(AppBase.ApplicationSettings.DispatchWithinDays),
-                postage, ItemsTotal() + postage, txtCurrency.Text.Trim(), "Manual", "", orderNumber, chkPaid.Checked ? 1 : 0);
+                postage, ItemsTotal() + postage, txtCurrency.Text.Trim(), "Manual", "", orderNumber, chkPaid.Checked ? 1 : 0 };
             foreach (DataGridViewRow line in gridItems.Rows)
             {
                 string itemNumber = line.Cells[0].Value.ToString();
@@ -164,6 +166,7 @@ namespace talleNia.Controls.OrderManagement
                 }
                 data.OrderItem.AddOrderItemRow(order, product, price, (int)line.Cells[2].Value, itemNumber);
             }
+            data.Order.Rows.Add(order);
             data.OrderSaveChanges(AppBase.ApplicationSettings.OrderManagamentConnectonStringSQL);
 
             lblSaved.Text = "Order " + orderNumber + " saved.";
