@@ -20,6 +20,7 @@ namespace talleNia.Configs.SystemData
         private ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup btnSave;
         private ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup btnExit;
         private ApplicationBase AppBase;
+        private Dictionary<Data.AdminData.StockItemRow, Data.AdminData.ProductCategoriesRow> reassignedStockItems = new Dictionary<Data.AdminData.StockItemRow, Data.AdminData.ProductCategoriesRow>();
 
         protected override void Dispose(bool disposing)
         {
@@ -240,6 +241,8 @@ namespace talleNia.Configs.SystemData
                         {
                             foreach (Data.AdminData.StockItemRow su in row.GetStockItemRows())
                             {
+                                if (!reassignedStockItems.ContainsKey(su))
+                                    reassignedStockItems.Add(su, row);
                                 su.ProductCategoriesRow = AppBase.ApplicationData.defaultProductCategory();
                             }
                             row.Delete();
@@ -260,6 +263,12 @@ namespace talleNia.Configs.SystemData
         private void btnExit_Click(object sender, EventArgs e)
         {
             AppBase.ApplicationData.ProductCategory.RejectChanges();
+            foreach (KeyValuePair<Data.AdminData.StockItemRow, Data.AdminData.ProductCategoriesRow> pair in reassignedStockItems)
+            {
+                if (pair.Value.RowState != DataRowState.Detached)
+                    pair.Key.ProductCategoriesRow = pair.Value;
+            }
+            reassignedStockItems.Clear();
             Close();
         }
         private void frmProductCategories_FormClosing(object sender, FormClosingEventArgs e)
