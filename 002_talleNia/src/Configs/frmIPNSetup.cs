@@ -348,9 +348,9 @@ namespace talleNia.Configs {
 
         private void btnCreateNew_Click(object sender, EventArgs e) {
             generateRandomKeys();
-            // The IV box is cleared right after generateRandomKeys has filled it, so a new account
-            // is sent with only the encryption key set.
-            txtAccountName.Text = ""; txtIvKey.Text="";
+            // The account name is cleared after generateRandomKeys has filled both key boxes, so a
+            // new account is sent with both keys set.
+            txtAccountName.Text = "";
             listEmails.Items.Clear();
             selectedAccount = null;
             showPropertyPanel();
