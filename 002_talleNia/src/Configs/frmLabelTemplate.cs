@@ -178,8 +178,8 @@ namespace talleNia.Configs
 
         /// <summary>
         /// Copies every setting from the form into lblPrinter, then rebuilds the preview. Sheet
-        /// fields go through int.Parse, so non-numeric text there throws. validateIntEntry only
-        /// rejects such text when a field loses focus.
+        /// and PPI fields go through int.Parse, so they are checked first and non-numeric text
+        /// there stops the redraw with a message.
         /// </summary>
         private void redrawGraphics()
         {
@@ -192,6 +192,10 @@ namespace talleNia.Configs
             }
             else
             {
+                if (!this.sheetFieldsValid())
+                {
+                    return;
+                }
                 this.lblPrinter.Rows = int.Parse(this.txtRows.Text);
                 this.lblPrinter.Cols = int.Parse(this.txtColumns.Text);
                 this.lblPrinter.Width = int.Parse(this.txtWidth.Text);
@@ -362,6 +366,21 @@ namespace talleNia.Configs
         {
             this.redrawGraphics();
         }
+
+        private bool sheetFieldsValid()
+        {
+            int value;
+            if (int.TryParse(this.txtRows.Text, out value) && int.TryParse(this.txtColumns.Text, out value)
+                && int.TryParse(this.txtWidth.Text, out value) && int.TryParse(this.txtHeight.Text, out value)
+                && int.TryParse(this.txtTopMargin.Text, out value) && int.TryParse(this.txtLeftMargin.Text, out value)
+                && int.TryParse(this.txtHorizontalGap.Text, out value) && int.TryParse(this.txtVerticalGap.Text, out value)
+                && int.TryParse(this.txtPPITop.Text, out value) && int.TryParse(this.txtPPILeft.Text, out value))
+            {
+                return true;
+            }
+            MessageBox.Show("The value must be numeric", "Invalid value", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+        }
         private void button2_Click(object sender, EventArgs e)
         {
         }
@@ -522,6 +541,10 @@ namespace talleNia.Configs
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (!this.sheetFieldsValid())
+            {
+                return;
+            }
             this.redrawGraphics();
             XmlDocument xmlLabelTemplate = new XmlDocument();
             xmlLabelTemplate.AppendChild(xmlLabelTemplate.CreateElement("labelTemplate"));
@@ -822,12 +845,14 @@ namespace talleNia.Configs
         /// </summary>
         private void btnFont_Click(object sender, EventArgs e)
         {
+            Font mainFont = this.fontDialog1.Font;
             this.fontDialog1.Font = this.lblCustomTextPreview.Font;
             if (fontDialog1.ShowDialog() == DialogResult.OK)
             {
                 this.lblCustomTextPreview.Font = this.fontDialog1.Font;
                 this.applyChangesToCustomText(null, null);
             }
+            this.fontDialog1.Font = mainFont;
         }
 
         /// <summary>
@@ -944,8 +969,9 @@ namespace talleNia.Configs
                 this.txtCustImageLeft.Text = ((labelPrinter.customImage)(this.lblPrinter.customImageObjects[imageIndex])).position.X.ToString();
                 this.txtCustImageWidth.Text = ((labelPrinter.customImage)(this.lblPrinter.customImageObjects[imageIndex])).position.Width.ToString();
                 this.txtCustImageHeight.Text = ((labelPrinter.customImage)(this.lblPrinter.customImageObjects[imageIndex])).position.Height.ToString();
+                bool onReturn = ((labelPrinter.customImage)(this.lblPrinter.customImageObjects[imageIndex])).onReturn;
                 this.chkAddressCustomImage.Checked = ((labelPrinter.customImage)(this.lblPrinter.customImageObjects[imageIndex])).onAddres;
-                this.chkReturnCustomImage.Checked = ((labelPrinter.customImage)(this.lblPrinter.customImageObjects[imageIndex])).onReturn;
+                this.chkReturnCustomImage.Checked = onReturn;
             }
             if (this.currentImageIndex >= (this.lblPrinter.customImageObjects.Count - 1))
             {
