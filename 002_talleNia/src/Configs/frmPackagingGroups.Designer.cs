@@ -146,6 +146,9 @@ namespace talleNia.Configs
                 else if(sender==txtPackageWeight)
                 {
                     txtCapacity.Focus();
+                }
+                else if(sender==txtCapacity)
+                {
                     btnAddType_Click(null, null);
                 }
             }
