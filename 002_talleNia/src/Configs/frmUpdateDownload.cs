@@ -17,6 +17,7 @@ namespace talleNia.Configs
         private int latestBytesToDownload = 0;
         private System.Collections.ArrayList fileList = new System.Collections.ArrayList();
         private string currentFile = "";
+        private System.Net.WebClient downloadClient = null;
         private System.ComponentModel.IContainer components = null;
         
 
@@ -165,6 +166,7 @@ namespace talleNia.Configs
                     System.Net.WebClient Client = new System.Net.WebClient();
                     Client.DownloadProgressChanged += new System.Net.DownloadProgressChangedEventHandler(OnDownloadProgressChanged);
                     Client.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(DownloadNextItem);
+                    downloadClient = Client;
                     Client.DownloadFileAsync(new Uri(AppBase.ApplicationSettings.UpdateServer + AppBase.ApplicationSettings.Version + "/" + fileName), updateDirectory + "\\" + fileName);
                 }
                 catch (Exception err)
@@ -186,6 +188,10 @@ namespace talleNia.Configs
         }
         private void OnDownloadProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e)
         {
+            if (IsDisposed)
+            {
+                return;
+            }
             progressFile.Value = e.ProgressPercentage;
             latestBytesToDownload = (int)e.BytesReceived;
             progressTotal.Value = totalReceivedBytes + (int)e.BytesReceived;
@@ -209,6 +215,10 @@ namespace talleNia.Configs
         }
         private void DownloadNextItem(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled || IsDisposed)
+            {
+                return;
+            }
             //Add last file's downloaded bytes to total bytes
             downloadPackages();
             totalReceivedBytes = latestBytesToDownload;
@@ -217,6 +227,10 @@ namespace talleNia.Configs
 
         private void kryptonButton1_Click(object sender, EventArgs e)
         {
+            if (downloadClient != null)
+            {
+                downloadClient.CancelAsync();
+            }
             Close();
         }
 
