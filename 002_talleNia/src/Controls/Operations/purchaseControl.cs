@@ -128,7 +128,7 @@ namespace talleNia.Controls.Operations {
         }
         private void _dataGrid_CellContentClick(object sender, DataGridViewCellEventArgs e) {
             // Only the Delivered button column reacts to a click; other cells are read-only.
-            if (_dataGrid.Columns[e.ColumnIndex].Name == "colDelivered") {
+            if (e.RowIndex >= 0 && _dataGrid.Columns[e.ColumnIndex].Name == "colDelivered") {
                 Guid id = (Guid)(_dataGrid.Rows[e.RowIndex].Cells["pkPurchaseID"].Value);
                 AdminData.PurchaseUnDeliveredRow row = AppBase.ApplicationData.PurchaseUndelivered.FindBypkPurchaseID(id);
                 // The calendar opens on the quoted delivery date.
