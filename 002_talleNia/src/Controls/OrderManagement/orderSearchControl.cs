@@ -47,7 +47,7 @@ namespace talleNia.Controls.OrderManagement
             searchColumns.Add(new string[] { "Country", "cCountry", "Order_Processed" });
             searchColumns.Add(new string[] { "Postal Tracking number", "cPostTrackingNumber", "Order_Processed" });
             searchColumns.Add(new string[] { "Dispatch ID", "cDispatchID", "Order_Processed" });
-            searchColumns.Add(new string[] { "Item Number", "Item number", "OrderItem_Processed" });
+            searchColumns.Add(new string[] { "Item Number", "ItemNumber", "OrderItem_Processed" });
             searchColumns.Add(new string[] { "Item Name", "cItemName", "StockItems_Archive" });
             searchColumns.Add(new string[] { "Order Id", "nOrderid", "Order_Processed" });
             searchColumns.Add(new string[] { "Transaction Data", "", "OrderTransaction_Processed" });
