@@ -19,6 +19,7 @@ namespace talleNia.Controls.OrderManagement
             {
                 AppBase.ApplicationData.OrderData.Order.TableNewRow -= new DataTableNewRowEventHandler(pointRefreshTotals);
                 AppBase.ApplicationData.OrderData.Order.RowDeleted -= new DataRowChangeEventHandler(pointRefreshTotals);
+                AppBase.ApplicationData.OrderData.BeforeOrderTableCleared -= new EventHandler(OrderData_BeforeOrderTableCleared);
             }
             
             if (disposing && (components != null))
@@ -748,11 +749,12 @@ namespace talleNia.Controls.OrderManagement
             AppBase.ApplicationData.OrderData.Order.DefaultView.Sort ="dReceievedDate";
             AppBase.ApplicationData.TempSet.AvailableStockItem.Clear();
             refreshTotals();
-            // These handlers are removed in Dispose only when initialized is true, so the table
-            // keeps a reference to this control otherwise. The DataError and
-            // BeforeOrderTableCleared handlers are never removed.
+            // These handlers and the BeforeOrderTableCleared one are removed in Dispose when
+            // initialized is true, which is set once they are added. The DataError handler stays
+            // with the grid.
             AppBase.ApplicationData.OrderData.Order.TableNewRow+=new DataTableNewRowEventHandler(pointRefreshTotals);
             AppBase.ApplicationData.OrderData.Order.RowDeleted+=new DataRowChangeEventHandler(pointRefreshTotals);
+            initialized = true;
             
             applyOrderViewFilter();
             _dataGrid.DataError+=new DataGridViewDataErrorEventHandler(_dataGrid_DataError);
@@ -1105,7 +1107,7 @@ namespace talleNia.Controls.OrderManagement
 
                 // The stock lookup needs both a stock id and a seltaren id. An order whose single
                 // item has no control link falls through to the "not linked" branch.
-                if (fsid != Guid.Empty && fscontrolID != Guid.Empty)
+                if (fsid != Guid.Empty && fsid != gid && fscontrolID != Guid.Empty)
                 {
                     stockCalc.getStockLevel(AppBase, 80, 20,fscontrolID, fsid, out icon, out aq, out oq, out mq);
                     if (aq <= 0)
