@@ -235,6 +235,10 @@ namespace talleNia.Controls.Widgets
             animator.CancelAsync();
             this.MainPanel.ValuesPrimary.Heading = this.wasHeading;
             this.MainPanel.ValuesPrimary.Image = null;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Printing labels", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             // The button stays disabled after the run, so it can only be used once per widget.
             this.btnDispatchExpress.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.False;
         }
