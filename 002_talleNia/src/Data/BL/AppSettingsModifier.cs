@@ -80,6 +80,7 @@ namespace talleNia.Data.BL
 
             cmd.ExecuteNonQuery();
             
+            conn.Close();
             String val = "";
             // A NULL output from the procedure surfaces as DBNull, whose ToString() is empty, so a
             // missing setting or an empty stored value both return "" and decryption is never
@@ -123,6 +124,7 @@ namespace talleNia.Data.BL
 
             cmd.ExecuteNonQuery();
 
+            conn.Close();
             DateTime val = DateTime.MinValue;
             // DBNull.Value.ToString() is empty, so a missing date falls back to DateTime.MinValue;
             // test the result against MinValue rather than catching a cast failure.
@@ -159,6 +161,7 @@ namespace talleNia.Data.BL
             nowPrm.Value = now;
 
             cmd.ExecuteNonQuery();
+            conn.Close();
         }
 
     }
