@@ -194,6 +194,7 @@ namespace talleNia.Data.BL
             pPackageAutoSelect.Direction = ParameterDirection.Output;
             
             cmd.ExecuteNonQuery();
+            conn.Close();
             
             Guid PackageGroupID = Guid.Empty;
             Guid PackageTypeID = Guid.Empty;
