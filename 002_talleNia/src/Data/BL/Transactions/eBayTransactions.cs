@@ -34,8 +34,8 @@ namespace talleNia.Data.BL.Transactions
         }
 
         /// <summary>
-        /// Opens its own connection, which stays open while the returned reader is open; the caller
-        /// owns both.
+        /// Opens its own connection, which stays open while the returned reader is open and closes
+        /// with it; the caller owns the reader.
         /// </summary>
         public static SqlDataReader GetTransactionUpdateQueue(ApplicationBase AppBase, out int rowCount)
         {
@@ -49,7 +49,7 @@ namespace talleNia.Data.BL.Transactions
             returnParam.Direction = ParameterDirection.Output;  
             sqlCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlDataReader sqlReader= sqlCommand.ExecuteReader();
+            SqlDataReader sqlReader= sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             // SqlClient fills output parameters only after the reader is closed, so at this point
             // the value may still be unset and rowCount can come back as 0 even when rows exist.
