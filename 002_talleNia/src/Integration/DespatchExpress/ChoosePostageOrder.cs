@@ -123,15 +123,17 @@ namespace talleNia.Integration.DespatchExpress
             DataView packageTypes = new DataView(AppBase.ApplicationData.PackageTypes,"PackageGroupId = '" + comboPackagingGroup.SelectedValue.ToString()
                             + "'", "PackageTitle" , DataViewRowState.CurrentRows);
                             
-            comboPackagingType.DataSource = packageTypes;
             comboPackagingType.DisplayMember = "PackageTitle";
             comboPackagingType.ValueMember = "PackageTypeId";
+            comboPackagingType.DataSource = packageTypes;
         }
 
         private void comboPackagingType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The cast needs SelectedValue to be a Guid; this handler depends on ValueMember
             // already being PackageTypeId when the list is rebound.
+            if (!(comboPackagingType.SelectedValue is Guid))
+                return;
             PackageTypesRow packageRow = AppBase.ApplicationData.PackageTypes.FindByPackageTypeId((Guid)comboPackagingType.SelectedValue);
 
             if (packageRow != null)
@@ -208,12 +210,19 @@ namespace talleNia.Integration.DespatchExpress
 
                 // The saved cost and weight come from the text boxes, so a hand-edited cost is
                 // stored as typed.
+                double cost;
+                double orderWeight;
+                if (!double.TryParse(txtCost.Text, out cost) || !double.TryParse(txtOrderWeight.Text, out orderWeight))
+                {
+                    MessageBox.Show("Cost and weight must be numbers", "Invalid value", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 Packaging.SavePostageOrder(PostalOrder.OrderId,
                                             (Guid)comboPostalService.SelectedValue,
                                             (Guid)comboPackagingType.SelectedValue,
                                             (Guid)comboCountry.SelectedValue,
-                                            double.Parse(txtCost.Text),
-                                            double.Parse(txtOrderWeight.Text), AppBase);
+                                            cost,
+                                            orderWeight, AppBase);
                 // The packaging type ID is read before PostalOrder is reloaded from the saved
                 // record.
                 Guid currentPackagingType = PostalOrder.Weight.PackageTypeID;
