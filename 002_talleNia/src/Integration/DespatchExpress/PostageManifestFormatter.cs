@@ -323,6 +323,14 @@ namespace talleNia.Integration.DespatchExpress
             {
                 remaining = getSheet(e.Graphics, remaining, Manifest, Pages);
                 e.HasMorePages = true;
+                if (remaining.Length == 0 && SummaryList.Count == 0)
+                {
+                    Pages = 1;
+                    SummaryList = new ArrayList(SummaryListOriginal);
+                    remaining = SectionsPrinted;
+                    e.HasMorePages = false;
+                    return;
+                }
             }
 
             Pages += 1;
