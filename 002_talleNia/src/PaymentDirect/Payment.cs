@@ -110,10 +110,13 @@ namespace talleNia.PaymentDirect
 
             // When the date is missing or unreadable, TryParse leaves DateTime.MinValue, not the
             // DateTime.Now set above.
-            DateTime.TryParse(CodeHelper.findKeyValue("receivedDate", values),out transactiondateTime);
+            bool dateParsed = DateTime.TryParse(CodeHelper.findKeyValue("receivedDate", values),out transactiondateTime);
             // Only the whole-hour part of the local UTC offset is added, so with an offset of
             // +5:30 the date moves by 5 hours, not 5.5.
-            transactiondateTime = transactiondateTime.AddHours((double)zoneDifference.Hours);
+            if (dateParsed)
+            {
+                transactiondateTime = transactiondateTime.AddHours((double)zoneDifference.Hours);
+            }
             double.TryParse(CodeHelper.findKeyValue("shipping", values), out postageFee);
             double.TryParse(CodeHelper.findKeyValue("mc_gross", values), out totalCost);
             int.TryParse(CodeHelper.findKeyValue("totalItems", values), out totalItems);
