@@ -291,7 +291,11 @@ namespace talleNia.Utils
             using (MemoryStream ms = new MemoryStream(myByteArray, 0, myByteArray.Length))
             {
                 ms.Write(myByteArray, 0, myByteArray.Length);
-                returnImage = System.Drawing.Image.FromStream(ms, true);
+                ms.Position = 0;
+                using (System.Drawing.Image decoded = System.Drawing.Image.FromStream(ms, true))
+                {
+                    returnImage = new Bitmap(decoded);
+                }
                 ms.Close();
             }
             return returnImage;
