@@ -595,7 +595,7 @@ namespace talleNia.Utils
 
 				// Templates with a higher ver than version are refused, while older or equal ones
 				// load. A missing ver attribute throws and ends in the error message below.
-				if (double.Parse(xmlDom.ChildNodes[0].Attributes["ver"].Value) > version)
+				if (double.Parse(xmlDom.ChildNodes[0].Attributes["ver"].Value, System.Globalization.CultureInfo.InvariantCulture) > version)
 				{
 					MessageBox.Show("Incorrect template version. Software version is " + version.ToString() + " the template is crated for " + xmlDom.ChildNodes[0].Attributes["ver"].Value, "Version incorrect", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
@@ -867,11 +867,11 @@ namespace talleNia.Utils
 
 				// The height of the row just drawn stands in for the height of the next row. Once
 				// the next row might cross the bottom of the item list area, the rows after this
-				// one are returned for a further page. This row has already been printed.
-				if (top + height > ItemListPosition.Top + ItemListPosition.Height)
+				// one are returned for a further page. This row has already been printed. The
+				// last row never breaks, so the summary below is still reached.
+				if (i < itemList.Length - 1 && top + height > ItemListPosition.Top + ItemListPosition.Height)
 				{
-					// The length is itemList.Length - 1 - i, so breaking on the last row returns
-					// an empty array, just as a page that finishes the list does.
+					// The length is itemList.Length - 1 - i, the rows after this one.
 					structures.ItemData[] returnArray = new structures.ItemData[itemList.Length - 1 - i];
 					for (int j = i + 1; j < itemList.Length; j++)
 					{
@@ -914,11 +914,11 @@ namespace talleNia.Utils
 				if (vatColumn)
 				{
 					// VAT is treated as contained in the total, not added on top. A total of 200
-					// at 17.5% gives VAT of 35.00 and a sub total of 165.00, which add back up to
+					// at 17.5% gives VAT of 29.79 and a sub total of 170.21, which add back up to
 					// 200.
-					double preVAT = System.Math.Round(totalSum - (totalSum * (VAT / 100)), 2);
+					double preVAT = System.Math.Round(totalSum / (1 + (VAT / 100)), 2);
 					printArray.Add(new string[]{"Sub total:", preVAT.ToString("N2") + " " + cCurrency});
-					printArray.Add(new string[]{"VAT at " + VAT.ToString("N2") + "%", System.Math.Round(totalSum * (VAT / 100), 2).ToString("N2") + " " + cCurrency});
+					printArray.Add(new string[]{"VAT at " + VAT.ToString("N2") + "%", System.Math.Round(totalSum - preVAT, 2).ToString("N2") + " " + cCurrency});
 				}
 				printArray.Add(new string[]{"Total: ", totalSum.ToString("N2") + " " + cCurrency});
 
