@@ -320,7 +320,7 @@ namespace talleNia.Utils
                 MessageBox.Show("The template is incorrect format or corrupted", "Incorrect format.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            else if (double.Parse(xmlDoc.ChildNodes[0].Attributes["ver"].Value) > version) {
+            else if (double.Parse(xmlDoc.ChildNodes[0].Attributes["ver"].Value, System.Globalization.CultureInfo.InvariantCulture) > version) {
                 MessageBox.Show("Incorrect template version. Software version is " + version.ToString() + " the template is crated for " + xmlDoc.ChildNodes[0].Attributes["ver"].Value, "Version incorrect", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -686,7 +686,7 @@ namespace talleNia.Utils
 
                         /// Using the data from Xml file 
                         /// this will write the PPI to each label
-                        if (PrintPPIStamp.printPPI && (returnLabel == PrintPPIStamp.onReturn || (returnLabel != PrintPPIStamp.onAddress))) {
+                        if (PrintPPIStamp.printPPI && ((returnLabel && PrintPPIStamp.onReturn) || (!returnLabel && PrintPPIStamp.onAddress))) {
                             // The stamp image is chosen in this order. An order without a Guid
                             // gets the sample image. An order with no selected service gets "not
                             // selected". A service with no PPI rows, or with bytes that fail to
