@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using talleNia.Base;
@@ -13,6 +14,7 @@ using talleNia.Utils;
 using talleNia.Windows;
 using Xunit;
 using static talleNia.Tests.Configs.Dialogs;
+using Screen = talleNia.Tests.Operations.Screen;
 
 namespace talleNia.Tests.Configs
 {
@@ -29,7 +31,7 @@ namespace talleNia.Tests.Configs
         }
 
         [Fact]
-        public void ProductCategoryIsAddedAndRenamedThroughTheInputBoxAndSaved()
+        public void ProductCategoryIsAddedAndRenamedThroughTheInputBoxAndSavedAndKeepsItsItemsWhenADeletionIsLeftThroughExit()
         {
             string id = Guid.NewGuid().ToString("N").Substring(0, 6), shownForRename = null;
             using (frmProductCategories form = new frmProductCategories(TestApp.Start(db)))
@@ -47,6 +49,25 @@ namespace talleNia.Tests.Configs
             Assert.Equal("Garden tools " + id, shownForRename);
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM ProductCategories WHERE CategoryName = @p0", "Garden " + id));
             Assert.Equal(0L, Count("SELECT COUNT(*) FROM ProductCategories WHERE CategoryName LIKE @p0", "%Garden tools " + id + "%"));
+
+            // The items go to the first category listed: one that sorts first, so it is not this one.
+            Guid item = Guid.NewGuid(), first = new Guid("00000000-0000-0000-0000-000000000001");
+            TestApp.Sql(db, "DELETE FROM ProductCategories WHERE CategoryId = @p0", first);
+            TestApp.Sql(db, "INSERT INTO ProductCategories (CategoryId, CategoryName) VALUES (@p0, 'Default')", first);
+            TestApp.Sql(db, "INSERT INTO StockItem (pkStockItemID, ItemTitle, fkCategoryId) SELECT @p0, 'Rake', CategoryId FROM ProductCategories WHERE CategoryName = @p1", item, "Garden " + id);
+            ApplicationBase app = TestApp.Start(db);
+            talleNia.Data.AdminData.StockItemRow rake = app.ApplicationData.StockItems.FindBypkStockItemID(item);
+            using (frmProductCategories form = new frmProductCategories(app))
+            {
+                form.Show();
+                ListBox list = Field<ListBox>(form, "lstProductCategories");
+                list.SelectedIndex = list.FindStringExact("Garden " + id);
+                // "Are you sure", then "These products will be reassigned to Default".
+                Screen.Answer(sure => { Screen.Answer(reassign => ClickButton(reassign, "Yes")); ClickButton(sure, "Yes"); });
+                Click(form, "btnDelete");
+                Click(form, "btnExit");
+            }
+            Assert.Equal("Garden " + id, rake.ProductCategoriesRow.CategoryName);
         }
 
         [Fact]
@@ -119,6 +140,9 @@ namespace talleNia.Tests.Configs
         {
             ApplicationBase app = TestApp.Start(db);
             Guid order = Guid.NewGuid();
+            Packaging.FilePostageManifest(app);
+            AppSettingsModifier.changeSetting("POSTAGE", "SummaryAtTheEnd", "False", false, app.ApplicationSettings.ConnectionStringSQL);
+            int pages = 0;
             Packaging.ManifestRecord(new ManifestSection.manifestRecord(order, "Jo Bloggs", "1 High St", "France", "75001", 250, "RR1"),
                 "Airmail", "Tubes", Guid.NewGuid(), Guid.NewGuid(), app);
             using (frmPostageManifestPrint form = new frmPostageManifestPrint(app))
@@ -126,12 +150,19 @@ namespace talleNia.Tests.Configs
                 form.Show();
                 Answer<printPreview>(preview =>
                 {
+                    var controller = new PreviewPrintController();
+                    PrintDocument document = Field<PrintDocument>(preview, "document");
+                    document.PrintController = controller;
+                    document.Print();
+                    pages = controller.GetPreviewPageInfo().Length;
                     Answer<Form>(question => ClickButton(question, "Yes"), "MessageBox");
                     Click(preview, "btnClose");
                 });
                 Click(form, "btnPrintLatest");
             }
             Check();
+            // One record, with no summary at the end: one page.
+            Assert.Equal(1, pages);
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM ManifestRecord WHERE fkOrderId = @p0 AND Filed", order));
         }
     }
