@@ -88,14 +88,14 @@ namespace talleNia.Utils
                 return;
             }
 
-            double postage = 0;
+            double actualPostage = 0;
 
             structures.OrdersAndItems order = (structures.OrdersAndItems)allOrders[0];
 
             // Postage is passed on only when the setting is on and the postal order is validated
             // or has its label printed; otherwise it stays zero with the flag false.
-            bool postageIsServiceReceieved = false;
-            // postage is tax exempt
+            bool exemptActualPostage = false;
+            // the actual postage is tax exempt
             if (AppBase.ApplicationSettings.getBooleanSetting("POSTAGE_IS_TAX_EXCEMPT"))
             {
                 Classes.PostageOrder po = Data.BL.Packaging.getPostalOrder(order.OrderId, AppBase);
@@ -103,15 +103,15 @@ namespace talleNia.Utils
                 if (po.Status == Classes.POSTAGE_ORDER_STATUS.VALIDATED ||
                     po.Status == Classes.POSTAGE_ORDER_STATUS.LABEL_PRINTED)
                 {
-                    postage = po.PostagePrice;
-                    postageIsServiceReceieved = true;
+                    actualPostage = po.PostagePrice;
+                    exemptActualPostage = true;
                 }
             }
 
             // getSheet returns the items that did not fit on this page.
             structures.ItemData[] itemsRemaining = invPrinter.getSheet(e.Graphics, 
                 order.itemDetails, order.labelDetails, false, true, order.total, 
-                order.cCurrency, order.Postage,postage,postageIsServiceReceieved);
+                order.cCurrency, order.Postage,actualPostage,exemptActualPostage);
             order.itemDetails = itemsRemaining;
 
             // clear the address info

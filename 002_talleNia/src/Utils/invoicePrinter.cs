@@ -682,7 +682,7 @@ namespace talleNia.Utils
 		/// returns the items that did not fit. Passing them back in prints the next page, and an
 		/// empty array means the list and summary are complete.
 		/// </summary>
-		public structures.ItemData[] getSheet(Graphics drawSheet, structures.ItemData[] itemList, structures.LabelData postAddress, bool borders, bool printSummary, double totalSum, string setCurrency, double postage, double actualPostage, bool TaxOnlyActualPostage)
+		public structures.ItemData[] getSheet(Graphics drawSheet, structures.ItemData[] itemList, structures.LabelData postAddress, bool borders, bool printSummary, double totalSum, string setCurrency, double postage, double actualPostage, bool exemptActualPostage)
 		{
 			drawSheet.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
 			cCurrency = setCurrency;
@@ -721,13 +721,13 @@ namespace talleNia.Utils
                 placeTextIntoLocation(drawSheet, currText.position, localParser(currText.text), currText.font);
             }
 			
-			structures.ItemData[] returnValue = printItems(drawSheet, itemList, printSummary, totalSum, postage, actualPostage, TaxOnlyActualPostage);
+			structures.ItemData[] returnValue = printItems(drawSheet, itemList, printSummary, totalSum, postage, actualPostage, exemptActualPostage);
 			printBarcodes(drawSheet, postAddress);
 
 			return returnValue;
 		}
 		
-		private structures.ItemData[] printItems(Graphics drawSheet, structures.ItemData[] itemList, bool printSummary, double totalSum, double postage, double actualPostage, bool TaxActualPostage)
+		private structures.ItemData[] printItems(Graphics drawSheet, structures.ItemData[] itemList, bool printSummary, double totalSum, double postage, double actualPostage, bool exemptActualPostage)
 		{
 			// These are percentages of the item list width for item number, item name, quantity
 			// and line total. A hidden column is marked by negating its share, so the loops below
@@ -890,12 +890,12 @@ namespace talleNia.Utils
 
 				// totalSum is taken to include the full postage. The postage is removed and only
 				// the taxable part is added back. With a total of 120, postage of 20, actual
-				// postage of 15 and TaxActualPostage set, the printed total is 100 + 5 = 105.
+				// postage of 15 and exemptActualPostage set, the printed total is 100 + 5 = 105.
 				totalSum -= postage;
 				double taxablePostage = postage;
 				// When the actual postage is equal to or above the postage charged, the whole
 				// postage stays taxable and the total is unchanged.
-				if (TaxActualPostage && postage - actualPostage > 0)
+				if (exemptActualPostage && postage - actualPostage > 0)
 				{
 					taxablePostage = postage - actualPostage;
 				}
@@ -903,7 +903,7 @@ namespace talleNia.Utils
 				if (postage > 0)
 				{
 					printArray.Add(new string[]{"Postage paid: ", postage.ToString("N2") + " " + cCurrency});
-					if (TaxActualPostage && postage - actualPostage > 0)
+					if (exemptActualPostage && postage - actualPostage > 0)
 					{
 						printArray.Add(new string[]{"Taxable postage: ", (postage - actualPostage).ToString("N2") + " " + cCurrency});
 					}
@@ -995,7 +995,7 @@ namespace talleNia.Utils
 			catch {}
 
 			int left = barcodePrinterPosition.Left;
-			Font arialFont = new Font(FontFamily.GenericSansSerif, 10, FontStyle.Regular);
+			Font captionFont = new Font(FontFamily.GenericSansSerif, 10, FontStyle.Regular);
 
 			int barcodeCount = 0;
 			if (printDispatchID)
@@ -1023,31 +1023,31 @@ namespace talleNia.Utils
 			// Each barcode gets an equal share of the barcode area, less 5 pixels per barcode. A
 			// 600 pixel area holding three barcodes gives 185 pixels each. The barcodes run left
 			// to right, each advanced by its actual drawn width plus 10 pixels.
-			Size barCodeSize = new Size(barcodePrinterPosition.Width / barcodeCount - (5 * barcodeCount), barcodePrinterPosition.Height);
-			Size barcodeSize;
+			Size slotSize = new Size(barcodePrinterPosition.Width / barcodeCount - (5 * barcodeCount), barcodePrinterPosition.Height);
+			Size drawnSize;
 
 			if (printDispatchID)
 			{
-				barcodeSize = createBarCode(invoiceDetails.dispatchID, arialFont, drawSheet, new Rectangle(left, barcodePrinterPosition.Y, barCodeSize.Width, barCodeSize.Height));
-				left += barcodeSize.Width + 10;
+				drawnSize = createBarCode(invoiceDetails.dispatchID, captionFont, drawSheet, new Rectangle(left, barcodePrinterPosition.Y, slotSize.Width, slotSize.Height));
+				left += drawnSize.Width + 10;
 			}
 
 			if (printOrderID)
 			{
-				barcodeSize = createBarCode(invoiceDetails.orderID, arialFont, drawSheet, new Rectangle(left, barcodePrinterPosition.Y, barCodeSize.Width, barCodeSize.Height));
-				left += barcodeSize.Width + 10;
+				drawnSize = createBarCode(invoiceDetails.orderID, captionFont, drawSheet, new Rectangle(left, barcodePrinterPosition.Y, slotSize.Width, slotSize.Height));
+				left += drawnSize.Width + 10;
 			}
 
 			if (printPaymentReference)
 			{
-				barcodeSize = createBarCode(invoiceDetails.paymentReference, arialFont, drawSheet, new Rectangle(left, barcodePrinterPosition.Y, barCodeSize.Width, barCodeSize.Height));
-				left += barcodeSize.Width + 10;
+				drawnSize = createBarCode(invoiceDetails.paymentReference, captionFont, drawSheet, new Rectangle(left, barcodePrinterPosition.Y, slotSize.Width, slotSize.Height));
+				left += drawnSize.Width + 10;
 			}
 
 			if (printPostCode)
 			{
-				barcodeSize = createBarCode(invoiceDetails.postCode, arialFont, drawSheet, new Rectangle(left, barcodePrinterPosition.Y, barCodeSize.Width, barCodeSize.Height));
-				left += barcodeSize.Width + 10;
+				drawnSize = createBarCode(invoiceDetails.postCode, captionFont, drawSheet, new Rectangle(left, barcodePrinterPosition.Y, slotSize.Width, slotSize.Height));
+				left += drawnSize.Width + 10;
 			}
 		}
 
@@ -1068,11 +1068,11 @@ namespace talleNia.Utils
 				ThreeOfNineText = new Font(family, 25);
 			}
 
-			Font arialFont = new Font("Times New Roman", 10);
+			Font captionFont = new Font("Times New Roman", 10);
 			// The asterisks are the Code 39 start and stop characters and must wrap the value for
 			// it to scan.
 			SizeF barCodeSize = drawSheet.MeasureString("*" + text + "*", ThreeOfNineText);
-			SizeF textSize = drawSheet.MeasureString(text, arialFont);
+			SizeF textSize = drawSheet.MeasureString(text, captionFont);
 			Size totalSize = new Size(Math.Max((int)textSize.Width, (int)barCodeSize.Width), (int)textSize.Height + (int)barCodeSize.Height);
 			bool doneOK = false;
 			// The bar font and the caption font shrink independently, each only while it overflows
@@ -1080,7 +1080,7 @@ namespace talleNia.Utils
 			while(ThreeOfNineText.Size > 1 && !doneOK)
 			{
 				barCodeSize = drawSheet.MeasureString("*" + text + "*", ThreeOfNineText);
-				textSize = drawSheet.MeasureString(text, arialFont);
+				textSize = drawSheet.MeasureString(text, captionFont);
 				totalSize = new Size(Math.Max((int)textSize.Width, (int)barCodeSize.Width), (int)textSize.Height + (int)barCodeSize.Height);
 				if ((int)barCodeSize.Width > position.Width || (int)barCodeSize.Height > position.Height ||
 						(int)textSize.Width > position.Width || (int)textSize.Height > position.Height)
@@ -1091,7 +1091,7 @@ namespace talleNia.Utils
 					}
 					if ((int)textSize.Width > position.Width || (int)textSize.Height > position.Height)
 					{
-						arialFont = new Font(arialFont.FontFamily, arialFont.Size - 1, arialFont.Style);
+						captionFont = new Font(captionFont.FontFamily, captionFont.Size - 1, captionFont.Style);
 					}
 				}
 				else
@@ -1102,7 +1102,7 @@ namespace talleNia.Utils
 
 			drawSheet.DrawString("*" + text + "*", ThreeOfNineText, Brushes.Black, new Point(position.X, position.Y));
 			position.Y += (int)(barCodeSize.Height);
-			drawSheet.DrawString(text, arialFont, Brushes.Black, new Point(position.X, position.Y));
+			drawSheet.DrawString(text, captionFont, Brushes.Black, new Point(position.X, position.Y));
 
 			return totalSize;
 		}
