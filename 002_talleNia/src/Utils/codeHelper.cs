@@ -54,10 +54,10 @@ namespace talleNia.Utils
             con.Open();
             OleDbCommand com = new OleDbCommand("getNewOrderId", con);
             com.CommandType = System.Data.CommandType.StoredProcedure;
-            OleDbParameter newUserId = (OleDbParameter)com.Parameters.Add("@userId", OleDbType.Integer);
-            newUserId.Direction = System.Data.ParameterDirection.Input;
-            newUserId.Value = appBase.User.UserID;
-            OleDbParameter outNewOrderId = (OleDbParameter)com.Parameters.Add("@orderId", OleDbType.Integer);
+            OleDbParameter userIdParam = com.Parameters.Add("@userId", OleDbType.Integer);
+            userIdParam.Direction = System.Data.ParameterDirection.Input;
+            userIdParam.Value = appBase.User.UserID;
+            OleDbParameter outNewOrderId = com.Parameters.Add("@orderId", OleDbType.Integer);
             outNewOrderId.Direction = System.Data.ParameterDirection.Output;
             com.ExecuteScalar();
             // The returned number is the user ID's digits followed by the procedure's digits, e.g.
@@ -74,10 +74,10 @@ namespace talleNia.Utils
             con.Open();
             OleDbCommand com = new OleDbCommand("getGuidFromOrderId", con);
             com.CommandType = System.Data.CommandType.StoredProcedure;
-            OleDbParameter outUserId = (OleDbParameter)com.Parameters.Add("@orderId", OleDbType.Integer);
-            outUserId.Direction = System.Data.ParameterDirection.Input;
-            outUserId.Value = orderId;
-            OleDbParameter outOrderGuid = (OleDbParameter)com.Parameters.Add("@retOrderGuid", OleDbType.Guid);
+            OleDbParameter orderIdParam = com.Parameters.Add("@orderId", OleDbType.Integer);
+            orderIdParam.Direction = System.Data.ParameterDirection.Input;
+            orderIdParam.Value = orderId;
+            OleDbParameter outOrderGuid = com.Parameters.Add("@retOrderGuid", OleDbType.Guid);
             outOrderGuid.Direction = System.Data.ParameterDirection.Output;
             com.ExecuteScalar();
             con.Close();
@@ -102,11 +102,10 @@ namespace talleNia.Utils
             string day = "0" + DateTime.Today.Day.ToString();
             // Layout is one year digit, a random digit 0-8, two-digit month, a random digit 0-8,
             // two-digit day, then the order GUID, e.g. "4" + "3" + "07" + "5" + "09" + guid.
-            string id =yr + rnd.Next(9).ToString() + mon.Substring(mon.Length - 2) + rnd.Next(9) + day.Substring(day.Length-2) +  orderID.ToString();
-            return id;
+            return yr + rnd.Next(9).ToString() + mon.Substring(mon.Length - 2) + rnd.Next(9) + day.Substring(day.Length-2) +  orderID.ToString();
         }
 
-        public Font getXMLNodeFont(XmlNode doc)
+        public Font getXMLNodeFont(XmlNode node)
         {
             // Default font stands only until parsing succeeds; failure throws rather than
             // returning it.
@@ -114,28 +113,28 @@ namespace talleNia.Utils
             FontStyle style = FontStyle.Regular;
             try
             {
-                if (bool.Parse(doc.SelectSingleNode("Bold").ChildNodes[0].Value))
+                if (bool.Parse(node.SelectSingleNode("Bold").ChildNodes[0].Value))
                 {
                     style |= FontStyle.Bold;
                 }
-                if (bool.Parse(doc.SelectSingleNode("Italic").ChildNodes[0].Value))
+                if (bool.Parse(node.SelectSingleNode("Italic").ChildNodes[0].Value))
                 {
                     style |= FontStyle.Italic;
                 }
-                if (bool.Parse(doc.SelectSingleNode("Underline").ChildNodes[0].Value))
+                if (bool.Parse(node.SelectSingleNode("Underline").ChildNodes[0].Value))
                 {
                     style |= FontStyle.Underline;
                 }
-                if (bool.Parse(doc.SelectSingleNode("Strikeout").ChildNodes[0].Value))
+                if (bool.Parse(node.SelectSingleNode("Strikeout").ChildNodes[0].Value))
                 {
                     style |= FontStyle.Strikeout;
                 }
                 // Family and size are read last, so the style flags must all parse before the font
                 // is built; any missing or malformed child ends in an XmlException naming this
                 // node.
-                font= new Font(doc.SelectSingleNode("FontFamilyName").ChildNodes[0].Value, float.Parse(doc.SelectSingleNode("FontSize").ChildNodes[0].Value), style);
+                font= new Font(node.SelectSingleNode("FontFamilyName").ChildNodes[0].Value, float.Parse(node.SelectSingleNode("FontSize").ChildNodes[0].Value), style);
             }
-            catch { throw new XmlException("Failed to parse font from configuration key " + doc.LocalName); }
+            catch { throw new XmlException("Failed to parse font from configuration key " + node.LocalName); }
             return font;
         }
 
