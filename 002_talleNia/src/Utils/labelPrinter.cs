@@ -203,42 +203,42 @@ namespace talleNia.Utils
                 barcoderFont = new Font(privateFontCollections.Families[0], (15 + barcodeSize));
             }
 
-            Font theBoldFont = new Font("Times New Roman", 10);
+            Font captionFont = new Font("Times New Roman", 10);
             // The code is wrapped in asterisks, the start and stop character of Code 39, which
             // this barcode font draws.
-            SizeF barocdePosition = drawSheet.MeasureString("*" + code + "*", barcoderFont);
-            SizeF fontPosition = drawSheet.MeasureString(code, theBoldFont);
+            SizeF barsSize = drawSheet.MeasureString("*" + code + "*", barcoderFont);
+            SizeF captionSize = drawSheet.MeasureString(code, captionFont);
             
             bool breakLoop = false;
-            Size defaultBarcode = new Size(0,0);
+            Size totalSize = new Size(0,0);
             // Each pass takes one point off whichever font overflows the label's full width or
             // height. It stops once both fit or the barcode font reaches 1 point.
             while (barcoderFont.Size > 1 && !breakLoop) {
                 if (printBarcodeLayout == barcodeLayOut.Left || printBarcodeLayout == barcodeLayOut.Right) {
                     // In vertical layouts the text runs top to bottom, so measured width and
                     // height swap roles relative to Top and Bottom.
-                    barocdePosition = drawSheet.MeasureString("*" + code + "*", barcoderFont,position, new StringFormat(StringFormatFlags.DirectionVertical));
-                    fontPosition = drawSheet.MeasureString(code, theBoldFont,position, new StringFormat(StringFormatFlags.DirectionVertical));
+                    barsSize = drawSheet.MeasureString("*" + code + "*", barcoderFont,position, new StringFormat(StringFormatFlags.DirectionVertical));
+                    captionSize = drawSheet.MeasureString(code, captionFont,position, new StringFormat(StringFormatFlags.DirectionVertical));
                     
                     // The text and barcode sit side by side. For example, text 14 wide and barcode
                     // 40 wide, heights 120 and 150, give a size of 54 by 150.
-                    defaultBarcode = new Size((int)fontPosition.Width + (int)barocdePosition.Width, Math.Max((int)fontPosition.Height, (int)barocdePosition.Height));                    
+                    totalSize = new Size((int)captionSize.Width + (int)barsSize.Width, Math.Max((int)captionSize.Height, (int)barsSize.Height));                    
                 }
                 else if( printBarcodeLayout == barcodeLayOut.Top || printBarcodeLayout == barcodeLayOut.Bottom){
-                    barocdePosition = drawSheet.MeasureString("*" + code + "*", barcoderFont);
-                    fontPosition = drawSheet.MeasureString(code, theBoldFont);
+                    barsSize = drawSheet.MeasureString("*" + code + "*", barcoderFont);
+                    captionSize = drawSheet.MeasureString(code, captionFont);
                     // The barcode and text are stacked. For example, widths 120 and 150 with
                     // heights 40 and 14 give a size of 150 by 54.
-                    defaultBarcode = new Size(Math.Max((int)fontPosition.Width, (int)barocdePosition.Width), (int)fontPosition.Height + (int)barocdePosition.Height);
+                    totalSize = new Size(Math.Max((int)captionSize.Width, (int)barsSize.Width), (int)captionSize.Height + (int)barsSize.Height);
                 }
 
-                if ((int)barocdePosition.Width > width || (int)barocdePosition.Height > height || (int)fontPosition.Width > width || (int)fontPosition.Height > height) {
-                    if ((int)barocdePosition.Width > width || (int)barocdePosition.Height > height) {
+                if ((int)barsSize.Width > width || (int)barsSize.Height > height || (int)captionSize.Width > width || (int)captionSize.Height > height) {
+                    if ((int)barsSize.Width > width || (int)barsSize.Height > height) {
                         barcoderFont = new Font(barcoderFont.FontFamily, barcoderFont.Size - 1, barcoderFont.Style);
                     }
 
-                    if ((int)fontPosition.Width > width || (int)fontPosition.Height > height) {
-                        theBoldFont = new Font(theBoldFont.FontFamily, theBoldFont.Size - 1, theBoldFont.Style);
+                    if ((int)captionSize.Width > width || (int)captionSize.Height > height) {
+                        captionFont = new Font(captionFont.FontFamily, captionFont.Size - 1, captionFont.Style);
                     }
                 }
                 else {
@@ -255,38 +255,38 @@ namespace talleNia.Utils
 
             if (printBarcodeLayout == barcodeLayOut.Right) {
                 position = new PointF(position.X - 3, position.Y + 1);
-                position.X = position.X + width - defaultBarcode.Width;
+                position.X = position.X + width - totalSize.Width;
             }
             if (printBarcodeLayout == barcodeLayOut.Top) {
                 position = new PointF(position.X , position.Y + 3);
                 // The barcode is centred across the label. For example, width 200 and barcode
                 // width 80 give x + 60.
-                position.X = position.X + width / 2 - defaultBarcode.Width /2;
+                position.X = position.X + width / 2 - totalSize.Width /2;
 
             }
             if (printBarcodeLayout == barcodeLayOut.Bottom) {
                 position = new PointF(position.X, position.Y - 3);
-                position.X = position.X + width / 2 - defaultBarcode.Width /2;
+                position.X = position.X + width / 2 - totalSize.Width /2;
                 // The barcode sits against the bottom edge, 3 units up. For example, height 100
                 // and barcode height 54 give y + 43.
-                position.Y = position.Y + height - defaultBarcode.Height;
+                position.Y = position.Y + height - totalSize.Height;
             }
 
             if (printBarcodeLayout == barcodeLayOut.Left || printBarcodeLayout == barcodeLayOut.Right) {
                 // The readable text is drawn first and the barcode to its right. In Top and Bottom
                 // layouts the barcode comes first, with its text underneath.
-                drawSheet.DrawString(code, theBoldFont, Brushes.Black, position, new StringFormat(StringFormatFlags.DirectionVertical));
-                position.X = position.X + (int)fontPosition.Width;
+                drawSheet.DrawString(code, captionFont, Brushes.Black, position, new StringFormat(StringFormatFlags.DirectionVertical));
+                position.X = position.X + (int)captionSize.Width;
                 drawSheet.DrawString("*" + code + "*", barcoderFont, Brushes.Black, position, new StringFormat(StringFormatFlags.DirectionVertical));
             }
             else if ((printBarcodeLayout == barcodeLayOut.Top || printBarcodeLayout == barcodeLayOut.Bottom)) {
                 drawSheet.DrawString("*" + code + "*", barcoderFont, Brushes.Black, position);
-                position.Y = position.Y + (int)barocdePosition.Height;
-                drawSheet.DrawString(code, theBoldFont, Brushes.Black, position);
+                position.Y = position.Y + (int)barsSize.Height;
+                drawSheet.DrawString(code, captionFont, Brushes.Black, position);
             }
 
             // This returns the combined size, which the caller subtracts from the address area.
-            return defaultBarcode;
+            return totalSize;
 
 
         }
@@ -482,8 +482,8 @@ namespace talleNia.Utils
             try {
                 // Padding is optional. A bad value ends the padding read silently, and sides read
                 // before it keep their values.
-                XmlNodeList _ppi = xmlDoc.SelectNodes("labelTemplate/LabelPadding");
-                foreach (XmlNode node in _ppi) {
+                XmlNodeList paddingNodes = xmlDoc.SelectNodes("labelTemplate/LabelPadding");
+                foreach (XmlNode node in paddingNodes) {
 
                     if (node.HasChildNodes) {
                         foreach (XmlNode subNode in node.ChildNodes) {
@@ -561,8 +561,8 @@ namespace talleNia.Utils
             // text is drawn whatever its size.
             while (font.Size > 1 && !breakLoop) {
                 
-                SizeF fontPosition = g.MeasureString(text, font);
-                if((int)fontPosition.Width > position.Width || (int)fontPosition.Height > position.Height){
+                SizeF textSize = g.MeasureString(text, font);
+                if((int)textSize.Width > position.Width || (int)textSize.Height > position.Height){
                     font = new Font(font.FontFamily, font.Size - 1, font.Style);
                 }
                 else {
@@ -632,31 +632,31 @@ namespace talleNia.Utils
                         /// Thi checks if the barcode is enabled printing writes the barcodes and generates the rectangle for drawig the text below the barcode
                         /// if the barcode needs to be drawn
                         Rectangle position = new Rectangle(x, y, width, height);
-                        Size barcodeWidth = new Size(0, 0);
+                        Size barcodeArea = new Size(0, 0);
                         // The barcode goes on address labels or on return labels, never both,
                         // depending on printBarcodeLocation. A return label's barcode carries the
                         // data of the order printed just before it.
                         if (printBarcode && ((!returnLabel && printBarcodeLocation == barcodeLocation.Address) || (returnLabel && printBarcodeLocation == barcodeLocation.ReturnAddress))) {
                             if (printBarcodeLayout == barcodeLayOut.Left) {
-                                barcodeWidth = createBarCode(labels[count], font, drawSheet, new PointF(x, y));
+                                barcodeArea = createBarCode(labels[count], font, drawSheet, new PointF(x, y));
                                 // Left and Top move the address area past the barcode. Right and
                                 // Bottom only shrink it, since there the barcode sits at the far
                                 // edge.
-                                position.X = position.X + barcodeWidth.Width;
-                                position.Width = position.Width - barcodeWidth.Width;
+                                position.X = position.X + barcodeArea.Width;
+                                position.Width = position.Width - barcodeArea.Width;
                             }
                             if (printBarcodeLayout == barcodeLayOut.Right) {
-                                barcodeWidth = createBarCode(labels[count], font, drawSheet, new PointF(x, y));
-                                position.Width = position.Width - barcodeWidth.Width;
+                                barcodeArea = createBarCode(labels[count], font, drawSheet, new PointF(x, y));
+                                position.Width = position.Width - barcodeArea.Width;
                             }
                             if (printBarcodeLayout == barcodeLayOut.Top) {
-                                barcodeWidth = createBarCode(labels[count], font, drawSheet, new PointF(x, y));
-                                position.Height = position.Height - barcodeWidth.Height;
-                                position.Y = position.Y + barcodeWidth.Height;
+                                barcodeArea = createBarCode(labels[count], font, drawSheet, new PointF(x, y));
+                                position.Height = position.Height - barcodeArea.Height;
+                                position.Y = position.Y + barcodeArea.Height;
                             }
                             if (printBarcodeLayout == barcodeLayOut.Bottom) {
-                                barcodeWidth = createBarCode(labels[count], font, drawSheet, new PointF(x, y));
-                                position.Height = position.Height - barcodeWidth.Height;
+                                barcodeArea = createBarCode(labels[count], font, drawSheet, new PointF(x, y));
+                                position.Height = position.Height - barcodeArea.Height;
                             }
                         }
 
@@ -696,10 +696,10 @@ namespace talleNia.Utils
                             if (labels[count].pkOrderID != Guid.Empty) {
                                 Data.BL.Packaging.PostalService selectedPostalService = Data.BL.Packaging.getSelectedPostalService(labels[count].pkOrderID, AppBase);
                                 if (selectedPostalService.ID != Guid.Empty) {
-                                    Data.AdminData.PostalServicesRow thePostman = AppBase.ApplicationData.PostalServices.FindBypkPostalServiceId(selectedPostalService.ID);
-                                    if (thePostman.GetPostagePPIRows().Length > 0) {
+                                    Data.AdminData.PostalServicesRow postalServiceRow = AppBase.ApplicationData.PostalServices.FindBypkPostalServiceId(selectedPostalService.ID);
+                                    if (postalServiceRow.GetPostagePPIRows().Length > 0) {
                                         try {
-                                            ppi = codeHelper.ConvertByteAttayToImage(thePostman.GetPostagePPIRows()[0].PPIStamp);
+                                            ppi = codeHelper.ConvertByteAttayToImage(postalServiceRow.GetPostagePPIRows()[0].PPIStamp);
                                         }
                                         catch {
                                             ppi = AppBase.getImage("postalServiceNotLoaded.png");

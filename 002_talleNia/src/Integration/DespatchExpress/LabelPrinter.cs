@@ -25,10 +25,10 @@ namespace talleNia.Integration.DespatchExpress
         {
             // The wait window runs on its own thread because the current thread blocks in a
             // polling loop until the despatch program answers.
-            Thread postThread = new Thread(longTask);
+            Thread waitWindowThread = new Thread(showWaitWindow);
             if (ShowCommsWindow)
             {
-                postThread.Start();
+                waitWindowThread.Start();
             }
 
             bool returnValue = false;
@@ -52,7 +52,7 @@ namespace talleNia.Integration.DespatchExpress
 
             if (ShowCommsWindow)
             {
-                postThread.Abort();
+                waitWindowThread.Abort();
             }
 
             return returnValue;
@@ -118,7 +118,7 @@ namespace talleNia.Integration.DespatchExpress
                 lockWriter.WriteLine("BOO");
                 lockWriter.Close();
 
-                DateTime timeOut = DateTime.Now;
+                DateTime waitStart = DateTime.Now;
                 bool fileFound = true;
                 int secondsToWait = AppBase.ApplicationSettings.getIntegerSetting("DespatchExpress_timeout");
                 // A timeout of zero or less falls back to 300 seconds.
@@ -126,7 +126,7 @@ namespace talleNia.Integration.DespatchExpress
 
                 // Busy-waits without sleeping until the despatch program deletes the data file or
                 // the timeout passes; the data file disappearing is the only completion signal.
-                while (timeOut.AddSeconds(secondsToWait) > DateTime.Now && fileFound == true)
+                while (waitStart.AddSeconds(secondsToWait) > DateTime.Now && fileFound == true)
                 {
                     if (!System.IO.File.Exists(AppBase.ApplicationSettings.getStringSetting("DespatchExpress_datafile")))
                         fileFound = false;
@@ -150,15 +150,15 @@ namespace talleNia.Integration.DespatchExpress
                 // ignored.
                 System.IO.StreamReader streamReader = new System.IO.StreamReader(AppBase.ApplicationSettings.getStringSetting("DespatchExpress_resultfile"));
                 int lineCount = 0;
-                string representationCode = "";
+                string statusCode = "";
                 string trackCode = "";
-                string output = "";
+                string description = "";
                 string line;
                 while ((line = streamReader.ReadLine()) != null)
                 {
                     if (lineCount == 0)
                     {
-                        representationCode = line;
+                        statusCode = line;
                     }
                     else if (lineCount == 1)
                     {
@@ -166,7 +166,7 @@ namespace talleNia.Integration.DespatchExpress
                     }
                     else if (lineCount == 2)
                     {
-                        output = line;
+                        description = line;
                     }
 
                     lineCount++;
@@ -178,7 +178,7 @@ namespace talleNia.Integration.DespatchExpress
                 // result.
                 System.IO.File.Delete(AppBase.ApplicationSettings.getStringSetting("DespatchExpress_resultfile"));
 
-                if (representationCode == "0")
+                if (statusCode == "0")
                 {
                     // When no tracking code comes back, the order number is stored as the dispatch
                     // id instead.
@@ -196,7 +196,7 @@ namespace talleNia.Integration.DespatchExpress
                 }
                 else
                 {
-                    error = "Despatch Express Failed: Returned code " + representationCode + " Description: " + output;
+                    error = "Despatch Express Failed: Returned code " + statusCode + " Description: " + description;
                     return false;
                 }
             }
@@ -211,7 +211,7 @@ namespace talleNia.Integration.DespatchExpress
         /// <summary>
         /// Shows the modal wait window; it closes only when PrintLabel aborts this thread.
         /// </summary>
-        static void longTask()
+        static void showWaitWindow()
         {            
             talleNia.Utils.frmLongExecute frmCommsWait = new frmLongExecute("Waiting for Despatch Express", true);
             frmCommsWait.ShowDialog();                        
