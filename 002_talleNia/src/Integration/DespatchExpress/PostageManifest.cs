@@ -50,15 +50,15 @@ namespace talleNia.Integration.DespatchExpress
             bool.TryParse(AppSettingsModifier.getSetting("POSTAGE", "IncludeCountryGroups", false, AppBase.ApplicationSettings.ConnectionStringSQL), out IncludeCountryGroups);
             bool.TryParse(AppSettingsModifier.getSetting("POSTAGE", "ShowPostalServiceCodes", false, AppBase.ApplicationSettings.ConnectionStringSQL), out ShowPostalServiceCodes);
             // An empty value leaves PrintingMethod at its current value.
-            string tmpPrN = AppSettingsModifier.getSetting("POSTAGE", "PrintingMethod", false, AppBase.ApplicationSettings.ConnectionStringSQL);
-            if (tmpPrN != "")
+            string printingMethodName = AppSettingsModifier.getSetting("POSTAGE", "PrintingMethod", false, AppBase.ApplicationSettings.ConnectionStringSQL);
+            if (printingMethodName != "")
             {
                 try
                 {
                     // Enum.Parse also accepts a numeric string, so "1" gives ROLLING. It raises an
                     // exception for unknown names, and that exception is swallowed so the previous
                     // value stays.
-                    PrintingMethod = (PrintMethod)Enum.Parse(typeof(PrintMethod), tmpPrN);
+                    PrintingMethod = (PrintMethod)Enum.Parse(typeof(PrintMethod), printingMethodName);
                 }
                 catch
                 {

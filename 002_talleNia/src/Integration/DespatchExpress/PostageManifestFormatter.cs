@@ -134,15 +134,15 @@ namespace talleNia.Integration.DespatchExpress
             drawSheet.DrawLine(new Pen(Brushes.Black), new Point(10, CurrentHeight), new Point(10 + 810, CurrentHeight));
             CurrentHeight += 5;
             int count = 0;
-            foreach (object[] oa in SummaryList)
+            foreach (object[] row in SummaryList)
             {
-                ManifestSection.SectionSummary section = (ManifestSection.SectionSummary)oa[0];
-                string Title = oa[1].ToString();
+                ManifestSection.SectionSummary summary = (ManifestSection.SectionSummary)row[0];
+                string Title = row[1].ToString();
 
                 printText(drawSheet, new Rectangle(20, CurrentHeight, 450, 80), Title, manifest.mFont);
-                printText(drawSheet, new Rectangle(450, CurrentHeight, 0, 0), section.TotalItems.ToString(), manifest.mFont);
-                printText(drawSheet, new Rectangle(550, CurrentHeight, 0, 0), section.TotalWeight.ToString("N2") + "g", manifest.mFont);
-                printText(drawSheet, new Rectangle(650, CurrentHeight, 0, 0), section.AverageWeight.ToString("N2") + "g", manifest.mFont);
+                printText(drawSheet, new Rectangle(450, CurrentHeight, 0, 0), summary.TotalItems.ToString(), manifest.mFont);
+                printText(drawSheet, new Rectangle(550, CurrentHeight, 0, 0), summary.TotalWeight.ToString("N2") + "g", manifest.mFont);
+                printText(drawSheet, new Rectangle(650, CurrentHeight, 0, 0), summary.AverageWeight.ToString("N2") + "g", manifest.mFont);
 
                 CurrentHeight += 80;
                 ++count;
@@ -193,7 +193,7 @@ namespace talleNia.Integration.DespatchExpress
             if (manifest.Columns.Count == 0)
                 return new SizeF(0, 0);
 
-            int Eachcolumn = 800 / manifest.Columns.Count;
+            int columnWidth = 800 / manifest.Columns.Count;
 
             int X = 20, Height = 20;
             if (manifest.Columns.BarcodedTrackingNumber || manifest.Columns.BarcodedPostCode)
@@ -201,25 +201,25 @@ namespace talleNia.Integration.DespatchExpress
                 Height = 40;
             }
 
-            Font originalFont = new Font(manifest.mFont.FontFamily, 8, FontStyle.Regular);
+            Font recordFont = new Font(manifest.mFont.FontFamily, 8, FontStyle.Regular);
             
             if (manifest.Columns.Name)
             {
                 String value = record.Value.Name;
-                printText(drawSheet, new Rectangle(X, Y, Eachcolumn, Height), value, originalFont);
-                X += Eachcolumn;
+                printText(drawSheet, new Rectangle(X, Y, columnWidth, Height), value, recordFont);
+                X += columnWidth;
             }
             if (manifest.Columns.AddressLine1)
             {
                 String value = record.Value.AddressLine1;
-                printText(drawSheet, new Rectangle(X, Y, Eachcolumn, Height), value, originalFont);
-                X += Eachcolumn;
+                printText(drawSheet, new Rectangle(X, Y, columnWidth, Height), value, recordFont);
+                X += columnWidth;
             }
             if (manifest.Columns.Country)
             {
                 String value = record.Value.Country;
-                printText(drawSheet, new Rectangle(X, Y, Eachcolumn, Height), value, originalFont);
-                X += Eachcolumn;
+                printText(drawSheet, new Rectangle(X, Y, columnWidth, Height), value, recordFont);
+                X += columnWidth;
             }
             if (manifest.Columns.PostCode)
             {
@@ -230,16 +230,16 @@ namespace talleNia.Integration.DespatchExpress
                 }
                 else
                 {
-                    printText(drawSheet, new Rectangle(X, Y, Eachcolumn, Height), value, originalFont);
+                    printText(drawSheet, new Rectangle(X, Y, columnWidth, Height), value, recordFont);
                     
                 }
-                X += Eachcolumn;
+                X += columnWidth;
             }
             if (manifest.Columns.Weight)
             {
                 Double value = record.Value.Weight;
-                printText(drawSheet, new Rectangle(X, Y, Eachcolumn - Eachcolumn / 2, Height), value.ToString("N2") + "g", originalFont);
-                X += Eachcolumn - Eachcolumn / 2;
+                printText(drawSheet, new Rectangle(X, Y, columnWidth - columnWidth / 2, Height), value.ToString("N2") + "g", recordFont);
+                X += columnWidth - columnWidth / 2;
             }
             if (manifest.Columns.TrackingNumber)
             {
@@ -253,9 +253,9 @@ namespace talleNia.Integration.DespatchExpress
                 }
                 else
                 {
-                    printText(drawSheet, new Rectangle(X, Y, Eachcolumn + Eachcolumn / 2, Height), record.Value.TrackingNumber, originalFont);
+                    printText(drawSheet, new Rectangle(X, Y, columnWidth + columnWidth / 2, Height), record.Value.TrackingNumber, recordFont);
                 }
-                X += Eachcolumn + Eachcolumn / 2;
+                X += columnWidth + columnWidth / 2;
             }
             
             return new SizeF(800, Height);
@@ -343,8 +343,7 @@ namespace talleNia.Integration.DespatchExpress
         /// </summary>
         private SizeF printText(Graphics drawSheet, Rectangle position, string text, Font font)
         {
-            Graphics newDrawSheet = Graphics.FromImage(new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format32bppArgb));
-            string newALS1 = text;
+            Graphics measureSheet = Graphics.FromImage(new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format32bppArgb));
             
             SizeF txtSize = new SizeF(800, 1000);
             if (position.Width > 0 && position.Height > 0)
@@ -353,7 +352,7 @@ namespace talleNia.Integration.DespatchExpress
                 while (font.Size > 1 && !found)
                 {
                     
-                    txtSize = newDrawSheet.MeasureString(newALS1, font);
+                    txtSize = measureSheet.MeasureString(text, font);
                     if ((int)txtSize.Width > position.Width || (int)txtSize.Height > position.Height)
                     {
                         font = new Font(font.FontFamily, font.Size - 1, font.Style); 
@@ -366,18 +365,18 @@ namespace talleNia.Integration.DespatchExpress
             }
             else
             {
-                txtSize = newDrawSheet.MeasureString(newALS1, font);
+                txtSize = measureSheet.MeasureString(text, font);
             }
             txtSize.Height += 15;
             txtSize.Width += 10;
 
             if (position.Width > 0 && position.Height > 0)
             {
-                drawSheet.DrawString(newALS1, font, Brushes.Black, new Rectangle(position.X, position.Y, (int)txtSize.Width, (int)txtSize.Height));
+                drawSheet.DrawString(text, font, Brushes.Black, new Rectangle(position.X, position.Y, (int)txtSize.Width, (int)txtSize.Height));
             }
             else
             {
-                drawSheet.DrawString(newALS1, font, Brushes.Black, new Point(position.X, position.Y));
+                drawSheet.DrawString(text, font, Brushes.Black, new Point(position.X, position.Y));
             }
             return txtSize;
             

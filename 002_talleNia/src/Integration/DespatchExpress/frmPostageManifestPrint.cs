@@ -40,10 +40,10 @@ namespace talleNia.Integration.DespatchExpress
             // DateTime.MinValue with false is what this form passes for the unfiled "since last
             // manifest" set. The other buttons pass a real date with true, matching their "filed
             // only" labels.
-            ManifestSection[] ms = Packaging.getManifestForDate(DateTime.MinValue, AppBase , pmc,false);
-            ManifestSection[] mss = Packaging.getManifestForDate(DateTime.MinValue, AppBase, pmc , false);
+            ManifestSection[] sections = Packaging.getManifestForDate(DateTime.MinValue, AppBase , pmc,false);
+            ManifestSection[] sectionsPrinted = Packaging.getManifestForDate(DateTime.MinValue, AppBase, pmc , false);
             manifestPrinter mp = new manifestPrinter();
-            printPreview pp = new printPreview(mp.getDocument(ms,mss , pmc));
+            printPreview pp = new printPreview(mp.getDocument(sections,sectionsPrinted , pmc));
             pp.ShowDialog();
             // Filing happens only after the preview closes and only on Yes. Answering No leaves
             // the manifest unfiled, so this button can print it again.
@@ -63,10 +63,10 @@ namespace talleNia.Integration.DespatchExpress
                 pmc.getManifestConfig(AppBase);
                 // Only the start of the calendar selection is used, so a multi-day range prints
                 // just its first day.
-                ManifestSection[] ms = Packaging.getManifestForDate(sdw.monthCalendar.SelectionRange.Start, AppBase, pmc, true);
-                ManifestSection[] mss = Packaging.getManifestForDate(sdw.monthCalendar.SelectionRange.Start, AppBase, pmc, true);
+                ManifestSection[] sections = Packaging.getManifestForDate(sdw.monthCalendar.SelectionRange.Start, AppBase, pmc, true);
+                ManifestSection[] sectionsPrinted = Packaging.getManifestForDate(sdw.monthCalendar.SelectionRange.Start, AppBase, pmc, true);
                 manifestPrinter mp = new manifestPrinter();
-                printPreview pp = new printPreview(mp.getDocument(ms, mss, pmc));
+                printPreview pp = new printPreview(mp.getDocument(sections, sectionsPrinted, pmc));
                 pp.ShowDialog();
             }
         }
@@ -75,10 +75,10 @@ namespace talleNia.Integration.DespatchExpress
         {
             PostageManifest pmc = new PostageManifest();
             pmc.getManifestConfig(AppBase);
-            ManifestSection[] ms = Packaging.getManifestForDate(DateTime.Today, AppBase, pmc, true);
-            ManifestSection[] mss = Packaging.getManifestForDate(DateTime.Today, AppBase, pmc, true);
+            ManifestSection[] sections = Packaging.getManifestForDate(DateTime.Today, AppBase, pmc, true);
+            ManifestSection[] sectionsPrinted = Packaging.getManifestForDate(DateTime.Today, AppBase, pmc, true);
             manifestPrinter mp = new manifestPrinter();
-            printPreview pp = new printPreview(mp.getDocument(ms, mss, pmc));
+            printPreview pp = new printPreview(mp.getDocument(sections, sectionsPrinted, pmc));
             pp.ShowDialog();
         }
 

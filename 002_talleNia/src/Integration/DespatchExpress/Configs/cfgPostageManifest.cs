@@ -152,22 +152,22 @@ namespace talleNia.Integration.DespatchExpress.Configs
 
             // Second set of sample sections passed as the second argument to getDocument; filled
             // exactly like the first.
-            ManifestSection[] uknownPackagingSections = new ManifestSection[10];
+            ManifestSection[] sectionsPrinted = new ManifestSection[10];
 
             for (int i = 0; i < 10; i++)
             {
-                uknownPackagingSections[i] = new ManifestSection("Section " + i.ToString());
+                sectionsPrinted[i] = new ManifestSection("Section " + i.ToString());
 
                 for (int j = 0; j < 6; j++)
                 {
-                    uknownPackagingSections[i].Add(new ManifestSection.manifestRecord(Guid.NewGuid(), "Name", "AddressLine 1", "Country",
+                    sectionsPrinted[i].Add(new ManifestSection.manifestRecord(Guid.NewGuid(), "Name", "AddressLine 1", "Country",
                         "POSTCODE", 100, "RG00000000GB"));
                 }
             }
 
             manifestPrinter manifestPrinter = new manifestPrinter();
 
-            printPreview printPreview = new printPreview(manifestPrinter.getDocument(manifestSections, uknownPackagingSections,
+            printPreview printPreview = new printPreview(manifestPrinter.getDocument(manifestSections, sectionsPrinted,
                 postageManifest));
             printPreview.ShowDialog();
         }
