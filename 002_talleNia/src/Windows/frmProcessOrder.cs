@@ -46,7 +46,7 @@ namespace talleNia.Windows
                 return;
             }
             string[] statuses = { "Unpaid", "Paid", "Returned", "Payment pending" };
-            lblOrder.Text = "Order " + order["nOrderId"] + " - " + (order.nStatus >= 0 && order.nStatus < 4 ? statuses[order.nStatus] : order.nStatus.ToString());
+            lblOrder.Text = "Order " + order["nOrderId"] + " - " + (order.nStatus >= 0 && order.nStatus < statuses.Length ? statuses[order.nStatus] : order.nStatus.ToString());
             txtCustomer.Text = order["cFullName"] + "\r\n" + order["cEmailAddress"] + "\r\n\r\n" + order["cShippingAddress"].ToString().Trim()
                 + "\r\n" + order["cPostCode"] + "\r\n" + order["cCountry"];
             lblDates.Text = string.Format("Received {0:g}, dispatch by {1:g}", order["dReceievedDate"], order["dDispatchBy"]);

@@ -25,12 +25,12 @@ namespace talleNia.Integration.eBayIntegration
             DetailNameCodeTypeCollection detailName = new DetailNameCodeTypeCollection();
             detailName.Add(DetailNameCodeType.ShippingServiceDetails);
             api.GeteBayDetails(detailName);
-            ArrayList RService = new ArrayList();
+            ArrayList serviceNames = new ArrayList();
             foreach (ShippingServiceDetailsType service in api.ShippingServiceDetailList)
             {
-                RService.Add(service.ShippingService.ToString());
+                serviceNames.Add(service.ShippingService.ToString());
             }
-            return (string[])RService.ToArray(typeof(string));
+            return (string[])serviceNames.ToArray(typeof(string));
 
         }
         /// <summary>
@@ -49,10 +49,10 @@ namespace talleNia.Integration.eBayIntegration
 
             SqlDataReader DataReader = eBayTransactions.TransactionsPerOrder(OrderId, AppBase);
 
-            bool Data = false;
+            bool hasTransactions = false;
             while (DataReader.Read())
             {
-                Data = true;
+                hasTransactions = true;
                 KeyValuePair<string, string>[] childNodes = new KeyValuePair<string, string>[2];
                 childNodes[0] = new KeyValuePair<string, string>("eBayTransactionId", DataReader["eBayTransactionId"].ToString());
                 childNodes[1] = new KeyValuePair<string, string>("itemId", DataReader["itemId"].ToString());
@@ -65,7 +65,7 @@ namespace talleNia.Integration.eBayIntegration
             // open.
             DataReader.Close();
 
-            if(!Data)
+            if(!hasTransactions)
                 xd = null;
 
             return xd;

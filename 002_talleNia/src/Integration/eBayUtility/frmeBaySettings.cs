@@ -24,12 +24,12 @@ namespace talleNia.Integration.eBayUtility
             {
                 addText(name, name, setting(name, true)).UseSystemPasswordChar = name == "PASSWORD";
             }
-            addChoice("SITE", "SITE", (object[])Enum.GetNames(typeof(SiteCodeType)), setting("SITE", false));
+            addChoice("SITE", "SITE", Enum.GetNames(typeof(SiteCodeType)), setting("SITE", false));
             foreach (string name in plain)
             {
                 addText(name, name, setting(name, false));
             }
-            addChoice("LANGUAGE", "LANGUAGE", (object[])Enum.GetNames(typeof(ErrorLanguageCodeType)), setting("LANGUAGE", false));
+            addChoice("LANGUAGE", "LANGUAGE", Enum.GetNames(typeof(ErrorLanguageCodeType)), setting("LANGUAGE", false));
         }
 
         private string setting(string name, bool crypted)
