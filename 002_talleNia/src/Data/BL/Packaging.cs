@@ -306,28 +306,28 @@ namespace talleNia.Data.BL
                 
                 string pCode = "";
                 string enhancements = "";
-                bool isCode = false;
+                bool inEnhancements = false;
                 
                 // Characters before the first '{' make up the service code. Once a '{' is seen,
                 // the characters that follow, up to the closing '}', are added to the enhancements
                 // string.
                 for(int x = 0; x < pPostalServiceCode.Value.ToString().Length;x++)
                 {
-                    if(pPostalServiceCode.Value.ToString()[x] != '{' && !isCode)
+                    if(pPostalServiceCode.Value.ToString()[x] != '{' && !inEnhancements)
                     {
                         pCode += pPostalServiceCode.Value.ToString()[x];
                     }
-                    else if(pPostalServiceCode.Value.ToString()[x] == '{' && !isCode)
+                    else if(pPostalServiceCode.Value.ToString()[x] == '{' && !inEnhancements)
                     {
-                        isCode = true;
+                        inEnhancements = true;
                     }
-                    else if(pPostalServiceCode.Value.ToString()[x] != '}' && isCode)
+                    else if(pPostalServiceCode.Value.ToString()[x] != '}' && inEnhancements)
                     {
                         enhancements += pPostalServiceCode.Value.ToString()[x];
                     }
-                    else if(pPostalServiceCode.Value.ToString()[x] == '}' && isCode)
+                    else if(pPostalServiceCode.Value.ToString()[x] == '}' && inEnhancements)
                     {
-                        isCode = false;
+                        inEnhancements = false;
                     }
 
                 }
@@ -378,7 +378,7 @@ namespace talleNia.Data.BL
                // one taken from the order.
                if(pCountryId.Value != DBNull.Value)
                {
-                   postOrder.Country = appBase.ApplicationData.OrderData.listOfCountries.FindBypkCountryId((Guid)pCountryId.Value).cCountry.ToString();
+                   postOrder.Country = appBase.ApplicationData.OrderData.listOfCountries.FindBypkCountryId((Guid)pCountryId.Value).cCountry;
                }
 
                // A missing order still returns the postage, weight and packaging values already
@@ -398,7 +398,7 @@ namespace talleNia.Data.BL
                
                // 9001 is the one success code that also sets the status, to LABEL_PRINTED. Other
                // codes above 9000 leave the status at its default.
-               if((int)pErrorNum.Value == 9001)
+               if((int)pErrorNum.Value == (int)Classes.POSTAGE_ORDER_STATUS.LABEL_PRINTED)
                {
                    postOrder.Status = Classes.POSTAGE_ORDER_STATUS.LABEL_PRINTED;
                } 
@@ -509,15 +509,15 @@ namespace talleNia.Data.BL
             cmd.CommandType = CommandType.StoredProcedure;
             
             SqlParameter pCountry = cmd.Parameters.Add("@country", SqlDbType.VarChar,64);
-            SqlParameter pIsNeeded = cmd.Parameters.Add("@countryCode", SqlDbType.VarChar, 3);
+            SqlParameter pCountryCode = cmd.Parameters.Add("@countryCode", SqlDbType.VarChar, 3);
             
             pCountry.Value = country;
-            pIsNeeded.Direction = ParameterDirection.Output;
+            pCountryCode.Direction = ParameterDirection.Output;
             cmd.ExecuteNonQuery();
             
             conn.Close();
             
-            return pIsNeeded.Value.ToString();
+            return pCountryCode.Value.ToString();
         }
         
         /// <summary>
