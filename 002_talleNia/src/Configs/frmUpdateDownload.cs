@@ -209,7 +209,7 @@ namespace talleNia.Configs
             }
             else if (filesize > (1024 * 1024))
             {
-                return Math.Round((double)(filesize / (1024.0 * 1024.0)), 2).ToString() + " Mb";
+                return Math.Round(filesize / (1024.0 * 1024.0), 2).ToString() + " Mb";
             }
             return "";
         }

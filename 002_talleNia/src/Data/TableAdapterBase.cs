@@ -79,7 +79,7 @@ namespace talleNia.Data {
         }
         
         public virtual int Update(TTable dataTable) {
-            return Update((DataRow[])dataTable.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted));
+            return Update(dataTable.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted));
         }
         
         public virtual int Update(DataRow[] dataRows) {

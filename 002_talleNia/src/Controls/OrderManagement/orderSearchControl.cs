@@ -228,8 +228,8 @@ namespace talleNia.Controls.OrderManagement
             // Grid cells are filled by position, so every Rows.Add below must keep the designer
             // column order: received date, dispatch date, search field, total, pkOrderId,
             // nOrderId.
-            string col = ((string[])searchColumns[comboSearch.SelectedIndex])[1].ToString();
-            string table = ((string[])searchColumns[comboSearch.SelectedIndex])[2].ToString();
+            string col = ((string[])searchColumns[comboSearch.SelectedIndex])[1];
+            string table = ((string[])searchColumns[comboSearch.SelectedIndex])[2];
             codeHelper ch = new codeHelper();
             OleDbConnection c1 = new OleDbConnection(AppBase.ApplicationSettings.OrderManagamentConnectonStringOLEDB);
             c1.Open();

@@ -1261,7 +1261,7 @@ namespace talleNia.Controls.OrderManagement
                 TimeSpan d = DateTime.Now - earliestDate;
                 // Age of the oldest order in days, rounded to two places, for example 36 hours
                 // gives "1.5 days".
-                lblDays.Text = Math.Round((double)d.TotalHours/24,2).ToString() + " days";
+                lblDays.Text = Math.Round(d.TotalHours/24,2).ToString() + " days";
             }
             else { lblDays.Text = ""; }
 
@@ -1376,7 +1376,7 @@ namespace talleNia.Controls.OrderManagement
             ButtonEnabled("PrintStamps", false);
             // The stamps button starts disabled and is enabled only when this setting is exactly
             // "YES".
-            if (((talleNia.Base.ApplicationBase)this.AppBase).ApplicationSettings.GlobalStringSetting("OPTION", "DESPATCH_EXPRESS") == "YES")
+            if (this.AppBase.ApplicationSettings.GlobalStringSetting("OPTION", "DESPATCH_EXPRESS") == "YES")
             {
                 //add royal mail stamps
                 ButtonEnabled("PrintStamps", true);

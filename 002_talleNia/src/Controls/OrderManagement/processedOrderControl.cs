@@ -467,23 +467,23 @@ namespace talleNia.Controls.OrderManagement
 
             // Buttons are matched on UniqueName, which is the first argument given to
             // StandardButton in Init, so the two must stay the same.
-            if (((ComponentFactory.Krypton.Toolkit.ButtonSpec)(ComponentFactory.Krypton.Toolkit.ButtonSpecAny)sender).UniqueName == "Transaction")
+            if (((ComponentFactory.Krypton.Toolkit.ButtonSpecAny)sender).UniqueName == "Transaction")
             {
                 ViewTransaction();
             }
-            else if (((ComponentFactory.Krypton.Toolkit.ButtonSpec)(ComponentFactory.Krypton.Toolkit.ButtonSpecAny)sender).UniqueName == "Exit")
+            else if (((ComponentFactory.Krypton.Toolkit.ButtonSpecAny)sender).UniqueName == "Exit")
             {
                 Close();
             }
-            else if (((ComponentFactory.Krypton.Toolkit.ButtonSpec)(ComponentFactory.Krypton.Toolkit.ButtonSpecAny)sender).UniqueName == "Return")
+            else if (((ComponentFactory.Krypton.Toolkit.ButtonSpecAny)sender).UniqueName == "Return")
             {
                 ReturnItem();
             }
-            else if (((ComponentFactory.Krypton.Toolkit.ButtonSpec)(ComponentFactory.Krypton.Toolkit.ButtonSpecAny)sender).UniqueName == "Copy")
+            else if (((ComponentFactory.Krypton.Toolkit.ButtonSpecAny)sender).UniqueName == "Copy")
             {
                 Copy();
             }
-            else if (((ComponentFactory.Krypton.Toolkit.ButtonSpec)(ComponentFactory.Krypton.Toolkit.ButtonSpecAny)sender).UniqueName == "Delete")
+            else if (((ComponentFactory.Krypton.Toolkit.ButtonSpecAny)sender).UniqueName == "Delete")
             {
                 Delete();
             }

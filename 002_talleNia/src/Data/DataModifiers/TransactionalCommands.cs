@@ -12,32 +12,30 @@ namespace talleNia.Data.DataModifiers
             SqlCommand command = new SqlCommand("update_eBayTransaction", conn);
             command.CommandType = CommandType.StoredProcedure;
 
-            SqlParameter parameter;
+            command.Parameters.Add("@itemId", SqlDbType.VarChar, 30);
+            command.Parameters.Add("@eBayTransactionId", SqlDbType.VarChar, 64);
+            command.Parameters.Add("@AmountPaid", SqlDbType.Float);
+            command.Parameters.Add("@buyerId", SqlDbType.VarChar, 64);
+            command.Parameters.Add("@TransactionDate", SqlDbType.DateTime);
+            command.Parameters.Add("@itemTitle", SqlDbType.VarChar, 120);
+            command.Parameters.Add("@itemSubtitle", SqlDbType.VarChar, 255);
+            command.Parameters.Add("@Quantity", SqlDbType.Int);
+            command.Parameters.Add("@ShippingService", SqlDbType.VarChar, 64);
+            command.Parameters.Add("@ShippingInsuranceCost", SqlDbType.Float);
+            command.Parameters.Add("@CurrencyCode", SqlDbType.VarChar, 3);
+            command.Parameters.Add("@TransactionPrice", SqlDbType.Float);
+            command.Parameters.Add("@buyerEmail", SqlDbType.VarChar, 255);
+            command.Parameters.Add("@FeedbackLeft", SqlDbType.Bit);
+            command.Parameters.Add("@FeedbackReceived", SqlDbType.Bit);
+            command.Parameters.Add("@ShippingAddress", SqlDbType.NVarChar, 600);
+            command.Parameters.Add("@Country", SqlDbType.NVarChar, 125);
+            command.Parameters.Add("@PostCode", SqlDbType.NVarChar, 125);
+            command.Parameters.Add("@Name", SqlDbType.NVarChar, 125);
+            command.Parameters.Add("@ExternalTransactionId", SqlDbType.NVarChar, 164);
+            command.Parameters.Add("@PaymentStatus", SqlDbType.VarChar, 64);
+            command.Parameters.Add("@PaymentMethod", SqlDbType.VarChar, 64);
 
-            parameter = command.Parameters.Add("@itemId", SqlDbType.VarChar, 30);
-            parameter = command.Parameters.Add("@eBayTransactionId", SqlDbType.VarChar, 64);
-            parameter = command.Parameters.Add("@AmountPaid", SqlDbType.Float);
-            parameter = command.Parameters.Add("@buyerId", SqlDbType.VarChar, 64);
-            parameter = command.Parameters.Add("@TransactionDate", SqlDbType.DateTime);
-            parameter = command.Parameters.Add("@itemTitle", SqlDbType.VarChar, 120);
-            parameter = command.Parameters.Add("@itemSubtitle", SqlDbType.VarChar, 255);
-            parameter = command.Parameters.Add("@Quantity", SqlDbType.Int);
-            parameter = command.Parameters.Add("@ShippingService", SqlDbType.VarChar, 64);
-            parameter = command.Parameters.Add("@ShippingInsuranceCost", SqlDbType.Float);
-            parameter = command.Parameters.Add("@CurrencyCode", SqlDbType.VarChar, 3);
-            parameter = command.Parameters.Add("@TransactionPrice", SqlDbType.Float);
-            parameter = command.Parameters.Add("@buyerEmail", SqlDbType.VarChar, 255);
-            parameter = command.Parameters.Add("@FeedbackLeft", SqlDbType.Bit);
-            parameter = command.Parameters.Add("@FeedbackReceived", SqlDbType.Bit);
-            parameter = command.Parameters.Add("@ShippingAddress", SqlDbType.NVarChar, 600);
-            parameter = command.Parameters.Add("@Country", SqlDbType.NVarChar, 125);
-            parameter = command.Parameters.Add("@PostCode", SqlDbType.NVarChar, 125);
-            parameter = command.Parameters.Add("@Name", SqlDbType.NVarChar, 125);
-            parameter = command.Parameters.Add("@ExternalTransactionId", SqlDbType.NVarChar, 164);
-            parameter = command.Parameters.Add("@PaymentStatus", SqlDbType.VarChar, 64);
-            parameter = command.Parameters.Add("@PaymentMethod", SqlDbType.VarChar, 64);
-
-            parameter = command.Parameters.Add("@ebayTime", SqlDbType.DateTime);
+            command.Parameters.Add("@ebayTime", SqlDbType.DateTime);
             
             return command;
         }

@@ -18,8 +18,7 @@ namespace talleNia.Data.BL.Transactions
             SqlCommand sqlCommand = new SqlCommand("GetEBAYTransactionPerOrder", AppBase.LiveConnection);
             sqlCommand.CommandType = CommandType.StoredProcedure;
             sqlCommand.Parameters.Add("@orderid", SqlDbType.UniqueIdentifier).Value = orderId;
-            SqlDataReader returnValue = sqlCommand.ExecuteReader();
-            return returnValue;
+            return sqlCommand.ExecuteReader();
         }
 
 
