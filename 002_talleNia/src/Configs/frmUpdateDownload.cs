@@ -14,7 +14,7 @@ namespace talleNia.Configs
         private ProgressBar progressTotal;
         private int totalBytes = 0;
         private int totalReceivedBytes = 0;
-        private int latestBytesToDownload = 0;
+        private int currentFileReceivedBytes = 0;
         private System.Collections.ArrayList fileList = new System.Collections.ArrayList();
         private string currentFile = "";
         private System.Net.WebClient downloadClient = null;
@@ -193,7 +193,7 @@ namespace talleNia.Configs
                 return;
             }
             progressFile.Value = e.ProgressPercentage;
-            latestBytesToDownload = (int)e.BytesReceived;
+            currentFileReceivedBytes = (int)e.BytesReceived;
             progressTotal.Value = totalReceivedBytes + (int)e.BytesReceived;
         }
         private string convertFileSize(int filesize)
@@ -221,8 +221,8 @@ namespace talleNia.Configs
             }
             //Add last file's downloaded bytes to total bytes
             downloadPackages();
-            totalReceivedBytes = latestBytesToDownload;
-            latestBytesToDownload = 0;
+            totalReceivedBytes = currentFileReceivedBytes;
+            currentFileReceivedBytes = 0;
         }
 
         private void kryptonButton1_Click(object sender, EventArgs e)

@@ -253,11 +253,11 @@ namespace talleNia.Controls.OrderManagement
                     // comes back uppercase rather than as stored.
                     string parameters = reader["TransactionData"].ToString().ToUpper();
                     string found = "";
-                    ArrayList searchcols = ch.getParametersFromLine(parameters);
+                    ArrayList pairs = ch.getParametersFromLine(parameters);
                     // When several values contain the search text, the last match wins and is the
                     // one shown; if none match, the row is still added with an empty search
                     // column.
-                    foreach (KeyValue k in searchcols)
+                    foreach (KeyValue k in pairs)
                     {
                         if (k.val.ToUpper().IndexOf(txtSearchBox.Text.ToUpper()) >= 0)
                         {

@@ -940,10 +940,10 @@ namespace talleNia.Controls.OrderManagement
                 // skipped.
                 if (status == 1)
                 {
-                    talleNia.Windows.frmProcessOrder Process = new talleNia.Windows.frmProcessOrder(AppBase, guid, false);
+                    talleNia.Windows.frmProcessOrder processDialog = new talleNia.Windows.frmProcessOrder(AppBase, guid, false);
                     
                     // Abort from the processing dialog stops the whole batch, not only this order.
-                    if (Process.ShowDialog() == DialogResult.Abort)
+                    if (processDialog.ShowDialog() == DialogResult.Abort)
                     {
                         break;
                     }
@@ -959,9 +959,9 @@ namespace talleNia.Controls.OrderManagement
                         AppBase.ApplicationData.OrderData.OrderSaveChanges(AppBase.ApplicationSettings.ConnectionStringSQL);
                         if (MessageBox.Show("Do you want to process and dispatch order now?", "Process and dispatch", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            talleNia.Windows.frmProcessOrder Process = new talleNia.Windows.frmProcessOrder(AppBase, guid, false);
+                            talleNia.Windows.frmProcessOrder processDialog = new talleNia.Windows.frmProcessOrder(AppBase, guid, false);
                             
-                            if (Process.ShowDialog() == DialogResult.Abort)
+                            if (processDialog.ShowDialog() == DialogResult.Abort)
                             {
                                 break;
                             }
@@ -1006,15 +1006,15 @@ namespace talleNia.Controls.OrderManagement
             {
                 selectAllRows();
             }
-            ArrayList labelSet = new ArrayList();
+            ArrayList orderIds = new ArrayList();
 
             foreach (DataGridViewRow r in this._dataGrid.SelectedRows)
             {
-                labelSet.Add((Guid)r.Cells["pkOrderID"].Value);
+                orderIds.Add((Guid)r.Cells["pkOrderID"].Value);
             }
 
-            Guid[] lab = (Guid[])labelSet.ToArray(typeof(Guid));
-            talleNia.Integration.DespatchExpress.PrintBatchLabels pl = new talleNia.Integration.DespatchExpress.PrintBatchLabels(this.AppBase, lab);
+            Guid[] ids = (Guid[])orderIds.ToArray(typeof(Guid));
+            talleNia.Integration.DespatchExpress.PrintBatchLabels pl = new talleNia.Integration.DespatchExpress.PrintBatchLabels(this.AppBase, ids);
             pl.ShowDialog();
         }
 
@@ -1062,35 +1062,35 @@ namespace talleNia.Controls.OrderManagement
                 //stock checker 
                 Guid orderID = (Guid)(_dataGrid.Rows[Counter + e.RowIndex].Cells["pkOrderID"].Value);
                 talleNia.Data.OrderManagement.OrderRow o = AppBase.ApplicationData.OrderData.Order.FindBypkOrderID(orderID);
-                string toolTip = "";
+                string stockToolTip = "";
                 string itemDescription = "";
                 Image icon = null;
-                Guid fsid = Guid.Empty;
-                Guid fscontrolID = Guid.Empty;
+                Guid firstStockId = Guid.Empty;
+                Guid firstStockControlId = Guid.Empty;
                 // Marker value that stands for "more than one item". Once a second item is seen,
-                // fsid is set to it, and the branches below test for it to choose the
+                // firstStockId is set to it, and the branches below test for it to choose the
                 // multiple-items icon.
-                Guid gid = new Guid("E0DF3758-CCF9-42F6-867A-38CADC61FC4E");
+                Guid multipleItemsMarker = new Guid("E0DF3758-CCF9-42F6-867A-38CADC61FC4E");
                 foreach (talleNia.Data.OrderManagement.OrderItemRow orderItem in o.GetOrderItemRows())
                 {
 
                     itemDescription = itemDescription + orderItem.ItemNumber + " - " + orderItem.StockItemsRow.cItemName;
 
-                    // Only the first item's stock ids are kept. Any later item switches fsid to
+                    // Only the first item's stock ids are kept. Any later item switches firstStockId to
                     // the marker, so single-item orders are the only ones that get an exact stock
                     // lookup.
-                    if (fsid == Guid.Empty)
+                    if (firstStockId == Guid.Empty)
                     {
-                        fsid = orderItem.fkStockID;
+                        firstStockId = orderItem.fkStockID;
 
                         if (!orderItem.StockItemsRow.IsfkStockControlStockItemIdNull())
                         {
-                            fscontrolID = orderItem.StockItemsRow.fkStockControlStockItemId;
+                            firstStockControlId = orderItem.StockItemsRow.fkStockControlStockItemId;
                         }
                     }
                     else
                     {
-                        fsid = gid;
+                        firstStockId = multipleItemsMarker;
                     }
 
                     if (orderItem.nQty > 1)
@@ -1100,77 +1100,77 @@ namespace talleNia.Controls.OrderManagement
 
                     itemDescription += "\r\n";
                 }
-                int aq = 0;
-                int oq = 0;
-                int mq = 0;
+                int inStock = 0;
+                int inStockWithOpenOrders = 0;
+                int minimumLevel = 0;
                 
 
                 // The stock lookup needs both a stock id and a seltaren id. An order whose single
                 // item has no control link falls through to the "not linked" branch.
-                if (fsid != Guid.Empty && fsid != gid && fscontrolID != Guid.Empty)
+                if (firstStockId != Guid.Empty && firstStockId != multipleItemsMarker && firstStockControlId != Guid.Empty)
                 {
-                    stockCalc.getStockLevel(AppBase, 80, 20,fscontrolID, fsid, out icon, out aq, out oq, out mq);
-                    if (aq <= 0)
+                    stockCalc.getStockLevel(AppBase, 80, 20,firstStockControlId, firstStockId, out icon, out inStock, out inStockWithOpenOrders, out minimumLevel);
+                    if (inStock <= 0)
                     {
                         icon = AppBase.getImage("alert.png");
-                         toolTip = "Out of stock.";
+                         stockToolTip = "Out of stock.";
                         //off stock
                     }
-                    else if (aq < mq)
+                    else if (inStock < minimumLevel)
                     {
                         //low stock
                         icon = AppBase.getImage("warning.png");
-                        toolTip = "Low stock. " + aq.ToString() + " in stock";
+                        stockToolTip = "Low stock. " + inStock.ToString() + " in stock";
 
                     }
                 }
-                else if (fsid == gid)
+                else if (firstStockId == multipleItemsMarker)
                 {
                     //more than one item in the order
                     icon = AppBase.getImage("clear.png");
-                    toolTip = "Multiple items, cannot display exact stock level.";
+                    stockToolTip = "Multiple items, cannot display exact stock level.";
 
                 }
             
-                else if (fsid != gid && fsid != Guid.Empty && fscontrolID == Guid.Empty)
+                else if (firstStockId != multipleItemsMarker && firstStockId != Guid.Empty && firstStockControlId == Guid.Empty)
                 {
                     icon = AppBase.getImage("question.png");
                         //this item is not linked to the stock items
-                    toolTip = "The item is not linked to the stock item";
+                    stockToolTip = "The item is not linked to the stock item";
                 }
                 
                 // This assignment replaces whichever tooltip the branches above chose, so the
                 // stock-level tooltip always shows the three counts; the out-of-stock, low-stock
                 // and multiple-item texts never reach the cell.
-                toolTip = "Currently in stock: " + aq.ToString() + " Including open orders: " + oq.ToString() + " Minimum stock level " + mq.ToString();
-                    _dataGrid.Rows[Counter + e.RowIndex].Cells["colIconTag"].ToolTipText = toolTip;
+                stockToolTip = "Currently in stock: " + inStock.ToString() + " Including open orders: " + inStockWithOpenOrders.ToString() + " Minimum stock level " + minimumLevel.ToString();
+                    _dataGrid.Rows[Counter + e.RowIndex].Cells["colIconTag"].ToolTipText = stockToolTip;
                     _dataGrid.Rows[Counter + e.RowIndex].Cells["colIconTag"].Value = icon;
                
                 Image statusIcon =null;
-                string tooltip="";
+                string statusToolTip="";
                 if (_dataGrid.Rows[Counter + e.RowIndex].Cells["nStatus"].Value.ToString() == "0")
                 {
                     statusIcon = AppBase.getImage("exclamationMark.png");
-                    tooltip = "Unpaid";
+                    statusToolTip = "Unpaid";
                 }
                 else if (_dataGrid.Rows[Counter + e.RowIndex].Cells["nStatus"].Value.ToString() == "1")
                 {
                     statusIcon = AppBase.getImage("paidSign.png");
-                    tooltip = "Paid";
+                    statusToolTip = "Paid";
                 }
                 else if (_dataGrid.Rows[Counter + e.RowIndex].Cells["nStatus"].Value.ToString() == "2")
                 {
                     statusIcon = AppBase.getImage("returnItem.png");
-                    tooltip = "Returned";
+                    statusToolTip = "Returned";
                 }
                 else if (_dataGrid.Rows[Counter + e.RowIndex].Cells["nStatus"].Value.ToString() == "3") //payment pending
                 {
                     statusIcon = AppBase.getImage("PaymentPending.png");
-                    tooltip = "PaymentPending";
+                    statusToolTip = "PaymentPending";
                 }
 
                 _dataGrid.Rows[Counter + e.RowIndex].Cells["colPaymentStatus"].Value = statusIcon;
-                _dataGrid.Rows[Counter + e.RowIndex].Cells["colPaymentStatus"].ToolTipText = tooltip;
+                _dataGrid.Rows[Counter + e.RowIndex].Cells["colPaymentStatus"].ToolTipText = statusToolTip;
                 
 
                 _dataGrid.Rows[Counter + e.RowIndex].Cells["colItems"].Value = itemDescription;
@@ -1326,14 +1326,14 @@ namespace talleNia.Controls.OrderManagement
             // rows that do not match are deselected. An empty box leaves the selection as it is.
             if (txtSearchBox.Text != "")
             {
-                foreach (DataGridViewRow i in this._dataGrid.Rows)
+                foreach (DataGridViewRow row in this._dataGrid.Rows)
                 {
                     bool rowSelected = false;
-                    foreach (DataGridViewCell y in i.Cells)
+                    foreach (DataGridViewCell cell in row.Cells)
                     {
-                        if (y.Value != null)
+                        if (cell.Value != null)
                         {
-                            if (y.Value.ToString().ToUpper().IndexOf(this.txtSearchBox.Text.ToUpper()) >= 0)
+                            if (cell.Value.ToString().ToUpper().IndexOf(this.txtSearchBox.Text.ToUpper()) >= 0)
 
                             {
                                 rowSelected = true;
@@ -1345,12 +1345,12 @@ namespace talleNia.Controls.OrderManagement
                     if (rowSelected)
                     {
                         
-                        i.Selected = true;
+                        row.Selected = true;
                     }
                     else
                     {
 
-                        i.Selected = false;
+                        row.Selected = false;
                     }
                 }
             }

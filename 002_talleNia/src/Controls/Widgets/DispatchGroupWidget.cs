@@ -167,13 +167,13 @@ namespace talleNia.Controls.Widgets
 
         private void animator_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            DateTime dtNow = DateTime.Now;
+            DateTime lastFrameTime = DateTime.Now;
             // start looping
             int index = 0;
             // Polls the clock without sleeping. It advances one frame every 300 ms.
             while (!animator.CancellationPending)
             {
-                if (dtNow.AddMilliseconds(300) < DateTime.Now)
+                if (lastFrameTime.AddMilliseconds(300) < DateTime.Now)
                 {
                     // report on 
                     animator.ReportProgress(index);
@@ -184,7 +184,7 @@ namespace talleNia.Controls.Widgets
                     {
                         index = 0;
                     }
-                    dtNow = DateTime.Now;
+                    lastFrameTime = DateTime.Now;
                 }
             }
 
