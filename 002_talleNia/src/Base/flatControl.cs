@@ -149,56 +149,56 @@ namespace talleNia.Base
         /// </summary>
         protected void setToolbar()
         {
-            ButtonSpecAny _buttonNew = new ButtonSpecAny();
-            _buttonNew.UniqueName = "New";
-            _buttonNew.Text = "New";
-            _buttonNew.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.New.png")); ;
+            ButtonSpecAny button = new ButtonSpecAny();
+            button.UniqueName = "New";
+            button.Text = "New";
+            button.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.New.png")); ;
             // Every toolbar button shares this one handler, so derived screens tell buttons apart
             // by the sender's UniqueName, not by which handler fired.
-            _buttonNew.Click += new EventHandler(OnToolBarButtonClick);
+            button.Click += new EventHandler(OnToolBarButtonClick);
 
-            controlTitle.ButtonSpecs.Add(_buttonNew);
+            controlTitle.ButtonSpecs.Add(button);
 
-            _buttonNew = new ButtonSpecAny();
-            _buttonNew.UniqueName = "Search";
-            _buttonNew.Text = "Search";
-            _buttonNew.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.Search.png")); ;
-            _buttonNew.Click += new EventHandler(OnToolBarButtonClick);
+            button = new ButtonSpecAny();
+            button.UniqueName = "Search";
+            button.Text = "Search";
+            button.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.Search.png")); ;
+            button.Click += new EventHandler(OnToolBarButtonClick);
            
-            controlTitle.ButtonSpecs.Add(_buttonNew);
+            controlTitle.ButtonSpecs.Add(button);
 
-            _buttonNew = new ButtonSpecAny();
-            _buttonNew.UniqueName = "Save";
-            _buttonNew.Text = "Save";
-            _buttonNew.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.Save.png")); ;
-            _buttonNew.Click += new EventHandler(OnToolBarButtonClick);
-            controlTitle.ButtonSpecs.Add(_buttonNew);
+            button = new ButtonSpecAny();
+            button.UniqueName = "Save";
+            button.Text = "Save";
+            button.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.Save.png")); ;
+            button.Click += new EventHandler(OnToolBarButtonClick);
+            controlTitle.ButtonSpecs.Add(button);
 
-            _buttonNew = new ButtonSpecAny();
-            _buttonNew.UniqueName = "Delete";
-            _buttonNew.Text = "Delete record";
-            _buttonNew.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.Delete.png")); ;
-            _buttonNew.Click += new EventHandler(OnToolBarButtonClick);
-            controlTitle.ButtonSpecs.Add(_buttonNew);
+            button = new ButtonSpecAny();
+            button.UniqueName = "Delete";
+            button.Text = "Delete record";
+            button.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.Delete.png")); ;
+            button.Click += new EventHandler(OnToolBarButtonClick);
+            controlTitle.ButtonSpecs.Add(button);
             
         }
 
         protected void setToolbarSave()
         {
 
-            ButtonSpecAny _buttonNew = new ButtonSpecAny();
-            _buttonNew.UniqueName = "Save";
-            _buttonNew.Text = "Save";
-            _buttonNew.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.Save.png")); ;
-            _buttonNew.Click += new EventHandler(OnToolBarButtonClick);
-            controlTitle.ButtonSpecs.Add(_buttonNew);
+            ButtonSpecAny button = new ButtonSpecAny();
+            button.UniqueName = "Save";
+            button.Text = "Save";
+            button.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.Save.png")); ;
+            button.Click += new EventHandler(OnToolBarButtonClick);
+            controlTitle.ButtonSpecs.Add(button);
 
-            _buttonNew = new ButtonSpecAny();
-            _buttonNew.UniqueName = "Cancel";
-            _buttonNew.Text = "Cancel";
-            _buttonNew.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.Exit.png")); ;
-            _buttonNew.Click += new EventHandler(OnToolBarButtonClick);
-            controlTitle.ButtonSpecs.Add(_buttonNew);
+            button = new ButtonSpecAny();
+            button.UniqueName = "Cancel";
+            button.Text = "Cancel";
+            button.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images.Exit.png")); ;
+            button.Click += new EventHandler(OnToolBarButtonClick);
+            controlTitle.ButtonSpecs.Add(button);
 
 
         }
@@ -231,13 +231,13 @@ namespace talleNia.Base
         {
             foreach (StandardButton b in buttons)
             {
-                ButtonSpecAny _buttonNew = new ButtonSpecAny();
-                _buttonNew.UniqueName = b.uniquename;
-                _buttonNew.Text = b.ShowTitle;
-                _buttonNew.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images."+b.imagename+".png"));
-                _buttonNew.Click += new EventHandler(OnToolBarButtonClick);
+                ButtonSpecAny button = new ButtonSpecAny();
+                button.UniqueName = b.uniquename;
+                button.Text = b.ShowTitle;
+                button.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("talleNia.Images."+b.imagename+".png"));
+                button.Click += new EventHandler(OnToolBarButtonClick);
 
-                controlTitle.ButtonSpecs.Add(_buttonNew);
+                controlTitle.ButtonSpecs.Add(button);
             }
         }
 

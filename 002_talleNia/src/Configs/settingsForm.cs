@@ -210,9 +210,9 @@ namespace talleNia.Configs
                 DataGridViewCell cell = null;
                 try
                 {
-                    foreach (DataGridViewCell value in shown.Cells)
+                    foreach (DataGridViewCell current in shown.Cells)
                     {
-                        cell = value;
+                        cell = current;
                         if (cell.Value != null && !cell.Value.Equals(row[cell.ColumnIndex])) row[cell.ColumnIndex] = cell.Value;
                     }
                     cell = shown.Cells[table.PrimaryKey[0].ColumnName];

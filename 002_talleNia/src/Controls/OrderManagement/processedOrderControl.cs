@@ -495,13 +495,13 @@ namespace talleNia.Controls.OrderManagement
             codeHelper helper;
             helper = new codeHelper();
 
-            foreach (System.Windows.Forms.DataGridViewRow OrderRow in _dataGrid.SelectedRows)
+            foreach (System.Windows.Forms.DataGridViewRow gridRow in _dataGrid.SelectedRows)
             {
                 // Answering No stops the remaining selected rows as well, not just this one.
-                if (MessageBox.Show("Are you sure you want to create a copy of order id " + OrderRow.Cells["nOrderId"].Value.ToString() + " and place it into unprocessed orders?", "Copy and place into unprocessed", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                if (MessageBox.Show("Are you sure you want to create a copy of order id " + gridRow.Cells["nOrderId"].Value.ToString() + " and place it into unprocessed orders?", "Copy and place into unprocessed", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     break;
 
-                talleNia.Data.OrderManagement.Order_ProcessedRow orderRow = AppBase.ApplicationData.OrderData.OrderProcessed.FindBypkOrderID((Guid)OrderRow.Cells["pkOrderID"].Value);
+                talleNia.Data.OrderManagement.Order_ProcessedRow orderRow = AppBase.ApplicationData.OrderData.OrderProcessed.FindBypkOrderID((Guid)gridRow.Cells["pkOrderID"].Value);
 
 
                 if (orderRow != null)
@@ -523,17 +523,17 @@ namespace talleNia.Controls.OrderManagement
             codeHelper helper;
             helper = new codeHelper();
 
-            foreach (System.Windows.Forms.DataGridViewRow OrderRow in _dataGrid.SelectedRows)
+            foreach (System.Windows.Forms.DataGridViewRow gridRow in _dataGrid.SelectedRows)
             {
 
                 // Only rows with a real index are handled.
-                if (OrderRow.Index > -1)
+                if (gridRow.Index > -1)
                 {
                     // As with Copy, answering No ends the loop for every later selection.
-                    if (MessageBox.Show("Are you sure you want to delete order id " + OrderRow.Cells["nOrderId"].Value.ToString() + "?", "Delete order", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                    if (MessageBox.Show("Are you sure you want to delete order id " + gridRow.Cells["nOrderId"].Value.ToString() + "?", "Delete order", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         break;
 
-                    talleNia.Data.OrderManagement.Order_ProcessedRow orderRow = AppBase.ApplicationData.OrderData.OrderProcessed.FindBypkOrderID((Guid)OrderRow.Cells["pkOrderID"].Value);
+                    talleNia.Data.OrderManagement.Order_ProcessedRow orderRow = AppBase.ApplicationData.OrderData.OrderProcessed.FindBypkOrderID((Guid)gridRow.Cells["pkOrderID"].Value);
 
 
                     if (orderRow != null)
@@ -553,9 +553,9 @@ namespace talleNia.Controls.OrderManagement
         void ReturnItem()
         {
 
-            foreach (System.Windows.Forms.DataGridViewRow OrderRow in _dataGrid.SelectedRows)
+            foreach (System.Windows.Forms.DataGridViewRow gridRow in _dataGrid.SelectedRows)
             {
-                talleNia.Data.OrderManagement.Order_ProcessedRow orderRow = AppBase.ApplicationData.OrderData.OrderProcessed.FindBypkOrderID((Guid)OrderRow.Cells["pkOrderID"].Value);
+                talleNia.Data.OrderManagement.Order_ProcessedRow orderRow = AppBase.ApplicationData.OrderData.OrderProcessed.FindBypkOrderID((Guid)gridRow.Cells["pkOrderID"].Value);
                 if (orderRow != null)
                 {
 
@@ -574,9 +574,9 @@ namespace talleNia.Controls.OrderManagement
         void ViewTransaction()
         {
 
-            foreach (System.Windows.Forms.DataGridViewRow OrderRow in _dataGrid.SelectedRows)
+            foreach (System.Windows.Forms.DataGridViewRow gridRow in _dataGrid.SelectedRows)
             {
-                talleNia.Data.OrderManagement.OrderTransaction_ProcessedRow transactionRow = AppBase.ApplicationData.OrderData.OrderTransactionProcessed.FindBypkOrderId((Guid)OrderRow.Cells["pkOrderID"].Value);
+                talleNia.Data.OrderManagement.OrderTransaction_ProcessedRow transactionRow = AppBase.ApplicationData.OrderData.OrderTransactionProcessed.FindBypkOrderId((Guid)gridRow.Cells["pkOrderID"].Value);
 
                 if (transactionRow != null)
                 {

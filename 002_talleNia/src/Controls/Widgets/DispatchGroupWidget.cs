@@ -10,14 +10,14 @@ namespace talleNia.Controls.Widgets
 {
     public partial class DispatchGroupWidget : UserControl
     {
-        private PostageOrder[] PostageOrder;
+        private PostageOrder[] postageOrders;
         private ApplicationBase AppBase;
         private string wasHeading = "";
 
         public DispatchGroupWidget(PostageOrder[] postageOrders, ApplicationBase appBase)
         {
             InitializeComponent();
-            this.PostageOrder = postageOrders;
+            this.postageOrders = postageOrders;
             this.AppBase = appBase;
             BindData();
 
@@ -30,7 +30,7 @@ namespace talleNia.Controls.Widgets
             // 3 + 45 + 90 = 163.
             this.Height = _DataGrid.ColumnHeadersHeight + 3 + 45;
             _DataGrid.Rows.Clear();
-            foreach (PostageOrder poItem in this.PostageOrder)
+            foreach (PostageOrder poItem in this.postageOrders)
             {
                 // Cell order must match the designer's column order: colOrderID, colService,
                 // colPackaging, colWeight, colPostageCost, colStatus, colStatusInt. The order id
@@ -69,12 +69,12 @@ namespace talleNia.Controls.Widgets
             // Clicking a column header gives row index -1.
             if (e.RowIndex == -1) return;
 
-            Guid colGuid = new Guid(_DataGrid.Rows[e.RowIndex].Cells["colOrderID"].Value.ToString());
-            for (int i = 0; i <  PostageOrder.Length; i++)
+            Guid clickedOrderId = new Guid(_DataGrid.Rows[e.RowIndex].Cells["colOrderID"].Value.ToString());
+            for (int i = 0; i <  postageOrders.Length; i++)
             {
-                PostageOrder po = PostageOrder[i];
+                PostageOrder po = postageOrders[i];
 
-                if (po.OrderId == colGuid)
+                if (po.OrderId == clickedOrderId)
                 {
                     Integration.DespatchExpress.ChoosePostageOrder cpo = new talleNia.Integration.DespatchExpress.ChoosePostageOrder(po, AppBase);
                     if ( cpo.ShowDialog() == DialogResult.OK)
@@ -82,7 +82,7 @@ namespace talleNia.Controls.Widgets
                         // Replacing the array entry makes later stamp, label and invoice printing
                         // use the altered order. BindData rebuilds every row, so any colouring
                         // from an earlier print run is lost, apart from LABEL_PRINTED rows.
-                        PostageOrder[i] = cpo.AlteredPostalOrder;
+                        postageOrders[i] = cpo.AlteredPostalOrder;
                         BindData();
                     }
                 }
@@ -150,8 +150,8 @@ namespace talleNia.Controls.Widgets
             for (int i = 0; i < this._DataGrid.Rows.Count; i++)
             {
                 // Only the first row with a matching id is updated, because of the break below.
-                Guid gColGuid = new Guid(_DataGrid.Rows[i].Cells["colOrderID"].Value.ToString());
-                if (gColGuid == OrderId)
+                Guid rowOrderId = new Guid(_DataGrid.Rows[i].Cells["colOrderID"].Value.ToString());
+                if (rowOrderId == OrderId)
                 {
                     this._DataGrid.Rows[i].Cells["colStatus"].Value = errorMessage;
                     this._DataGrid.Rows[i].DefaultCellStyle.BackColor = clrBackground;
@@ -198,7 +198,7 @@ namespace talleNia.Controls.Widgets
         private void worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             talleNia.Integration.DespatchExpress.LabelPrinter expressLabels = new talleNia.Integration.DespatchExpress.LabelPrinter(AppBase, false);
-            foreach (PostageOrder po in this.PostageOrder)
+            foreach (PostageOrder po in this.postageOrders)
             {
                 // Only orders with status OK are printed. Rows for other orders keep their current
                 // text and colour.
@@ -245,7 +245,7 @@ namespace talleNia.Controls.Widgets
 
         private void btnProcess_Click(object sender, EventArgs e)
         {
-            foreach (PostageOrder po in this.PostageOrder)
+            foreach (PostageOrder po in this.postageOrders)
             {
                 // view the postage order
                 Windows.frmProcessOrder dg = new talleNia.Windows.frmProcessOrder(AppBase, po.OrderId, false);
@@ -266,9 +266,9 @@ namespace talleNia.Controls.Widgets
         {
             Utils.frmInvoicePrinter printer = new talleNia.Utils.frmInvoicePrinter(AppBase);
             // One entry per order, in the same order as the array.
-            Utils.structures.LabelData[] lds = new talleNia.Utils.structures.LabelData[this.PostageOrder.Length];
+            Utils.structures.LabelData[] lds = new talleNia.Utils.structures.LabelData[this.postageOrders.Length];
             int cnt = 0;
-            foreach (PostageOrder po in PostageOrder)
+            foreach (PostageOrder po in postageOrders)
             {
                 Utils.structures.OrdersAndItems oai = AppBase.ApplicationData.OrderData.orderInformation(po.OrderId);
                 lds[cnt] = oai.labelDetails;
@@ -282,7 +282,7 @@ namespace talleNia.Controls.Widgets
         {
             Utils.frmInvoicePrinter printer = new talleNia.Utils.frmInvoicePrinter(AppBase);
             // All orders are added to one document, so one preview covers the whole batch.
-            foreach (PostageOrder po in PostageOrder)
+            foreach (PostageOrder po in postageOrders)
             {
                 Utils.structures.OrdersAndItems oai = AppBase.ApplicationData.OrderData.orderInformation(po.OrderId);
                 printer.addNewOrder(oai);
