@@ -21,8 +21,8 @@ namespace talleNia.Base
         private bool adminCompositeStockFilled = false;
         private bool adminProductCategoryFilled = false;
         private bool adminConversionFilled = false;
-        private bool adminPostageGroup = false;
-        private bool adminPostalService = false;
+        private bool adminPostageGroupFilled = false;
+        private bool adminPostalServiceFilled = false;
 
         /// <summary>
         /// All tables live in this single set, so the order of loading matters: parent tables
@@ -195,7 +195,7 @@ namespace talleNia.Base
 
         private void PostageGroupInit()
         {
-            if (!adminPostageGroup)
+            if (!adminPostageGroupFilled)
             {
                 // Unlike the other init methods, the loaded flag is set inside
                 // RefreshPostageGroups, which also clears both tables before refilling.
@@ -205,7 +205,7 @@ namespace talleNia.Base
 
         private void PostalServiceInit()
         {
-            if (!adminPostalService)
+            if (!adminPostalServiceFilled)
             {
                 PostalServicesTableAdapter adapter = new PostalServicesTableAdapter();
                 adapter.Connection.ConnectionString = ConnectionString;
@@ -221,7 +221,7 @@ namespace talleNia.Base
                 adapterPPI.Fill(data.PostagePPI);
                 adapterPPI.Connection.Close();
                 
-                adminPostalService = true;
+                adminPostalServiceFilled = true;
             }
         }
 
@@ -314,7 +314,7 @@ namespace talleNia.Base
             adapterType.Fill(data.PackageTypes);
             adapterType.Connection.Close();
 
-            adminPostageGroup = true;
+            adminPostageGroupFilled = true;
         }
 
         private void ProductCategoryInit()
@@ -558,8 +558,8 @@ namespace talleNia.Base
             data.CompositionAuto.Clear();
             // FindBypkStockItemID returns null for an unknown id, and the next call then throws
             // outside the try.
-            AdminData.StockCompositeRow[] row = data.StockItem.FindBypkStockItemID(pkStockItemId).GetStockCompositeRowsByStockItem_StockComposite();
-            foreach (AdminData.StockCompositeRow scr in row)
+            AdminData.StockCompositeRow[] compositionRows = data.StockItem.FindBypkStockItemID(pkStockItemId).GetStockCompositeRowsByStockItem_StockComposite();
+            foreach (AdminData.StockCompositeRow scr in compositionRows)
             {
                 try
                 {
@@ -597,8 +597,8 @@ namespace talleNia.Base
         public AdminData.ItemLocationsAutoDataTable StockItemLocationRelation(Guid pkStockItemId)
         {
             data.ItemLocationsAuto.Clear();
-            AdminData.ItemLocationRow[] row = data.StockItem.FindBypkStockItemID(pkStockItemId).GetItemLocationRows();
-            foreach (AdminData.ItemLocationRow ilr in row)
+            AdminData.ItemLocationRow[] locationLinks = data.StockItem.FindBypkStockItemID(pkStockItemId).GetItemLocationRows();
+            foreach (AdminData.ItemLocationRow ilr in locationLinks)
             {
                 try
                 {
@@ -619,8 +619,8 @@ namespace talleNia.Base
         public AdminData.ItemSupplierAutoDataTable StockItemSupplierRelation(Guid pkStockItemId)
         {
             data.ItemSupplierAuto.Clear();
-            AdminData.ItemSupplierRow[] row = data.StockItem.FindBypkStockItemID(pkStockItemId).GetItemSupplierRows();
-            foreach (AdminData.ItemSupplierRow isr in row)
+            AdminData.ItemSupplierRow[] supplierLinks = data.StockItem.FindBypkStockItemID(pkStockItemId).GetItemSupplierRows();
+            foreach (AdminData.ItemSupplierRow isr in supplierLinks)
             {
                 try
                 {
