@@ -33,7 +33,7 @@ namespace talleNia
     public partial class mainform : System.Windows.Forms.Form
     {
         private talleNia.Base.ApplicationBase applicationBase = new Base.ApplicationBase();
-        public DelegatePasteMessage dyn_chageTitle;
+        public DelegatePasteMessage reportProgress;
         private ArrayList loadedControls = new ArrayList();
         private ComponentFactory.Krypton.Ribbon.KryptonRibbon RibbonDashboard;
         private ComponentFactory.Krypton.Toolkit.KryptonManager kryptonManager1;
@@ -165,7 +165,7 @@ namespace talleNia
                 applicationBase = new Base.ApplicationBase();
             }
             attachControlsToButtons();
-            dyn_chageTitle = new DelegatePasteMessage(ReportProgressUI);
+            reportProgress = new DelegatePasteMessage(ReportProgressUI);
             syncKickOff = new StartSyncing(SyncSystem);
             // This must come after attachControlsToButtons, because ExecuteControl clones the
             // prototype stored in the button's Tag. The home dashboard is opened as the first tab.
@@ -374,7 +374,7 @@ namespace talleNia
                     if (!ipnIntegration.receivePayments(ipn))
                     {
                         // Progress 999 is the error signal understood by ReportProgressUI.
-                        this.Invoke(dyn_chageTitle, new object[] { 999,"Failed synchonization of account " + ipn.name + " Error message: " + ipn.lastError });
+                        this.Invoke(reportProgress, new object[] { 999,"Failed synchonization of account " + ipn.name + " Error message: " + ipn.lastError });
                         return;
                     }
                     else
@@ -394,7 +394,7 @@ namespace talleNia
             
             // The finished message (progress 0) is sent before the next stage is started. The next
             // stage's SyncSystem call then disables the sync button again.
-            this.Invoke(dyn_chageTitle, new object[] { 0, message });
+            this.Invoke(reportProgress, new object[] { 0, message });
             // syncKickOff is invoked on the UI thread, so SyncSystem creates and starts the next
             // stage's thread from there. The chain is PAYPAL, then EBAY, then EBAYTRANSACT.
             this.Invoke(syncKickOff, new object[] { SyncType.EBAY });
@@ -408,7 +408,7 @@ namespace talleNia
             bool status = eBayOrders.downloadTransactions(applicationBase);
             if (!status)
             {
-                this.Invoke(dyn_chageTitle, new object[] {999, "Failed synchonization. Error message: "+ eBayOrders.LastError });
+                this.Invoke(reportProgress, new object[] {999, "Failed synchonization. Error message: "+ eBayOrders.LastError });
                 return;
             }
             else
@@ -416,7 +416,7 @@ namespace talleNia
                 string message = "Finished Syncronization";
                 // Progress 0 marks this stage as finished, so orders are refreshed now and again
                 // when later stages report 0.
-                this.Invoke(dyn_chageTitle, new object[] {0, message });
+                this.Invoke(reportProgress, new object[] {0, message });
                 this.Invoke(syncKickOff, new object[] { SyncType.EBAYTRANSACT });
             }
         }
@@ -438,7 +438,7 @@ namespace talleNia
         /// </summary>
         private void ipnProgress(object o, IpnProgressEventArgs e)
         {
-            this.Invoke(dyn_chageTitle, new object[] { e.Progress, e.Message});
+            this.Invoke(reportProgress, new object[] { e.Progress, e.Message});
         }
 
         /// <summary>

@@ -310,10 +310,10 @@ namespace talleNia.Configs
                 }
                 // A new preview control is made on each redraw, so printDocument1 is rendered
                 // again with the settings just copied above.
-                PrintPreviewControl cn = new PrintPreviewControl();
-                cn.Document = this.printDocument1;
-                cn.Dock = DockStyle.Fill;
-                this.panel2.Controls.Add(cn);
+                PrintPreviewControl preview = new PrintPreviewControl();
+                preview.Document = this.printDocument1;
+                preview.Dock = DockStyle.Fill;
+                this.panel2.Controls.Add(preview);
             }
         }
 
@@ -331,8 +331,7 @@ namespace talleNia.Configs
             labelBitmapGraphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
             labelBitmapGraphics.DrawString(text, font, System.Drawing.Brushes.Black, 2, 2);
             // GetThumbnailImage stretches to the requested size without keeping the aspect ratio.
-            Image labelImage = labelBitmap.GetThumbnailImage(width, height, null, System.IntPtr.Zero);
-            return (labelImage);
+            return labelBitmap.GetThumbnailImage(width, height, null, System.IntPtr.Zero);
         }
 
         /// <summary>
@@ -358,8 +357,7 @@ namespace talleNia.Configs
             // Rotating by 270 degrees swaps width and height, so the returned image is tall and
             // narrow. That is why the thumbnail takes its size from the already rotated bitmap.
             labelBitmap.RotateFlip(RotateFlipType.Rotate270FlipNone);
-            Image labelImage = labelBitmap.GetThumbnailImage(labelBitmap.Width, labelBitmap.Height, null, System.IntPtr.Zero);
-            return (labelImage);
+            return labelBitmap.GetThumbnailImage(labelBitmap.Width, labelBitmap.Height, null, System.IntPtr.Zero);
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -1087,17 +1085,17 @@ namespace talleNia.Configs
         /// <summary>
         /// Re-encodes the image as JPEG. Returns null for a null image.
         /// </summary>
-        private byte[] PictureInBytes(Image imgLogoImage)
+        private byte[] PictureInBytes(Image image)
         {
-            if (imgLogoImage != null)
+            if (image != null)
             {
-                Bitmap bmpLogo = new Bitmap(imgLogoImage);
+                Bitmap bitmap = new Bitmap(image);
                 MemoryStream ms = new MemoryStream();
-                bmpLogo.Save(ms, ImageFormat.Jpeg);
+                bitmap.Save(ms, ImageFormat.Jpeg);
 
                 // GetBuffer returns the stream's internal array rather than a trimmed copy.
                 byte[] Content = ms.GetBuffer();
-                bmpLogo.Dispose();
+                bitmap.Dispose();
                 ms.Close();
                 return Content;
             }
