@@ -181,19 +181,19 @@ namespace talleNia.Controls.OrderManagement
         {
             foreach (DataGridViewRow r in _dataGrid.SelectedRows)
             {
-                OleDbConnection o1 = new OleDbConnection(AppBase.ApplicationSettings.OrderManagamentConnectonStringOLEDB);
-                o1.Open();
-                OleDbCommand o = commands.transactionDetailsProcessed((Guid)r.Cells["pkOrderID"].Value);
-                o.Connection = o1;
+                OleDbConnection connection = new OleDbConnection(AppBase.ApplicationSettings.OrderManagamentConnectonStringOLEDB);
+                connection.Open();
+                OleDbCommand command = commands.transactionDetailsProcessed((Guid)r.Cells["pkOrderID"].Value);
+                command.Connection = connection;
                 // CloseConnection ties the connection's lifetime to the reader.
-                OleDbDataReader rr = o.ExecuteReader(CommandBehavior.CloseConnection);
-                while (rr.Read())
+                OleDbDataReader reader = command.ExecuteReader(CommandBehavior.CloseConnection);
+                while (reader.Read())
                 {
                     // Each transaction row for the order opens its own non-modal viewer.
-                    transactionViewer v = new transactionViewer(rr[0].ToString());
+                    transactionViewer v = new transactionViewer(reader[0].ToString());
                     v.Show();
                 }
-                o.Connection.Close();
+                command.Connection.Close();
             }
         }
         public override string title
@@ -231,11 +231,11 @@ namespace talleNia.Controls.OrderManagement
             string col = ((string[])searchColumns[comboSearch.SelectedIndex])[1];
             string table = ((string[])searchColumns[comboSearch.SelectedIndex])[2];
             codeHelper ch = new codeHelper();
-            OleDbConnection c1 = new OleDbConnection(AppBase.ApplicationSettings.OrderManagamentConnectonStringOLEDB);
-            c1.Open();
-            OleDbCommand r = commands.searchCommand(table, col, txtSearchBox.Text);
-            r.Connection = c1;
-            OleDbDataReader reader = r.ExecuteReader(CommandBehavior.CloseConnection);
+            OleDbConnection connection = new OleDbConnection(AppBase.ApplicationSettings.OrderManagamentConnectonStringOLEDB);
+            connection.Open();
+            OleDbCommand command = commands.searchCommand(table, col, txtSearchBox.Text);
+            command.Connection = connection;
+            OleDbDataReader reader = command.ExecuteReader(CommandBehavior.CloseConnection);
             while (reader.Read())
             {
                 
