@@ -301,20 +301,14 @@ namespace talleNia.Integration.DespatchExpress
                         e.HasMorePages = true;
                     else
                     {
-                        Pages = 1;
-                        SummaryList = new ArrayList(SummaryListOriginal);
-                        remaining = SectionsPrinted;
-                        e.HasMorePages = false;
+                        endRun(e);
                         return;
                     }
 
                 }
                 else
                 {
-                    Pages = 1;
-                    SummaryList = new ArrayList(SummaryListOriginal);
-                    remaining = SectionsPrinted;
-                    e.HasMorePages = false;
+                    endRun(e);
                     return;
                 }
 
@@ -325,16 +319,25 @@ namespace talleNia.Integration.DespatchExpress
                 e.HasMorePages = true;
                 if (remaining.Length == 0 && SummaryList.Count == 0)
                 {
-                    Pages = 1;
-                    SummaryList = new ArrayList(SummaryListOriginal);
-                    remaining = SectionsPrinted;
-                    e.HasMorePages = false;
+                    endRun(e);
                     return;
                 }
             }
 
             Pages += 1;
 
+        }
+
+        /// <summary>
+        /// Ends the run with this page and sets everything back, so a repeat run prints from the
+        /// first page again.
+        /// </summary>
+        private void endRun(PrintPageEventArgs e)
+        {
+            Pages = 1;
+            SummaryList = new ArrayList(SummaryListOriginal);
+            remaining = SectionsPrinted;
+            e.HasMorePages = false;
         }
         /// <summary>
         /// When position has a width and height, the font shrinks one point at a time until the
