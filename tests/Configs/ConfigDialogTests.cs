@@ -71,18 +71,25 @@ namespace talleNia.Tests.Configs
         }
 
         [Fact]
-        public void PackagingGroupIsCreatedThroughTheInputBox()
+        public void PackagingGroupIsCreatedThroughTheInputBoxAndSavesTheTypesAddedBeforeWhenAskedTo()
         {
             string name = "Padded envelopes " + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (frmPackagingGroups form = new frmPackagingGroups(TestApp.Start(db)))
             {
                 form.Show();
+                Field<TextBox>(form, "txtName").Text = "Sleeve for " + name;
+                // A band of its own, above every order's weight (the database outlives a run).
+                Field<TextBox>(form, "txtWeightFrom").Text = (1e11 + 1000.0 * new Random().Next(1, 100000)).ToString();
+                Field<TextBox>(form, "txtWeightTo").Text = Field<TextBox>(form, "txtWeightFrom").Text;
+                Click(form, "btnAddType");
                 Answer<inputBoxWindow>(box => { box.txtInputBox.Text = name; Click(box, "btnOK"); });
+                Answer<Form>(question => ClickButton(question, "Yes"), "MessageBox");
                 Click(form, "btnNew");
                 form.Close();
             }
             Check();
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM PackageGroups WHERE PackageCategory = @p0 AND NOT IsDefault", name));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM PackageTypes WHERE PackageTitle = @p0", "Sleeve for " + name));
         }
 
         [Fact]

@@ -39,6 +39,8 @@ namespace talleNia.Tests.Data
             Assert.Equal("Acme", fresh.StockItemSupplierRelation(item).Rows.Cast<System.Data.DataRow>().Single()["SupplierName"]);
 
             fresh.Suppliers.Rows.Find(supplier)["SupplierName"] = "Acme Ltd";
+            // A location renamed in its own screen and not saved yet stays pending through the suppliers' save.
+            fresh.Locations.Rows.Find(location)["Location"] = "Shelf B";
             fresh.StockItems.FindBypkStockItemID(item).Delete();
             foreach (AdminData.ItemSupplierRow link in fresh.ItemSupplier.Select("fkStockItemId = '" + item + "'")) link.Delete();
             foreach (AdminData.ItemLocationRow link in fresh.ItemLocation.Select("fkStockItemId = '" + item + "'")) link.Delete();
@@ -47,6 +49,9 @@ namespace talleNia.Tests.Data
             Assert.Equal("Acme Ltd", TestApp.Sql(db, "SELECT SupplierName FROM Supplier WHERE pkSupplierId = @p0", supplier));
             Assert.Equal(0L, Convert.ToInt64(TestApp.Sql(db, "SELECT COUNT(*) FROM StockItem WHERE pkStockItemID = @p0", item)));
             Assert.Equal(0L, Convert.ToInt64(TestApp.Sql(db, "SELECT COUNT(*) FROM ItemSupplier WHERE fkStockItemId = @p0", item)));
+            Assert.True(fresh.LocationHasChanges);
+            fresh.LocationSaveChanges();
+            Assert.Equal("Shelf B", TestApp.Sql(db, "SELECT Location FROM StockLocation WHERE pkStockLocationId = @p0", location));
         }
 
         [Fact]

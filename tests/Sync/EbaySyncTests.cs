@@ -81,8 +81,13 @@ namespace talleNia.Tests.Sync
             eBayTransactions.AddeBayProcessOrderQueue(unknown, app);
             eBayTransactions.AddeBayProcessOrderQueue(job, app);
 
-            new eBayTransactionQueueProcessor(app).ProcessQueue();
+            long queued = Convert.ToInt64(TestApp.Sql(db, "SELECT COUNT(*) FROM TransactionUpdateQueue WHERE categoryName = 'eBay.CallTransactionProcess'"));
+            var messages = new System.Collections.Generic.List<string>();
+            eBayTransactionQueueProcessor processor = new eBayTransactionQueueProcessor(app);
+            processor.ReportProgress += (o, e) => messages.Add(e.Message);
+            processor.ProcessQueue();
 
+            Assert.Contains("Updating 1 of " + queued + " transactions", messages);
             Assert.Equal("true", (string)XDocument.Load(account).Root.Element("transaction").Attribute("shipped"));
             int count;
             using (var queue = eBayTransactions.GetTransactionUpdateQueue(app, out count))

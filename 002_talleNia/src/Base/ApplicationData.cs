@@ -491,9 +491,7 @@ namespace talleNia.Base
             adapter3.Connection.ConnectionString = ConnectionString;
             adapter3.Update(data.ItemSupplier);
             adapter3.Connection.Close();
-            // AcceptChanges on the whole set clears pending changes in every table, including ones
-            // not written here.
-            data.AcceptChanges();
+            data.ItemSupplier.AcceptChanges();
         }
 
         public bool CompositeStockHasChange

@@ -170,7 +170,11 @@ namespace talleNia.Configs
                 "New packaging group", "Enter new pakaging group","");
             if (ib.ShowDialog() == DialogResult.OK)
             { // At this time we have gotten the new group name
-                AppBase.ApplicationData.PackageTypes.RejectChanges();
+                // Unsaved package types are saved with the new group when the user says so.
+                if (AppBase.ApplicationData.PackageTypes.GetChanges() == null || MessageBox.Show("You have made some changes to the data. Do you want to save the changes now?", "Save changes?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                {
+                    AppBase.ApplicationData.PackageTypes.RejectChanges();
+                }
                 Guid newId = Guid.NewGuid();
                 AppBase.ApplicationData.PackageGroups.AddPackageGroupsRow(newId, ib.txtInputBox.Text, false);
                 lstPackagingGroups.SelectedValue = newId;
@@ -189,7 +193,10 @@ namespace talleNia.Configs
             {
                 if (MessageBox.Show("Delete package group " + row.PackageCategory, "Delete group", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    AppBase.ApplicationData.PackageTypes.RejectChanges();
+                    if (AppBase.ApplicationData.PackageTypes.GetChanges() == null || MessageBox.Show("You have made some changes to the data. Do you want to save the changes now?", "Save changes?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                    {
+                        AppBase.ApplicationData.PackageTypes.RejectChanges();
+                    }
                     binding = true;
                     row.Delete();
                     binding = false;

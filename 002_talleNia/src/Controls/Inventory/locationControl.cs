@@ -54,8 +54,8 @@ namespace talleNia.Controls.Inventory {
             DataRow row = inventoryGrid.Current(_dataGrid);
             if (row != null) {
                 if (MessageBox.Show("Are you sure you want to delete the location record", "Delete record?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-                    // The stock levels kept at this location go with it and are saved first,
-                    // because LocationSaveChanges accepts every pending change in the data set.
+                    // The stock levels kept at this location go with it and are saved here, as
+                    // LocationSaveChanges does not write them.
                     foreach (DataRow level in AppBase.ApplicationData.StockLevel.Select("fkStockLocationId = '" + row["pkStockLocationId"] + "'")) {
                         level.Delete();
                     }

@@ -104,8 +104,8 @@ namespace talleNia.Controls.Inventory {
                     return;
                 }
                 if (MessageBox.Show("Are you sure you want to delete the stock item record", "Delete record?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-                    // Its stock levels are saved first, because StockItemsSaveChanges accepts every
-                    // pending change in the data set; it saves the compositions and links itself.
+                    // Its stock levels are saved here, as StockItemsSaveChanges does not write them;
+                    // it saves the compositions and links itself.
                     foreach (DataRow level in AppBase.ApplicationData.StockLevel.Select("fkStockItemId = " + id)) {
                         level.Delete();
                     }

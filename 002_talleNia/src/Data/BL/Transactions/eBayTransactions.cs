@@ -48,10 +48,9 @@ namespace talleNia.Data.BL.Transactions
             returnParam.Direction = ParameterDirection.Output;  
             sqlCommand.CommandType = CommandType.StoredProcedure;
 
-            SqlDataReader sqlReader= sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
-
-            // SqlClient fills output parameters only after the reader is closed, so at this point
-            // the value may still be unset and rowCount can come back as 0 even when rows exist.
+            // SqlClient fills output parameters only after a reader is closed, so the count is read
+            // from a run of the procedure before the reader is opened.
+            sqlCommand.ExecuteNonQuery();
             if (returnParam.Value != null)
             {
                 rowCount = (int)returnParam.Value;
@@ -61,6 +60,7 @@ namespace talleNia.Data.BL.Transactions
                 rowCount = 0;
             }
 
+            SqlDataReader sqlReader= sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
             return sqlReader;           
         }
 
