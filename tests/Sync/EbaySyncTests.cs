@@ -82,12 +82,14 @@ namespace talleNia.Tests.Sync
             eBayTransactions.AddeBayProcessOrderQueue(job, app);
 
             long queued = Convert.ToInt64(TestApp.Sql(db, "SELECT COUNT(*) FROM TransactionUpdateQueue WHERE categoryName = 'eBay.CallTransactionProcess'"));
-            var messages = new System.Collections.Generic.List<string>();
+            var reports = new System.Collections.Generic.List<talleNia.Args.IpnProgressEventArgs>();
             eBayTransactionQueueProcessor processor = new eBayTransactionQueueProcessor(app);
-            processor.ReportProgress += (o, e) => messages.Add(e.Message);
+            processor.ReportProgress += (o, e) => reports.Add(e);
             processor.ProcessQueue();
 
-            Assert.Contains("Updating 1 of " + queued + " transactions", messages);
+            // The last job queued is this order's; progress 0 tells the main window that the stage has ended.
+            Assert.Contains("Updating " + queued + " of " + queued + " transactions", reports.Select(r => r.Message));
+            Assert.Equal(new[] { "eBay Transactions updated" }, reports.Where(r => r.Progress == 0).Select(r => r.Message));
             Assert.Equal("true", (string)XDocument.Load(account).Root.Element("transaction").Attribute("shipped"));
             int count;
             using (var queue = eBayTransactions.GetTransactionUpdateQueue(app, out count))

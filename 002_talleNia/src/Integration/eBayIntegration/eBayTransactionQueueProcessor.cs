@@ -49,12 +49,13 @@ namespace talleNia.Integration.eBayIntegration
 			int count=0;
 			System.Data.SqlClient.SqlDataReader dr = eBayTransactions.GetTransactionUpdateQueue(AppBase, out count);
 			
-			double progress = 0.0;
+			double progress = 1.0;
 			double percIncrement = 0.0;
 			
 			int TransCtr = 1;
 			
-			// Progress runs over 99 steps in equal shares, e.g. 4 rows give 24.75 each; with no
+			// Progress starts at 1, as 0 tells the main window that the stage has ended, and runs
+			// over 99 steps in equal shares, e.g. 4 rows give 24.75 each; with no
 			// rows the bar stays at 50.
 			if ( count > 0 ) {
 				percIncrement = (double)99/count;
@@ -97,6 +98,7 @@ namespace talleNia.Integration.eBayIntegration
 				// Every row read is deleted from the queue whatever the outcome; completed records
 				// whether eBay accepted the sale.
 				eBayTransactions.DeleteTransactionUpdate((Guid)dr["pkTransactionUpdateId"],completed,AppBase);
+				TransCtr++;
 			}
 
 			OnProgress(0, "eBay Transactions updated");
