@@ -55,8 +55,8 @@ namespace talleNia.Integration.eBayIntegration
 			int TransCtr = 1;
 			
 			// Progress starts at 1, as 0 tells the main window that the stage has ended, and runs
-			// over 99 steps in equal shares, e.g. 4 rows give 24.75 each; with no
-			// rows the bar stays at 50.
+			// over 99 steps in equal shares, e.g. 4 rows give 24.75 each; with no rows the bar
+			// stays at 50.
 			if ( count > 0 ) {
 				percIncrement = (double)99/count;
 			} else {
